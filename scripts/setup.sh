@@ -1,7 +1,7 @@
 # Sourced by test.sh and start.sh: installs the system packages the programs need when they are missing,
 # and builds the native Win32 stand-in.
 need=""
-for p in mono-complete xvfb xauth fonts-wqy-microhei libmono-sqlite4.0-cil libsqlite3-0 $EXTRA_PACKAGES; do
+for p in mono-complete xvfb xauth fonts-wqy-microhei libmono-sqlite4.0-cil libsqlite3-0 ${EXTRA_PACKAGES:-}; do
   dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
