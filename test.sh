@@ -13,6 +13,6 @@ rc=$?
 total=$(grep -o '<assembly [^>]*' tests/results.xml 2>/dev/null | grep -o ' passed="[0-9]*"' | grep -o '[0-9]*')
 failed=$(grep -o '<assembly [^>]*' tests/results.xml 2>/dev/null | grep -o ' failed="[0-9]*"' | grep -o '[0-9]*')
 errors=$(grep -o '<assembly [^>]*' tests/results.xml 2>/dev/null | grep -o ' errors="[0-9]*"' | grep -o '[0-9]*')
-[ -n "$total" ] || { total=0; failed=1; errors=0; rc=1; }
+[ -n "$total" ] || { total=0; failed=$(( rc != 0 )); errors=0; }
 echo "$total passed, $((failed + errors)) failed"
 exit $rc
