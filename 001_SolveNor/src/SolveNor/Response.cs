@@ -606,9 +606,7 @@ namespace SolveNor
             tmrRefresh.Enabled = false;
 
             
-            // The request object is created from the COM class registered under this CLSID.
-            // CreateInstance throws if that class is not registered, and then construction fails.
-            ARSRequest = (Request)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("9CFED6A6-0397-4AB6-B9E4-D788A80C061F")));
+            ARSRequest = new Request();
             ARSRequest.BaseConnection = GlobalInfo.baseConnect.baseConnection;
         }
         /// <summary>
