@@ -52,6 +52,26 @@ namespace SolveNor
         private bool IsStartTest;
 
         /// <summary>
+        /// 创建SDK题目对象并挂接按键回调
+        /// </summary>
+        public ARSChoise()
+        {
+            Choise = new TorteNix.Choices();
+            Choise.KeyStatus += Choise_KeyStatus;
+            Choise.KeyStatusSN += Choise_KeyStatusSN;
+            Sequence = new TorteNix.Sequence();
+            Sequence.KeyStatusSN += Sequence_KeyStatusSN;
+            Vote = new TorteNix.Vote();
+            Vote.KeyStatus += Vote_KeyStatus;
+            Vote.KeyStatusSN += Vote_KeyStatusSN;
+            TrueFalse = new TorteNix.TrueFalse();
+            TrueFalse.KeyStatus += TrueFalse_KeyStatus;
+            TrueFalse.KeyStatusSN += TrueFalse_KeyStatusSN;
+            hardwareTest = new TorteNix.HardwareTest();
+            hardwareTest.KeyMonitorStatus += hardwareTest_KeyMonitorStatus;
+        }
+
+        /// <summary>
         /// 应答器
         /// </summary>        
         public event ResponseEventHander ResponseEventHander;

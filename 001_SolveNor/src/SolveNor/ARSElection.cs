@@ -9,7 +9,14 @@ namespace SolveNor
     /// </summary>
     public class ARSElection : IResponse
     {
-        public SunVote.Election Elec;
+        public TorteNix.Election Elec;
+
+        public ARSElection()
+        {
+            Elec = new TorteNix.Election();
+            Elec.KeyStatus += Elec_KeyStatus;
+            Elec.KeyStatusSN += Elec_KeyStatusSN;
+        }
 
         private ResponseEventHander HandlerEvent;
         public event ResponseEventHander ResponseEventHander
@@ -160,8 +167,8 @@ namespace SolveNor
             }
         }
 
-        private SunVote.BaseConnection _BaseConnection;
-        public SunVote.BaseConnection BaseConnection
+        private TorteNix.BaseConnection _BaseConnection;
+        public TorteNix.BaseConnection BaseConnection
         {
             get { return _BaseConnection; }
             set { _BaseConnection = value; }

@@ -14,6 +14,13 @@ namespace SolveNor
         /// 抢答对象
         /// </summary>
         public TorteNix.RushAnswer RushAnswer;
+
+        public ARSRushAnswer()
+        {
+            RushAnswer = new TorteNix.RushAnswer();
+            RushAnswer.KeyStatus += RushAnswer_KeyStatus;
+            RushAnswer.KeyStatusSN += RushAnswer_KeyStatusSN;
+        }
         /// <summary>
         /// 应答器
         /// </summary>       

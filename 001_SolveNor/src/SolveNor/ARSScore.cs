@@ -9,7 +9,14 @@ namespace SolveNor
     /// </summary>
     public class ARSScore : IResponse
     {
-        public SunVote.Number Number;
+        public TorteNix.Number Number;
+
+        public ARSScore()
+        {
+            Number = new TorteNix.Number();
+            Number.KeyStatus += Number_KeyStatus;
+            Number.KeyStatusSN += Number_KeyStatusSN;
+        }
 
         private ResponseEventHander HandlerEvent;
         public event ResponseEventHander ResponseEventHander
@@ -187,8 +194,8 @@ namespace SolveNor
             }
         }
 
-        private SunVote.BaseConnection _BaseConnection;
-        public SunVote.BaseConnection BaseConnection
+        private TorteNix.BaseConnection _BaseConnection;
+        public TorteNix.BaseConnection BaseConnection
         {
             get { return _BaseConnection; }
             set { _BaseConnection = value; }

@@ -9,7 +9,14 @@ namespace SolveNor
     /// </summary>
     public class ARSSequence : IResponse
     {
-        public SunVote.Sequence Sequence;
+        public TorteNix.Sequence Sequence;
+
+        public ARSSequence()
+        {
+            Sequence = new TorteNix.Sequence();
+            Sequence.KeyStatus += Sequence_KeyStatus;
+            Sequence.KeyStatusSN += Sequence_KeyStatusSN;
+        }
 
         private ResponseEventHander HandlerEvent;
         public event ResponseEventHander ResponseEventHander
@@ -120,8 +127,8 @@ namespace SolveNor
             }
         }
 
-        private SunVote.BaseConnection _BaseConnection;
-        public SunVote.BaseConnection BaseConnection
+        private TorteNix.BaseConnection _BaseConnection;
+        public TorteNix.BaseConnection BaseConnection
         {
             get { return _BaseConnection; }
             set { _BaseConnection = value; }

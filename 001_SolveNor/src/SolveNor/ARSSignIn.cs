@@ -9,9 +9,20 @@ namespace SolveNor
     /// </summary>
     public class ARSSignIn : IResponse
     {
-        public SunVote.SignIn SignIn;
+        public TorteNix.SignIn SignIn;
 
         private bool IsSignInCode = false;
+
+        /// <summary>
+        /// isSignInCode：是否按签到码签到
+        /// </summary>
+        public ARSSignIn(bool isSignInCode)
+        {
+            IsSignInCode = isSignInCode;
+            SignIn = new TorteNix.SignIn();
+            SignIn.KeyStatus += SignIn_KeyStatus;
+            SignIn.KeyStatusSN += SignIn_KeyStatusSN;
+        }
 
         private ResponseEventHander HandlerEvent;
         public event ResponseEventHander ResponseEventHander
@@ -87,8 +98,8 @@ namespace SolveNor
             }
         }
 
-        private SunVote.BaseConnection _BaseConnection;
-        public SunVote.BaseConnection BaseConnection
+        private TorteNix.BaseConnection _BaseConnection;
+        public TorteNix.BaseConnection BaseConnection
         {
             get { return _BaseConnection; }
             set { _BaseConnection = value; }

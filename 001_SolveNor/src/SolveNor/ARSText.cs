@@ -1,4 +1,4 @@
-using SunVote;
+using TorteNix;
 using GeneralLib;
 
 
@@ -10,6 +10,13 @@ namespace SolveNor
     public class ARSText : IResponse
     {
         public Cloze Text;
+
+        public ARSText()
+        {
+            Text = new Cloze();
+            Text.KeyStatus += Text_KeyStatus;
+            Text.KeyStatusSN += Text_KeyStatusSN;
+        }
 
         private ResponseEventHander HandlerEvent;
         public event ResponseEventHander ResponseEventHander
@@ -79,8 +86,8 @@ namespace SolveNor
             }
         }
 
-        private SunVote.BaseConnection _BaseConnection;
-        public SunVote.BaseConnection BaseConnection
+        private TorteNix.BaseConnection _BaseConnection;
+        public TorteNix.BaseConnection BaseConnection
         {
             get { return _BaseConnection; }
             set { _BaseConnection = value; }

@@ -44,6 +44,11 @@ namespace SolveNor
 
         public BaseConnect()
         {
+            // 创建SDK连接对象与扫描定时器，并挂接回调
+            baseConnection = new TorteNix.BaseConnection();
+            baseConnection.BaseOnLine += baseConnection_baseOnLine;
+            tmrConnectBase = new Timer();
+            tmrConnectBase.Tick += tmrConnectBase_Tick;
         }
 
         /// <summary>

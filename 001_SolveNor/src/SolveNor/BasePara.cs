@@ -62,6 +62,11 @@ namespace SolveNor
         }
 
         /// <summary>
+        /// 连接类型（与SystemConfig.PortType一致：1 USB，2 网络）
+        /// </summary>
+        public enum ConnectType : int { usb = 1, tcp = 2 }
+
+        /// <summary>
         /// Shared by every BasePara instance and filled by GetBaseType.
         /// </summary>
         private static Dictionary<string, string> DicBaseType = new Dictionary<string, string>();

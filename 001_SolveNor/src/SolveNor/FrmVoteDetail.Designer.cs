@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GeneralLib;
 using SolveNor.FrmSet;
-using GeneralVAR;
 
 namespace SolveNor
 {

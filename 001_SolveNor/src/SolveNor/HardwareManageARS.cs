@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using GeneralLib;
-using SunVote;
+using TorteNix;
 
 namespace SolveNor
 {
@@ -457,6 +457,50 @@ namespace SolveNor
         private System.Windows.Forms.Timer TmrChannelSame;
         private Dictionary<int, int> DicChannelSame;
         public List<string> KeypadRangeSet;
+
+        /// <summary>
+        /// 创建SDK管理对象并挂接其回调；baseConnect须已创建（GlobalInfo.InitMain先建BaseConnect）
+        /// </summary>
+        public HardwareManageARS()
+        {
+            KeyStatus = new System.Collections.Specialized.OrderedDictionary();
+            KeypadRangeSet = new List<string>();
+            DicChannelSame = new Dictionary<int, int>();
+            keyModelInfoParam = new KeyModelInfoParam();
+            rangeOfKey = "";
+
+            keypadManage = new KeypadManage();
+            keypadManage.KeyModelInfo += keypadManage_KeyModelInfo;
+            keypadManage.KeyModelInfoEx += keypadManage_KeyModelInfoEx;
+
+            baseManage = new BaseManage();
+            baseManage.BaseConfig += baseManage_baseConfig;
+            baseManage.BasicFeature += baseManage_basicFeature;
+            baseManage.BaseAddConfig += baseManage_BaseAddConfig;
+            baseManage.BaseModelInfo += baseManage_baseModelInfo;
+            baseManage.BaseModelInfoEx += baseManage_BaseModelInfoEx;
+            baseManage.BaseIPAddress += baseManage_BaseIPAddress;
+            baseManage.BaseSoftDog += baseManage_BaseSoftDog;
+            baseManage.ChannelAutoChange += baseManage_ChannelAutoChange;
+            baseManage.ChannelInterference += baseManage_ChannelInterference;
+
+            hardwareMonitor = new HardwareMonitor();
+            hardwareMonitor.KeyStatus += hardwareMonitor_keyStatus;
+            hardwareMonitor.KeyStatusSN += hardwareMonitor_KeyStatusSN;
+
+            hardwareTest = new HardwareTest();
+            hardwareTest.KeyTestStatus += hardwareTest_KeyTestStatus;
+            hardwareTest.KeyTestStatusSN += hardwareTest_KeyTestStatusSN;
+            hardwareTest.KeyMonitorStatus += hardwareTest_KeyMonitorStatus;
+            hardwareTest.KeyMonitorStatusSN += hardwareTest_KeyMonitorStatusSN;
+
+            BaseConnect = GlobalInfo.baseConnect;
+            if (BaseConnect != null)
+            {
+                BaseConnect.ConnectEvent += baseConnect_ConnectEvent;
+                BaseConnect.ReadBaseInfoEvent += baseConnect_readBaseInfoEvent;
+            }
+        }
         #region 基站连接事件
         /// <summary>
         /// 更换频点后会自动连接，此事件只是用于判断并提示用户已经更换频道

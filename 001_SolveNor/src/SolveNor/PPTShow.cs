@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
 using GeneralLib;
-using PPTOperation;
 using PPT = Microsoft.Office.Interop.PowerPoint;
 using Office = Microsoft.Office.Core;
-using GeneralLib.DB.Response;
 
-using GeneralLib.DB.Controller;
-using GeneralLib.DB.PPT;
 using System.Diagnostics;
 using System.Data;
 using System.Threading;
@@ -47,6 +43,19 @@ namespace SolveNor
         private System.Windows.Forms.Timer tmrCloseVoteBar;
 
         private System.Windows.Forms.DataVisualization.Charting.Chart chart;
+
+        public PPTShow(PPT.Application app)
+        {
+            PPT = app;
+            TagSetSlide = new TagSet();
+            tmrCloseVoteBar = new System.Windows.Forms.Timer();
+            tmrCloseVoteBar.Interval = 500;
+            tmrCloseVoteBar.Tick += new EventHandler(tmrCloseVoteBar_Tick);
+            tmrCloseVoteBar.Enabled = true;
+            PPT.SlideShowBegin += PPT_SlideShowBegin;
+            PPT.SlideShowNextSlide += PPT_SlideShowNextSlide;
+            PPT.SlideShowEnd += PPT_SlideShowEnd;
+        }
 
         /// <summary>
         /// Polls whether a slideshow window exists and turns changes of that state into begin, end

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.PowerPoint;
 using oleppt = Microsoft.Office.Interop.PowerPoint;
 using System.IO.Ports;
-using CheckFile;
 using System.Linq;
 
 namespace SolveNor

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using GeneralLib;
-using GeneralLib.Chart;
 using Microsoft.Office.Interop.PowerPoint;
 
 namespace SolveNor

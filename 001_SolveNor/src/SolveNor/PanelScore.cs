@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using GeneralLib;
-using ExScoreLib;
 using System.Linq;
 
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;

@@ -5,7 +5,6 @@ using GeneralLib;
 using System.Text.RegularExpressions;
 using System.Text;
 using System.Windows.Forms;
-using CollectData;
 using Microsoft.Office.Interop.PowerPoint;
 using System.Linq;
 

@@ -1,4 +1,3 @@
-using Helpers;
 
 namespace SolveNor
 {

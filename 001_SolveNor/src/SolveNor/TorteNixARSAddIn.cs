@@ -17,7 +17,6 @@ using System.Linq;
 using Microsoft.Win32;
 using Microsoft.Office.Interop.PowerPoint;
 using GeneralLib;
-using DBOperation;
 
 namespace SolveNor
 {

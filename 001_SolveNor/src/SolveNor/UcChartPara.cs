@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.PowerPoint;
 using Microsoft.Office.Core;
 using GeneralLib;
 
-using SolveNor.ExportExcelForm;
 
 namespace SolveNor
 {
