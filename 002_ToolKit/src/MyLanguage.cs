@@ -16,7 +16,7 @@ namespace ToolKit
     }
 
     /// <summary>
-    /// 多语言：语言列表 Language\LanList.xml，语言文件 Language\*.xml（//Language//窗口名//控件名）
+    /// 多语言：语言列表 Language\ToolKit\LanList.xml，语言文件 Language\ToolKit\*.xml（//Language//窗口名//控件名）
     /// </summary>
     public static class MyLanguage
     {
@@ -27,7 +27,7 @@ namespace ToolKit
 
         private static string LanPath
         {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Language", "ToolKit"); }
         }
 
         private static string LanCfgFile

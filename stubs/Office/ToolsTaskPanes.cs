@@ -47,9 +47,10 @@ namespace Microsoft.Office.Tools
         public int Count { get { return panes.Count; } }
         public CustomTaskPane this[int index] { get { return panes[index]; } }
 
-        /// <summary>A new pane starts hidden, as in Office.</summary>
+        /// <summary>A new pane starts hidden, as in Office, which creates its control at once (the control's Load runs here).</summary>
         public CustomTaskPane Add(UserControl control, string title)
         {
+            control.CreateControl();
             CustomTaskPane pane = new CustomTaskPane(control, title);
             panes.Add(pane);
             PaneAdded?.Invoke(pane, EventArgs.Empty);

@@ -426,6 +426,7 @@ namespace SolveNor
                     default:
                         return;
                 }               
+                FrmPvsServer.GetMyPvs().KeyVote += myPVS_KeyVote;
                 FrmPvsServer.GetFrmPvs().VoteStart(Mode, BroadCastMsg, ModifyMode);
             }
         }
@@ -492,6 +493,7 @@ namespace SolveNor
             else if (GlobalInfo.GetSdkType() == 1)
             {
                 FrmPvsServer.GetFrmPvs().VoteStop();
+                FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;
             }
             // The flags are cleared for both SDK types, so the next Start begins with none set.
             IsStartChoise = false;

@@ -148,6 +148,7 @@ namespace SolveNor
                     sInfo = 1 + "," + min + "," + max + "," + IntDecimal;
                 }
                 //实时投票
+                FrmPvsServer.GetMyPvs().KeyVote += myPVS_KeyVote;
                 FrmPvsServer.GetFrmPvs().VoteStart(VoteType, sInfo, iModifyMode);
             }
         }
@@ -164,6 +165,7 @@ namespace SolveNor
             } else if(GlobalInfo.GetSdkType()==1){
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();
+                FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;
             }
         }
 

@@ -103,6 +103,7 @@ namespace SolveNor
                 int Mode = 6;
                 string BroadCastMsg = "";
                 BroadCastMsg = "6";
+                FrmPvsServer.GetMyPvs().KeyVote += myPVS_KeyVote;
                 FrmPvsServer.GetFrmPvs().VoteStart(Mode, BroadCastMsg, ModifyMode);
             }
         }
@@ -117,6 +118,7 @@ namespace SolveNor
             else if (GlobalInfo.GetSdkType() == 1)
             {
                 FrmPvsServer.GetFrmPvs().VoteStop();
+                FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;
             }
         }
     }

@@ -174,6 +174,7 @@ namespace SolveNor
                     sInfo = 1 + "," + min + "," + max + "," + IntDecimal;
                 }
                 //实时投票
+                FrmPvsServer.GetMyPvs().KeyVote += myPVS_KeyVote;
                 FrmPvsServer.GetFrmPvs().VoteStart(VoteType, sInfo, iModifyMode);
             }
         
@@ -191,6 +192,7 @@ namespace SolveNor
             {
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();
+                FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;
             }
         }
 

@@ -110,6 +110,7 @@ namespace SolveNor
                 // For example, option mode 1 with count 5 and limit 3 gives "4,5,3".
                 sInfo = ((iOptionMode == 0) ? 3 : 4) + ","  + NOptionalN + "," + NOptionalCount;
                 //实时投票
+                FrmPvsServer.GetMyPvs().KeyVote += myPVS_KeyVote;
                 FrmPvsServer.GetFrmPvs().VoteStart(VoteType, sInfo,1 );// inBaseMode是遥控器激活时，固定设为1.因为正序时传入 0总会让遥控器不入
             }
         }
@@ -124,6 +125,7 @@ namespace SolveNor
             {
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();
+                FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;
             }
         }
 

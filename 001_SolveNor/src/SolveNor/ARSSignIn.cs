@@ -84,6 +84,7 @@ namespace SolveNor
                 int VoteType = 1;
                 // The second SDK always starts attendance with type 1, info "1" and base mode 1.
                 string sInfo = "1";
+                FrmPvsServer.GetMyPvs().KeyVote += myPVS_KeyVote;
                 FrmPvsServer.GetFrmPvs().VoteStart(VoteType, sInfo,1);
             }
         }
@@ -95,6 +96,7 @@ namespace SolveNor
             {
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();
+                FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;
             }
         }
 

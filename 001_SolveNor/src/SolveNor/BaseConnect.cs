@@ -49,6 +49,14 @@ namespace SolveNor
             baseConnection.BaseOnLine += baseConnection_baseOnLine;
             tmrConnectBase = new Timer();
             tmrConnectBase.Tick += tmrConnectBase_Tick;
+            PVSServer.MyPVS myPVS = FrmPvsServer.GetMyPvs();
+            if (myPVS != null)
+            {
+                myPVS.BaseConnectEvent += myPVS_BaseConnectEvent;
+                myPVS.BaseEvent += myPVS_BaseEvent;
+                myPVS.CommErrSys += myPVS_CommErrSys;
+                myPVS.CommErrEx += myPVS_CommErrEx;
+            }
         }
 
         /// <summary>

@@ -223,6 +223,7 @@ namespace SolveNor
             cboShowData.FlatStyle = System.Windows.Forms.FlatStyle.Popup;
             cboShowData.ForeColor = System.Drawing.Color.Black;
             cboShowData.FormattingEnabled = true;
+            cboShowData.DisplayMember = "Name";
             cboShowData.Items.AddRange(new object[] { "所有键盘状态", "未投键盘", "键盘按键值" });
             cboShowData.Location = new System.Drawing.Point(770, 26);
             cboShowData.Name = "cboShowData";
@@ -892,7 +893,7 @@ namespace SolveNor
 
                 bool IsCode = IsCodeSignIn();
                 IsSetCboShowData = true;
-                var ObjCI = (GeneralLib.ComboItem)cboShowData.Items[2];
+                var ObjCI = cboShowData.Items[2] as GeneralLib.ComboItem ?? new GeneralLib.ComboItem(2, cboShowData.Items[2].ToString(), "");
                 string ColName = GlobalInfo.SysLanguage.LPT.ReadString(Name, "ShowKeypadNo", "显示键盘编号");
                 if (GlobalInfo.EnabledSN)
                     ColName = GlobalInfo.SysLanguage.LPT.ReadString(Name, "ShowSN", "显示SN");
@@ -942,7 +943,7 @@ namespace SolveNor
                         cboShowRoster.Items[0] = "";
                     }
                     else
-                        cboShowRoster.Items[0] = Roster.Columns[0].ColumnName;
+                        cboShowRoster.Items[0] = Roster.Columns.Count > 0 ? Roster.Columns[0].ColumnName : "";
                 }
 
                 IsSetShowRoster = false;

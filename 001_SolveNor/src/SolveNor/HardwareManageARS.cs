@@ -494,6 +494,14 @@ namespace SolveNor
             hardwareTest.KeyMonitorStatus += hardwareTest_KeyMonitorStatus;
             hardwareTest.KeyMonitorStatusSN += hardwareTest_KeyMonitorStatusSN;
 
+            PVSServer.MyPVS myPVS = FrmPvsServer.GetMyPvs();
+            if (myPVS != null)
+            {
+                myPVS.BaseEvent += myPVS_BaseEvent;
+                myPVS.KeyEvent += myPVS_KeyEvent;
+                myPVS.KeyVote += myPVS_KeyVote;
+            }
+
             BaseConnect = GlobalInfo.baseConnect;
             if (BaseConnect != null)
             {

@@ -1362,8 +1362,8 @@ namespace SolveNor
             {
                 if (Globals.TorteNixARSAddIn.PPTShow.FrmChart != null)
                 {
-                    SlideChart.Height = (Globals.TorteNixARSAddIn.PPTShow.FrmChart.Width);
-                    SlideChart.Width = (Globals.TorteNixARSAddIn.PPTShow.FrmChart.Height);
+                    SlideChart.Height = (Globals.TorteNixARSAddIn.PPTShow.FrmChart.Height);
+                    SlideChart.Width = (Globals.TorteNixARSAddIn.PPTShow.FrmChart.Width);
                     SlideChart.UpdateChart(Globals.TorteNixARSAddIn.PPTShow.FrmChart.MSChart, false);
                     if (GlobalInfo.response.ShowPicture && Globals.TorteNixARSAddIn.PPTShow.FrmChart != null && !Globals.TorteNixARSAddIn.PPTShow.FrmChart.Visible)
                         Globals.TorteNixARSAddIn.PPTShow.FrmChart.ShowCenter();

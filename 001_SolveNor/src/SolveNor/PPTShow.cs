@@ -48,6 +48,9 @@ namespace SolveNor
         {
             PPT = app;
             TagSetSlide = new TagSet();
+            chart = new System.Windows.Forms.DataVisualization.Charting.Chart();
+            SlideChart = new ManageChart();
+            SlideChart.MsChart = chart;
             tmrCloseVoteBar = new System.Windows.Forms.Timer();
             tmrCloseVoteBar.Interval = 500;
             tmrCloseVoteBar.Tick += new EventHandler(tmrCloseVoteBar_Tick);

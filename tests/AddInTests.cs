@@ -1,0 +1,156 @@
+// 001 end to end: the add-in started as the host starts it, a choice slide from the ribbon, its show,
+// voting from the vote bar, keypad presses from the simulated hardware, the answers read back from ST_Response.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.Threading;
+using System.Windows.Forms;
+using Microsoft.Office.Core;
+using Microsoft.Office.Tools;
+using Microsoft.Office.Tools.Ribbon;
+using Microsoft.VisualStudio.Tools.Applications.Runtime;
+using SolveNor;
+using TorteNix.Simulation;
+using Xunit;
+using PowerPoint = Microsoft.Office.Interop.PowerPoint;
+
+// The add-in, GlobalInfo and the simulated hardware are process-wide: no two test classes run at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+[Collection("Keypad simulator")]
+public class AddInTests : IClassFixture<AddInTests.Host>
+{
+    /// <summary>PowerPoint's part: the add-in loaded in the loader's order on a UI thread with a message loop.</summary>
+    public class Host : IDisposable
+    {
+        readonly Thread thread;
+        Form window;
+        internal PowerPoint.Presentation Pres;
+        internal RibbonBase[] Ribbons;
+
+        public Host()
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            thread = new Thread(delegate ()
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                PowerPoint.Application app = new PowerPoint.Application();
+                Pres = app.Presentations.Add(MsoTriState.msoFalse);
+                HostFactory factory = new HostFactory(app);
+                IEntryPoint addIn = new TorteNixARSAddIn(factory, factory);
+                addIn.Initialize();
+                addIn.InitializeDataBindings();
+                Ribbons = addIn.CreateRibbonObjects();
+                foreach (RibbonBase ribbon in Ribbons) ribbon.PerformLoad();
+                addIn.FinishInitialization();
+                window = new Form { Text = "PowerPoint" };
+                window.Shown += delegate { Pres.Windows[1].Activate(); ready.Set(); };
+                Application.Run(window);
+                addIn.OnShutdown();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Assert.True(ready.WaitOne(30000), "the add-in did not load");
+        }
+
+        public void Dispose()
+        {
+            Ui(() => window.Close());
+            thread.Join(10000);
+        }
+
+        internal T Ui<T>(Func<T> f) { T r = default(T); window.Invoke((MethodInvoker)delegate { r = f(); }); return r; }
+        internal void Ui(Action a) { window.Invoke((MethodInvoker)delegate { a(); }); }
+
+        /// <summary>Lets the UI thread run its events until the condition (read on it) holds, or 10 s pass.</summary>
+        internal bool Until(Func<bool> cond)
+        {
+            Stopwatch sw = Stopwatch.StartNew();
+            while (!Ui(cond) && sw.ElapsedMilliseconds < 10000) Thread.Sleep(20);
+            return Ui(cond);
+        }
+    }
+
+    readonly Host host;
+
+    public AddInTests(Host host)
+    {
+        this.host = host;
+        // Keypad presses reach the program only with demo mode off (the settings dialog's way) and a connected base.
+        host.Ui(() =>
+        {
+            GlobalInfo.sysConfig.WriteSysConfig("System", "DemoEnable", false);
+            GlobalInfo.sysConfig.DemoEnable = false;
+        });
+        Assert.True(host.Until(() => GlobalInfo.hardwareManage.GetConnectBaseNum() > 0), "no base connected: " + Simulator.Execute("status"));
+    }
+
+    static RibbonControl Find(IEnumerable<RibbonControl> items, string name)
+    {
+        foreach (RibbonControl c in items)
+        {
+            if (c.Name == name) return c;
+            IEnumerable<RibbonControl> sub = (IEnumerable<RibbonControl>)(c as RibbonTab)?.Groups ?? (c as RibbonGroup)?.Items ?? (c as RibbonMenu)?.Items ?? (c as RibbonSplitButton)?.Items;
+            RibbonControl found = sub == null ? null : Find(sub, name);
+            if (found != null) return found;
+        }
+        return null;
+    }
+
+    /// <summary>Adds a 4-option single-choice slide with the ribbon button, shows it, votes with the given presses
+    /// and returns the stored answers of that slide (keypad ID to R_Result).</summary>
+    Dictionary<string, string> VoteOnNewChoiceSlide(params string[] presses)
+    {
+        PowerPoint.Slide slide = host.Ui(() =>
+        {
+            int n = host.Pres.Slides.Count;
+            if (n > 0) host.Pres.Slides[n].Select();
+            foreach (RibbonBase r in host.Ribbons) Find(r.Tabs, "btnChoiceS4")?.PerformClick();
+            Assert.Equal(n + 1, host.Pres.Slides.Count);
+            return host.Pres.Slides[n + 1];
+        });
+        Assert.Equal("Choice", host.Ui(() => new TagSet(slide.Tags).GetValue(TagKey.ResponseType).Value));
+
+        PPTShow show = GlobalInfo.TorteNixARSAddIn.PPTShow;
+        host.Ui(() => { host.Pres.SlideShowSettings.StartingSlide = slide.SlideIndex; host.Pres.SlideShowSettings.Run(); });
+        Assert.True(host.Until(() => show.SlideShow == slide && show.FrmVoteBar != null));
+        // The vote bar's start/stop button (code 4 of its external buttons).
+        host.Ui(() => { if (!show.FrmVoteBar.IsVoteStart) show.FrmVoteBar.VoteBarChange(4); });
+        Assert.True(host.Ui(() => show.FrmVoteBar.IsVoteStart));
+
+        int expected = host.Ui(() => GlobalInfo.response.LstResponseData.Count);
+        foreach (string p in presses)
+            if (Simulator.Execute(p).StartsWith("OK")) expected++;
+        Assert.True(host.Until(() => GlobalInfo.response.LstResponseData.Count >= expected));
+
+        host.Ui(() => show.FrmVoteBar.VoteBarChange(4));
+        Assert.False(host.Ui(() => show.FrmVoteBar.IsVoteStart));
+        host.Ui(() => host.Pres.SlideShowWindow.View.Exit());
+
+        return host.Ui(() =>
+        {
+            Dictionary<string, string> answers = new Dictionary<string, string>();
+            using (DataSet ds = GlobalInfo.DBOperation.GetDataSet("Select * From ST_Response"))
+                foreach (DataRow dr in ds.Tables[0].Rows)
+                    if (dr["T_ID"].ToString() == slide.SlideID.ToString()) answers[dr["R_KeypadID"].ToString()] = dr["R_Result"].ToString();
+            return answers;
+        });
+    }
+
+    [Fact]
+    public void KeypadAnswerOnChoiceSlideIsStored()
+    {
+        Dictionary<string, string> answers = VoteOnNewChoiceSlide("press 1 5 A");
+        Assert.Single(answers);
+        Assert.Equal("1,", answers["5"]);
+    }
+
+    [Fact]
+    public void SingleChoiceSlideTakesNoSecondOption()
+    {
+        Dictionary<string, string> answers = VoteOnNewChoiceSlide("press 1 5 AB", "press 1 6 B");
+        Assert.False(answers.ContainsKey("5"));
+        Assert.Equal("2,", answers["6"]);
+    }
+}
