@@ -10,9 +10,10 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 rm -f tests/results*.xml
 export HOME=$(mktemp -d) ARS_SIM_PORT=0
 # The ToolKit and the add-in share the keypad simulator in one process: each runs in a process of its own.
-xvfb-run -a env MONO_IOMAP=all mono "$runner" tests/bin/Debug/Tests.dll -noshadow -noclass ToolKitTests -xml tests/results1.xml
+# A run left waiting (a modal dialog, say) is stopped after 10 minutes and counts as failed.
+timeout -k 10 600 xvfb-run -a env MONO_IOMAP=all mono "$runner" tests/bin/Debug/Tests.dll -noshadow -noclass ToolKitTests -xml tests/results1.xml
 rc=$?
-xvfb-run -a env MONO_IOMAP=all mono "$runner" tests/bin/Debug/Tests.dll -noshadow -class ToolKitTests -xml tests/results2.xml
+timeout -k 10 600 xvfb-run -a env MONO_IOMAP=all mono "$runner" tests/bin/Debug/Tests.dll -noshadow -class ToolKitTests -xml tests/results2.xml
 [ $? -eq 0 ] || rc=1
 count() { cat tests/results*.xml 2>/dev/null | grep -o '<assembly [^>]*' | grep -o " $1=\"[0-9]*\"" | grep -o '[0-9]*' | awk '{ s += $1 } END { print s+0 }'; }
 passed=$(count passed); failed=$(( $(count failed) + $(count errors) ))

@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Office.Core;
@@ -18,8 +19,12 @@ using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 // The add-in, GlobalInfo and the simulated hardware are process-wide: no two test classes run at once.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-[Collection("Keypad simulator")]
-public class AddInTests : IClassFixture<AddInTests.Host>
+/// <summary>The add-in starts once per process: every class that drives it shares one Host.</summary>
+[CollectionDefinition("Add-in")]
+public class AddInCollection : ICollectionFixture<AddInTests.Host> { }
+
+[Collection("Add-in")]
+public class AddInTests
 {
     /// <summary>PowerPoint's part: the add-in loaded in the loader's order on a UI thread with a message loop.</summary>
     public class Host : IDisposable
@@ -35,6 +40,11 @@ public class AddInTests : IClassFixture<AddInTests.Host>
             thread = new Thread(delegate ()
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                // Mono's WindowsFormsSynchronizationContext posts through one static control, made on the first thread
+                // that used WinForms; an earlier test's thread that never pumps may have been first, so it is made here.
+                Control marshal = new Control();
+                marshal.CreateControl();
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
                 PowerPoint.Application app = new PowerPoint.Application();
                 Pres = app.Presentations.Add(MsoTriState.msoFalse);
                 HostFactory factory = new HostFactory(app);

@@ -82,8 +82,10 @@ namespace Tests
             db.ExecuteNonQuery("Delete * From ST_RosterRow");
             Insert("ST_RosterColumn", new object[] { "RC_Index", 1, "RC_Name", "Keypad" }, new object[] { "RC_Index", 2, "RC_Name", "Name" });
             Insert("ST_RosterRow", new object[] { "RR_Index", 2 }, new object[] { "RR_Index", 3 });
-            Insert("ST_RosterValue", new object[] { "RR_ID", 1, "RC_ID", 1, "RV_Text", "1" }, new object[] { "RR_ID", 1, "RC_ID", 2, "RV_Text", "bob" },
-                new object[] { "RR_ID", 2, "RC_ID", 1, "RV_Text", "2" }, new object[] { "RR_ID", 2, "RC_ID", 2, "RV_Text", "Ann" });
+            // The counters go on after the delete: the IDs are read back.
+            DataRowCollection c = db.GetDataSet("Select RC_ID From ST_RosterColumn Order By RC_Index").Tables[0].Rows, r = db.GetDataSet("Select RR_ID From ST_RosterRow Order By RR_Index").Tables[0].Rows;
+            Insert("ST_RosterValue", new object[] { "RR_ID", r[0][0], "RC_ID", c[0][0], "RV_Text", "1" }, new object[] { "RR_ID", r[0][0], "RC_ID", c[1][0], "RV_Text", "bob" },
+                new object[] { "RR_ID", r[1][0], "RC_ID", c[0][0], "RV_Text", "2" }, new object[] { "RR_ID", r[1][0], "RC_ID", c[1][0], "RV_Text", "Ann" });
             Assert.True(db.CommitTrans());
 
             // RosterList.LoadValue
@@ -92,7 +94,7 @@ namespace Tests
             Assert.Equal("RR_ID,RC_ID,RR_Index,RC_Index,RV_Text", ColumnNames(dt));
 
             // FrmRankGroup: text sorts without case
-            dt = db.OpenDataSet("SELECT Distinct ST_RosterValue.RV_Text FROM ST_RosterValue WHERE (((ST_RosterValue.RC_ID)=2)) ORDER BY ST_RosterValue.RV_Text Asc").Tables[0];
+            dt = db.OpenDataSet("SELECT Distinct ST_RosterValue.RV_Text FROM ST_RosterValue WHERE (((ST_RosterValue.RC_ID)=" + c[1][0] + ")) ORDER BY ST_RosterValue.RV_Text Asc").Tables[0];
             Assert.Equal("Ann", dt.Rows[0][0]);
 
             // FrmKeypadReplace: TOP 1 in a subquery

@@ -22,6 +22,8 @@ namespace Tests
             DBTemplate.CreateDatabase(GlobalInfo.DB_PATH + "t.mdb");
             GlobalInfo.DBOperation.OpenConn(GlobalInfo.DB_PATH + "t.mdb", "");
             GlobalInfo.baseConnect = new BaseConnect();
+            // As the add-in's start: the roster reads GlobalInfo.response, and Response's TagSet sets the tag prefix "ARS_".
+            GlobalInfo.response = new Response();
             return new PowerPoint.Application().Presentations.Add().Slides.Add(1, PowerPoint.PpSlideLayout.ppLayoutBlank);
         }
 

@@ -7,8 +7,8 @@ using TorteNix.Simulation;
 using Xunit;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
-[Collection("Keypad simulator")]
-public class SlideShowFormsTests : IClassFixture<AddInTests.Host>
+[Collection("Add-in")]
+public class SlideShowFormsTests
 {
     readonly AddInTests.Host host;
     readonly PPTShow show;

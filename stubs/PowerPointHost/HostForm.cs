@@ -86,6 +86,8 @@ namespace PowerPointHost
             // Closing the window by hand ends the show too.
             f.FormClosed += (s, e) => { if (show == f) { show = null; Try(() => w.View.Exit()); } };
             f.Show();
+            // Topmost windows (the add-in's vote bar) stay above the show, as on Windows; without a window manager they are raised here.
+            foreach (Form o in Application.OpenForms) if (o != f && o.TopMost && o.Visible) o.BringToFront();
         }
 
         /// <summary>Lists the slides of the active presentation and follows the model's selection.</summary>

@@ -17,6 +17,8 @@ namespace PowerPointHost
         {
             WinForms.Application.EnableVisualStyles();
             PowerPoint.Application app = new PowerPoint.Application();
+            // Below 15 the add-in watches the keys itself (HotKey) instead of starting HotKeyServer.exe, a Windows program.
+            app.Version = "14.0";
             // The deck's window appears with the host window, which activates it (WindowActivate) once the add-in is loaded.
             PowerPoint.Presentation pres = args.Length > 0
                 ? app.Presentations.Open(Path.GetFullPath(args[0]), WithWindow: MsoTriState.msoFalse)

@@ -41,7 +41,7 @@ namespace PowerPointHost
             else if (c is RibbonSplitButton split)
             {
                 ToolStripSplitButton b = new ToolStripSplitButton();
-                b.ButtonClick += (s, e) => c.PerformClick();
+                b.ButtonClick += (s, e) => Click(c);
                 item = b; children = split.Items;
             }
             else if (c is RibbonMenu menu)
@@ -52,7 +52,7 @@ namespace PowerPointHost
             else
             {
                 item = top ? (ToolStripItem)new ToolStripButton() : new ToolStripMenuItem();
-                item.Click += (s, e) => c.PerformClick();
+                item.Click += (s, e) => Click(c);
             }
             if (children != null)
             {
@@ -75,6 +75,13 @@ namespace PowerPointHost
                 if (item is ToolStripMenuItem mi) mi.Checked = isChecked;
             });
             return item;
+        }
+
+        /// <summary>Office catches what a ribbon callback throws and goes on; the host prints it.</summary>
+        private static void Click(RibbonControl c)
+        {
+            try { c.PerformClick(); }
+            catch (Exception e) { Console.Error.WriteLine(e); }
         }
 
         /// <summary>Applies the state now and again on every change, on the UI thread.</summary>

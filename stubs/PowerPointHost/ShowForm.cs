@@ -21,6 +21,11 @@ namespace PowerPointHost
             BackColor = Color.Black;
             DoubleBuffered = true;
             KeyPreview = true;
+            // The add-in changes the slide's shapes (its chart) while the show runs: redraw in step.
+            Timer tmrPaint = new Timer { Interval = 300 };
+            tmrPaint.Tick += (s, e) => Invalidate();
+            tmrPaint.Start();
+            FormClosed += (s, e) => tmrPaint.Dispose();
         }
 
         protected override void OnPaint(PaintEventArgs e)

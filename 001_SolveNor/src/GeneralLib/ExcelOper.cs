@@ -493,7 +493,7 @@ namespace GeneralLib
         /// </summary>
         public static void SetRangeTextColor(Microsoft.Office.Interop.Excel.Range oRange, System.Drawing.Color color)
         {
-            oRange.Font.Color = color.ToArgb();
+            oRange.Font.Color = System.Drawing.ColorTranslator.ToOle(color);
         }
         /// <summary>
         /// 设置区域中字体样式

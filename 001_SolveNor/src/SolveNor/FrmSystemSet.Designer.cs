@@ -579,6 +579,7 @@ namespace SolveNor
             // 
             this.cboLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboLanguage.FormattingEnabled = true;
+            this.cboLanguage.DisplayMember = "Name";
             this.cboLanguage.Items.AddRange(new object[] {
             "英文",
             "简体中文",

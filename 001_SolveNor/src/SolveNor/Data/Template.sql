@@ -14,6 +14,8 @@ CREATE TABLE ST_Response (R_ID COUNTER PRIMARY KEY, T_ID TEXT(50), V_ID LONG, R_
 CREATE TABLE ST_Response2 (R_ID COUNTER PRIMARY KEY, T_ID TEXT(50), V_ID LONG, R_KeypadID TEXT(50),
     R_Result MEMO, R_Speed DOUBLE, R_Time DATETIME, R_Correct LONG, R_Score DOUBLE);
 CREATE TABLE ST_RosterColumn (RC_ID COUNTER PRIMARY KEY, RC_Index LONG, RC_Name TEXT(255));
+-- The participant list always has the keypad column first (FrmVoterList adds a row under it).
+INSERT INTO ST_RosterColumn (RC_Index, RC_Name) VALUES (1, '键盘编号');
 CREATE TABLE ST_RosterRow (RR_ID COUNTER PRIMARY KEY, RR_Index LONG);
 CREATE TABLE ST_RosterValue (RV_ID COUNTER PRIMARY KEY, RR_ID LONG, RC_ID LONG, RV_Text MEMO);
 CREATE INDEX ix_resp_tid ON ST_Response (T_ID);
