@@ -66,12 +66,39 @@ namespace PowerPointHost
                 }
         }
 
+        /// <summary>Paragraph by paragraph at PowerPoint's line pitch (size x 1.2 x SpaceWithin, or SpaceWithin points),
+        /// the text at the foot of its pitch, numbered bullets in front: so option lines meet the chart's bars.</summary>
         private static void DrawText(Graphics g, PowerPoint.TextRange text, RectangleF r)
         {
             float size = 18;
             try { if (text.Font.Size > 0) size = text.Font.Size; } catch (Exception) { }
+            PowerPoint.ParagraphFormat pf = text.ParagraphFormat;
+            float pitch = pf.LineRuleWithin == MsoTriState.msoFalse ? pf.SpaceWithin : size * 1.2f * pf.SpaceWithin;
+            bool numbered = pf.Bullet.Type == PowerPoint.PpBulletType.ppBulletNumbered;
+            string[] paras = text.Text.Split('\r');
+            float y = r.Top + 3.6f, width = Math.Max(1, r.Width - 14.4f);
             using (Font font = new Font(FontFamily.GenericSansSerif, size, GraphicsUnit.Pixel))
-                g.DrawString(text.Text.Replace('\r', '\n'), font, Brushes.Black, r);
+                for (int i = 0; i < paras.Length; i++)
+                {
+                    string line = paras[i].Replace('\v', '\n');
+                    if (numbered) line = Bullet(pf.Bullet.Style, i + 1) + " " + line;
+                    float h = g.MeasureString(line, font, (int)width).Height;
+                    int lines = Math.Max(1, (int)Math.Round(h / font.GetHeight(g)));
+                    float top = y + Math.Max(0, pitch - size * 1.2f);
+                    g.DrawString(line, font, Brushes.Black, new RectangleF(r.Left + 7.2f, top, width, Math.Max(h, r.Bottom - top)));
+                    y += lines * Math.Max(pitch, size * 1.2f);
+                }
+        }
+
+        private static string Bullet(PowerPoint.PpNumberedBulletStyle style, int n)
+        {
+            switch (style)
+            {
+                case PowerPoint.PpNumberedBulletStyle.ppBulletAlphaUCPeriod: return ((char)('A' + (n - 1) % 26)) + ".";
+                case PowerPoint.PpNumberedBulletStyle.ppBulletAlphaLCPeriod: return ((char)('a' + (n - 1) % 26)) + ".";
+                case PowerPoint.PpNumberedBulletStyle.ppBulletArabicParenRight: return n + ")";
+                default: return n + ".";
+            }
         }
 
         private static readonly System.Collections.Generic.Dictionary<byte[], Image> pictures = new System.Collections.Generic.Dictionary<byte[], Image>();

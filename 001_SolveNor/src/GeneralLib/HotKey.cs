@@ -38,6 +38,11 @@ namespace GeneralLib
         public bool PreFilterMessage(ref Message m)
         {
             if ((m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) || KeyDownEvent == null) return false;
+            // 模态窗口（抢答、抽奖、分析等）自己处理按键：Mono 在模态期间把其它窗体的 Enabled 报为 false，
+            // 处理者会因此吞掉按键，窗口就收不到 Space/Esc。
+            Control target = Control.FromChildHandle(m.HWnd);
+            Form form = target == null ? null : target.FindForm();
+            if (form != null && form.Modal) return false;
             Keys key = (Keys)(m.WParam.ToInt64() & 0xFFFF);
             Keys mod = Control.ModifierKeys;
             int shift = ((mod & Keys.Shift) != 0 ? 1 : 0) + ((mod & Keys.Control) != 0 ? 2 : 0) + ((mod & Keys.Alt) != 0 ? 4 : 0);

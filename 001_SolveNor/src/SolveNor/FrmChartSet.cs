@@ -65,7 +65,7 @@ namespace SolveNor
                     itemNo = l;
                 if (itemNo > u)
                     itemNo = u;
-                string vStr = tagSet.LoadValue(TagKey.ChartColor_, itemNo).Value;
+                string vStr = tagSet.LoadValue(TagKey.ChartColor_, itemNo, "").Value;
                 if (vStr.Length > 0)
                 {
                     FResult = Color.FromArgb(GeneralLib.ConvertOper.Convert(vStr).ToInt);
