@@ -64,6 +64,10 @@ namespace SolveNor
                 pars["SubmitCount"] = ts.GetValue(TagKey.Slide_SubmitNum).Value;
                 pars["NameMode"] = ts.GetValue(TagKey.ResponsePara_NameMode).Value;
                 pars["NoSubmitKeypads"] = GetNoSubmitKeypad();
+                // 报表(ReportEx)读取的比率基数、选项格式与权重字段
+                pars["DataPercentBase"] = ts.GetValue(TagKey.ChartPara_DataPercentBase).Value;
+                pars["OptionFormat"] = ts.GetValue(TagKey.KeypadPara_OptionMode).ToInt.ToString();
+                pars["VoteRateCol"] = ts.GetValue(TagKey.ResponsePara_VoteRateField).Value;
                 switch (type)
                 {
                     case ResponseType.Choice:
