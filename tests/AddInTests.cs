@@ -73,6 +73,9 @@ public class AddInTests
         internal T Ui<T>(Func<T> f) { T r = default(T); window.Invoke((MethodInvoker)delegate { r = f(); }); return r; }
         internal void Ui(Action a) { window.Invoke((MethodInvoker)delegate { a(); }); }
 
+        /// <summary>Clicks the ribbon control of that name (on the UI thread).</summary>
+        internal void Click(string name) { foreach (RibbonBase r in Ribbons) Find(r.Tabs, name)?.PerformClick(); }
+
         /// <summary>Lets the UI thread run its events until the condition (read on it) holds, or 10 s pass.</summary>
         internal bool Until(Func<bool> cond)
         {
@@ -110,13 +113,13 @@ public class AddInTests
 
     /// <summary>Adds a 4-option single-choice slide with the ribbon button, shows it, votes with the given presses
     /// and returns the stored answers of that slide (keypad ID to R_Result).</summary>
-    Dictionary<string, string> VoteOnNewChoiceSlide(params string[] presses)
+    internal static Dictionary<string, string> VoteOnNewChoiceSlide(Host host, params string[] presses)
     {
         PowerPoint.Slide slide = host.Ui(() =>
         {
             int n = host.Pres.Slides.Count;
             if (n > 0) host.Pres.Slides[n].Select();
-            foreach (RibbonBase r in host.Ribbons) Find(r.Tabs, "btnChoiceS4")?.PerformClick();
+            host.Click("btnChoiceS4");
             Assert.Equal(n + 1, host.Pres.Slides.Count);
             return host.Pres.Slides[n + 1];
         });
@@ -151,7 +154,7 @@ public class AddInTests
     [Fact]
     public void KeypadAnswerOnChoiceSlideIsStored()
     {
-        Dictionary<string, string> answers = VoteOnNewChoiceSlide("press 1 5 A");
+        Dictionary<string, string> answers = VoteOnNewChoiceSlide(host, "press 1 5 A");
         Assert.Single(answers);
         Assert.Equal("1,", answers["5"]);
     }
@@ -159,7 +162,7 @@ public class AddInTests
     [Fact]
     public void SingleChoiceSlideTakesNoSecondOption()
     {
-        Dictionary<string, string> answers = VoteOnNewChoiceSlide("press 1 5 AB", "press 1 6 B");
+        Dictionary<string, string> answers = VoteOnNewChoiceSlide(host, "press 1 5 AB", "press 1 6 B");
         Assert.False(answers.ContainsKey("5"));
         Assert.Equal("2,", answers["6"]);
     }

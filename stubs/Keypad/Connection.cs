@@ -23,14 +23,17 @@ namespace TorteNix
                 sync = Simulator.Capture(sync);
                 string[] ips = (BaseIP ?? "").Split(',').Select(s => s.Trim()).ToArray();
                 Simulator.LastOpen = (connectType == 2 ? "tcp:" : "usb:") + baseIDs;
+                // The IDs found come last: a single-base program locks in on the first success and drops the lock on any later failure.
+                var found = new System.Collections.Generic.List<int>();
                 foreach (string s in (baseIDs ?? "").Split(','))
                 {
                     int id;
                     if (!int.TryParse(s.Trim(), out id)) continue;
                     int state = Simulator.Open(this, id, connectType, ips);
                     if (state == -5) BaseUsedByApp = Simulator.BusyBy;
-                    Report(id, state);
+                    if (state == 1) found.Add(id); else Report(id, state);
                 }
+                foreach (int id in found) Report(id, 1);
             }
         }
 

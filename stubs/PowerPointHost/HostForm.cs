@@ -86,6 +86,8 @@ namespace PowerPointHost
             // Closing the window by hand ends the show too.
             f.FormClosed += (s, e) => { if (show == f) { show = null; Try(() => w.View.Exit()); } };
             f.Show();
+            // The add-in hands the keys back to the show (SlideShowWindow.Activate) after its own windows appear.
+            w.Activated += (s, e) => OnUi(() => { if (show == f) { f.Activate(); f.Focus(); } });
             // Topmost windows (the add-in's vote bar) stay above the show, as on Windows; without a window manager they are raised here.
             foreach (Form o in Application.OpenForms) if (o != f && o.TopMost && o.Visible) o.BringToFront();
         }

@@ -160,6 +160,7 @@ namespace  SolveNor
             }
 
             ControlOper.SetGridRowH(dgvVoterList, false);
+            dgvVoterList.RefreshEdit();
             try
             {
                 // Seeds the old value from the first cell; with no rows or a null value the

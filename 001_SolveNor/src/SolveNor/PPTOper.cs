@@ -1907,7 +1907,7 @@ namespace SolveNor
                 {
                     if (str.Substring(str.Length - 3, 3) == "mdb")
                     {
-                        getpath = str.Substring(str.LastIndexOf("\\") + 1);
+                        getpath = Path.GetFileName(str);
                         getName = getpath.Substring(0, getpath.LastIndexOf("."));
                         break;
                     }
@@ -2098,8 +2098,8 @@ namespace SolveNor
             try
             {
                 string ppt = pres.FullName;
-                String filepath = mdbPath.Substring(0, mdbPath.LastIndexOf("\\"));
-                String bizName = mdbPath.Substring(mdbPath.LastIndexOf("\\") + 1);
+                String filepath = Path.GetDirectoryName(mdbPath);
+                String bizName = Path.GetFileName(mdbPath);
 
                 //檔案名稱
                 String getName = bizName.Substring(0, bizName.LastIndexOf("."));

@@ -290,7 +290,9 @@ namespace Microsoft.Office.Interop.PowerPoint
         public Presentation Presentation { get; }
         public SlideShowView View { get; }
         public Application Application => Presentation.Application;
-        public void Activate() { }
+        /// <summary>Raised by Activate: the host gives its show window the keyboard.</summary>
+        public event EventHandler Activated;
+        public void Activate() { Activated?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>Current slide of a show; moving raises SlideShowNextSlide, leaving raises SlideShowEnd.</summary>
