@@ -140,6 +140,21 @@ namespace System.Data.OleDb
         /// declared type (values converted by the new affinity), keeping its indexes, triggers and
         /// autonumber counter. Returns false when the statement is something else.
         /// </summary>
+        /// <summary>The template's saved query V_VoterList2 (one row per roster row, one column per roster
+        /// column named RC_Name) is rebuilt as a temp view before a statement that names it.</summary>
+        internal static void VoterView(string sql, SqliteConnection conn, SqliteTransaction trans)
+        {
+            if (sql == null || sql.IndexOf("V_VoterList2", StringComparison.OrdinalIgnoreCase) < 0) return;
+            StringBuilder cols = new StringBuilder();
+            using (SqliteCommand cmd = new SqliteCommand("SELECT RC_ID, RC_Name FROM ST_RosterColumn ORDER BY RC_Index", conn, trans))
+            using (SqliteDataReader r = cmd.ExecuteReader())
+                while (r.Read())
+                    cols.Append(", MAX(CASE WHEN v.RC_ID=" + Convert.ToInt64(r[0]) + " THEN v.RV_Text END) AS \"" + r[1].ToString().Replace("\"", "\"\"") + "\"");
+            using (SqliteCommand cmd = new SqliteCommand("DROP VIEW IF EXISTS temp.V_VoterList2; CREATE TEMP VIEW V_VoterList2 AS SELECT r.RR_ID" + cols
+                + " FROM ST_RosterRow r LEFT JOIN ST_RosterValue v ON v.RR_ID=r.RR_ID GROUP BY r.RR_ID", conn, trans))
+                cmd.ExecuteNonQuery();
+        }
+
         internal static bool AlterColumn(string sql, SqliteConnection conn, SqliteTransaction trans)
         {
             Match m = Regex.Match(sql ?? "", @"^\s*ALTER\s+TABLE\s+\[?(\w+)\]?\s+ALTER\s+COLUMN\s+\[?(\w+)\]?\s+(\w+)", IC);

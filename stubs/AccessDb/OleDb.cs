@@ -133,6 +133,7 @@ namespace System.Data.OleDb
             SqliteCommand cmd = SelectCommand.Inner;
             if (AccessSql.AlterColumn(SelectCommand.CommandText, cmd.Connection, cmd.Transaction))
                 return 0;
+            AccessSql.VoterView(SelectCommand.CommandText, cmd.Connection, cmd.Transaction);
             int count = Inner.Fill(dataSet);
             if (dataSet.Tables.Contains("Table"))
                 using (SqliteDataReader r = cmd.ExecuteReader(CommandBehavior.SchemaOnly))

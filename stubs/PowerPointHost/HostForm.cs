@@ -46,13 +46,16 @@ namespace PowerPointHost
                 panes.PaneAdded += (s, e) => OnUi(() => AddPane((CustomTaskPane)s));
                 panes.PaneRemoved += (s, e) => OnUi(() => RemovePane((CustomTaskPane)s));
             }
+            // A click on the slide gives the window the keys (F5), as a window manager would, e.g. after a dialog closed.
+            canvas.MouseDown += (s, e) => { Activate(); Focus(); };
             slideList.SelectedIndexChanged += (s, e) =>
             {
                 if (!filling && slideList.SelectedIndex >= 0) Try(() => app.ActivePresentation.Slides[slideList.SelectedIndex + 1].Select());
             };
             app.SlideShowBegin += w => BeginInvoke((Action)(() => OpenShow(w)));
             app.SlideShowNextSlide += w => BeginInvoke((Action)(() => show?.Invalidate()));
-            app.SlideShowEnd += p => BeginInvoke((Action)(() => { ShowForm f = show; show = null; f?.Close(); }));
+            // As in PowerPoint, the editing window takes the keys back when the show ends (no window manager does it here).
+            app.SlideShowEnd += p => BeginInvoke((Action)(() => { ShowForm f = show; show = null; f?.Close(); Activate(); Focus(); }));
             tmrSync.Tick += (s, e) => SyncSlides();
             Shown += (s, e) =>
             {

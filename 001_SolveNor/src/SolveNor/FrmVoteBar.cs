@@ -1077,6 +1077,7 @@ namespace SolveNor
             // The key hook is turned off first, so no key event reaches the forms being closed
             // below.
             Globals.TorteNixARSAddIn.HotKey.EnabledKeyHook = false;
+            Globals.TorteNixARSAddIn.HotKey.KeyDownEvent -= new GeneralLib.HotKey.KeyDown(HotKey_KeyDownEvent);
             GeneralLib.SendMsg.SendMsgKey("StopHotKey");
             // tmrMouse is stopped before frmVoteDetail is set to null below, because tmrMouse_Tick
             // reads frmVoteDetail.IsShowDropList without a null check.
