@@ -1018,12 +1018,15 @@ namespace SolveNor
                 {
                     case ResponseType.ScoreRankChart:
                         FrmRankVoter frmRankVoter = new FrmRankVoter(iRankMode, sShowColExcept, iPersonCount, sld);
+                        // Set before Show: set in Load it recreates the window, and the closed form then fails on its queued messages.
+                        frmRankVoter.ShowInTaskbar = false;
                         frmRankVoter.Show();
                         lstData = frmRankVoter.GetRankChartData();
                         frmRankVoter.Close();
                         break;
                     case ResponseType.ScoreRankGroupChart:
                         FrmRankGroup frmRankGroup = new FrmRankGroup(iRankMode, sShowColExcept, iPersonCount, sld);
+                        frmRankGroup.ShowInTaskbar = false;
                         frmRankGroup.Show();
                         lstData = frmRankGroup.GetRankChartData();
                         frmRankGroup.Close();
