@@ -27,9 +27,7 @@ namespace SolveNor
         /// </summary>
         public void ShowCenter()
         {
-            Rectangle rect = Screen.PrimaryScreen.Bounds;
-            this.Left = rect.Left + (rect.Width - this.Width) / 2;
-            this.Top = rect.Top + (rect.Height - this.Height) / 2;
+            ControlOper.CenterForm(this, false);
             this.Show();
         }
     }

@@ -72,7 +72,8 @@ namespace SolveNor
             if (ctl == null) return;
             if (GlobalInfo.SysFontName.Length > 0 && ctl.Parent == null)
                 ctl.Font = new Font(GlobalInfo.SysFontName, ctl.Font.Size, ctl.Font.Style);
-            SetControl(formName, ctl);
+            foreach (Control c in ControlOper.GetControls(ctl, null))
+                SetControl(formName, c);
         }
 
         private string Read(string formName, string key, string text)
@@ -128,8 +129,6 @@ namespace SolveNor
                     SetItems(formName, ((ToolStrip)ctl).Items);
                 }
             }
-            foreach (Control child in ctl.Controls)
-                SetControl(formName, child);
         }
 
         private void SetItems(string formName, ToolStripItemCollection items)
