@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Diagnostics;
 using System.Reflection;
 using System.Threading;
@@ -165,5 +166,49 @@ public class AddInTests
         Dictionary<string, string> answers = VoteOnNewChoiceSlide(host, "press 1 5 AB", "press 1 6 B");
         Assert.False(answers.ContainsKey("5"));
         Assert.Equal("2,", answers["6"]);
+    }
+    [Fact]
+    public void ElectionRankingItemInsertsTableOnSlideBeingEdited()
+    {
+        PowerPoint.Slide slide = host.Ui(() =>
+        {
+            if (host.Pres.Slides.Count > 0) host.Pres.Slides[host.Pres.Slides.Count].Select();
+            host.Click("btnPoll");
+            return host.Pres.Slides[host.Pres.Slides.Count];
+        });
+        Func<int> tables = () => { int n = 0; foreach (PowerPoint.Shape s in slide.Shapes) if (s.Name == "ARS_TablePollRank") n++; return n; };
+        Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == slide));
+        int before = host.Ui(tables);
+        host.Ui(() => host.Click("btnPollRank"));
+        Assert.Equal(before + 1, host.Ui(tables));
+    }
+    [Fact]
+    public void DroppedDialogsLeaveTheProcessRunning()
+    {
+        // A message box shown from a dialog (a badly formed keypad range, a changed channel) is owned by that dialog;
+        // Mono's finalizer lays the dropped dialog out again when it lets go of the box, with its own font already freed.
+        host.Ui(() =>
+        {
+            foreach (Form f in new Form[] { new FrmKeypadCountSet(), new FrmChannelReplace(), new FrmKeypadCountSet(), new FrmKeypadCountSet(), new FrmKeypadCountSet() })
+            {
+                f.Font = new System.Drawing.Font(f.Font.FontFamily, 9f);
+                System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+                closer.Tick += delegate
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                    if (box != null) box.Close(); else { closer.Stop(); f.Close(); }
+                };
+                f.Shown += delegate
+                {
+                    closer.Start();
+                    Control[] zone = f.Controls.Find("txtKeypadZone", true);
+                    if (zone.Length > 0) zone[0].Text = "1--2";
+                    ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+                };
+                f.ShowDialog();
+            }
+        });
+        for (int i = 0; i < 3; i++) { GC.Collect(); GC.WaitForPendingFinalizers(); }
+        Assert.True(host.Ui(() => GlobalInfo.TorteNixARSAddIn != null));
     }
 }

@@ -1440,8 +1440,6 @@ namespace SolveNor {
                 int iCol3 = 3 + showcol.Count;
                 int iCol4 = 6;
                 if (GlobalInfo.OEMLogo == OEMLogos.oemOptionMaker) iCol4++;
-                range = ExcelOper.GetRange(sheet, iCol4, iCol3, iCol4 - 1 + dicVoterScorePar.Count, iCol3);
-                ExcelOper.SetRangeFormat(range, "0.00%");
                 iCol3 = 1;
                 range = ExcelOper.GetRange(sheet, iCol4, iCol3, iCol4 - 1 + dicVoterScorePar.Count, iCol3);
                 ExcelOper.SetRangeFormat(range, "@");

@@ -29,6 +29,8 @@ namespace SolveNor
         private void ThisAddIn_Startup(object sender, System.EventArgs e)
         {
             Control.CheckForIllegalCrossThreadCalls = false; //include System.Windows.Forms;
+            // Under Mono a dropped form's finalizer lays it out again with fonts already freed, which ends the process.
+            System.Windows.Forms.Application.Idle += delegate { foreach (Form f in System.Windows.Forms.Application.OpenForms) GC.SuppressFinalize(f); };
             SystemLog.WriteDebug("ThisAddIn_Startup");
 
             try

@@ -987,6 +987,7 @@ namespace SolveNor
             this.btnAutoTest.Label = "自动测试";
             this.btnAutoTest.Name = "btnAutoTest";
             this.btnAutoTest.ShowImage = true;
+            this.btnAutoTest.Visible = false;
             // 
             // separatorInport
             // 
@@ -1565,6 +1566,7 @@ namespace SolveNor
             this.btnAnalyzeSlide.Label = "幻灯片分析";
             this.btnAnalyzeSlide.Name = "btnAnalyzeSlide";
             this.btnAnalyzeSlide.ShowImage = true;
+            this.btnAnalyzeSlide.Visible = false;
             // 
             // menuReport
             // 
@@ -1644,6 +1646,7 @@ namespace SolveNor
             this.btnReportVoterDetail.Label = "按人员详细分析";
             this.btnReportVoterDetail.Name = "btnReportVoterDetail";
             this.btnReportVoterDetail.ShowImage = true;
+            this.btnReportVoterDetail.Visible = false;
             this.btnReportVoterDetail.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnReportVoterDetail_Click);
             // 
             // btnReportScore

@@ -1709,7 +1709,9 @@ namespace SolveNor
 
         private void btnPollRank_Click(object sender, RibbonControlEventArgs e)
         {
-
+            Microsoft.Office.Interop.PowerPoint.Shape shape = PPTOper.InsertTablePollRank(Globals.TorteNixARSAddIn.PPTEdit.SlideEdit);
+            if (shape != null)
+                shape.Select(Microsoft.Office.Core.MsoTriState.msoTrue);
         }
         #endregion
 
