@@ -166,4 +166,22 @@ public class AddInTests
         Assert.False(answers.ContainsKey("5"));
         Assert.Equal("2,", answers["6"]);
     }
+
+    [Fact]
+    public void BusyReceiverPromptsOnceAndRetryConnects()
+    {
+        Simulator.Execute("busy OtherApp");
+        // A new scan of all base IDs; the prompt is modal, so the test answers it from inside its loop.
+        host.Ui(() => { GlobalInfo.baseConnect.DisConnect(); GlobalInfo.baseConnect.Connect(); });
+        HashSet<Form> prompts = new HashSet<Form>();
+        Assert.True(host.Until(() =>
+        {
+            List<Form> shown = new List<Form>();
+            foreach (Form f in Application.OpenForms) if (f.GetType().Name == "MessageBoxForm" && prompts.Add(f)) shown.Add(f);
+            if (shown.Count > 0) Simulator.Execute("busy off");
+            foreach (Form f in shown) f.DialogResult = DialogResult.Retry;
+            return prompts.Count > 0 && GlobalInfo.hardwareManage.GetConnectBaseNum() > 0;
+        }));
+        Assert.Single(prompts);
+    }
 }

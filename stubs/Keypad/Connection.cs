@@ -15,7 +15,8 @@ namespace TorteNix
         public string BaseUsedByApp { get; private set; }
         public event BaseOnLineHandler BaseOnLine;
 
-        /// <summary>Opens the listed bases (connectType 1 USB, 2 TCP, 0 serial = USB) and reports a state for every listed ID.</summary>
+        /// <summary>Opens the listed bases (connectType 1 USB, 2 TCP, 0 serial = USB) and reports a state for every listed ID;
+        /// a receiver held by another application is the whole connection's state (ID 0, -5), reported once.</summary>
         public void Open(int connectType, string baseIDs)
         {
             lock (Simulator.Gate)
@@ -23,6 +24,7 @@ namespace TorteNix
                 sync = Simulator.Capture(sync);
                 string[] ips = (BaseIP ?? "").Split(',').Select(s => s.Trim()).ToArray();
                 Simulator.LastOpen = (connectType == 2 ? "tcp:" : "usb:") + baseIDs;
+                if (Simulator.BusyBy != "") { BaseUsedByApp = Simulator.BusyBy; Report(0, -5); return; }
                 // The IDs found come last: a single-base program locks in on the first success and drops the lock on any later failure.
                 var found = new System.Collections.Generic.List<int>();
                 foreach (string s in (baseIDs ?? "").Split(','))
@@ -30,7 +32,6 @@ namespace TorteNix
                     int id;
                     if (!int.TryParse(s.Trim(), out id)) continue;
                     int state = Simulator.Open(this, id, connectType, ips);
-                    if (state == -5) BaseUsedByApp = Simulator.BusyBy;
                     if (state == 1) found.Add(id); else Report(id, state);
                 }
                 foreach (int id in found) Report(id, 1);

@@ -54,7 +54,7 @@ namespace TorteNix.Simulation
         internal static int MatchBase;
         internal static KeypadQuestion LastRound;
         internal static string LastOpen = "none";
-        /// <summary>Name of another application holding the receiver; non-empty makes Open report -5.</summary>
+        /// <summary>Name of another application holding the receiver; non-empty makes Open report -5 for the whole connection.</summary>
         public static string BusyBy = "";
         static readonly Queue<Action> queue = new Queue<Action>();
         static bool pumping;
@@ -144,7 +144,6 @@ namespace TorteNix.Simulation
         /// <summary>Opens one base for a connection; returns the state the SDK reports for it.</summary>
         internal static int Open(object owner, int id, int type, string[] ips)
         {
-            if (BusyBy != "") return -5;
             SimBase b = Base(id);
             if (b == null || !b.Plugged) return 0;
             if (type == 2 ? !b.Tcp : !b.Usb) return -1;

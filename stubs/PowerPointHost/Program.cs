@@ -23,6 +23,8 @@ namespace PowerPointHost
             PowerPoint.Presentation pres = args.Length > 0
                 ? app.Presentations.Open(Path.GetFullPath(args[0]), WithWindow: MsoTriState.msoFalse)
                 : app.Presentations.Add(MsoTriState.msoFalse);
+            // As PowerPoint's File > New, a new presentation starts with one title slide (Presentations.Add makes an empty one).
+            if (args.Length == 0) pres.Slides.Add(1, PowerPoint.PpSlideLayout.ppLayoutTitle);
 
             // The VSTO loader's order: constructor, Initialize, data bindings, ribbons and their Load, Startup.
             HostFactory factory = new HostFactory(app);

@@ -1,4 +1,4 @@
-// Draws a ribbon tab as a WinForms tool strip and keeps it in step with the controls' state.
+// Draws a ribbon tab as WinForms tool strips, one per group, and keeps them in step with the controls' state.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -9,12 +9,14 @@ namespace PowerPointHost
 {
     static class RibbonView
     {
-        /// <summary>One strip per tab: each group is a caption followed by its controls and a separator.</summary>
-        public static ToolStrip Build(RibbonTab tab)
+        /// <summary>One strip per group (a caption followed by its controls and a separator); the strips wrap into rows,
+        /// so that no control falls into an overflow, where under Mono a split button opens no drop-down.</summary>
+        public static Control Build(RibbonTab tab)
         {
-            ToolStrip strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
+            RibbonPanel panel = new RibbonPanel { Dock = DockStyle.Fill };
             foreach (RibbonGroup group in tab.Groups)
             {
+                ToolStrip strip = new ToolStrip { Dock = DockStyle.None, Margin = Padding.Empty, GripStyle = ToolStripGripStyle.Hidden, ImageScalingSize = new Size(32, 32) };
                 List<ToolStripItem> items = new List<ToolStripItem>();
                 ToolStripLabel caption = new ToolStripLabel { ForeColor = Color.DimGray };
                 items.Add(caption);
@@ -24,10 +26,30 @@ namespace PowerPointHost
                 {
                     caption.Text = "[" + Text(group.Label) + "]";
                     foreach (ToolStripItem i in items) i.Available = group.Visible && (i.Tag == null || ((RibbonControl)i.Tag).Visible);
+                    strip.Visible = group.Visible;
                 });
                 strip.Items.AddRange(items.ToArray());
+                panel.Controls.Add(strip);
             }
-            return strip;
+            return panel;
+        }
+
+        /// <summary>Gives its strips the height of their tallest control (Mono's strips keep their default height) and the
+        /// tab control around it the height of its rows, as the ribbon grows with its window.</summary>
+        private class RibbonPanel : FlowLayoutPanel
+        {
+            protected override void OnLayout(LayoutEventArgs e)
+            {
+                int row = 0;
+                foreach (ToolStrip s in Controls)
+                    foreach (ToolStripItem i in s.Items) if (i.Available) row = Math.Max(row, i.GetPreferredSize(Size.Empty).Height + i.Margin.Vertical + s.Padding.Vertical);
+                foreach (ToolStrip s in Controls) s.MinimumSize = new Size(0, row);
+                base.OnLayout(e);
+                int bottom = 0;
+                foreach (Control c in Controls) if (c.Visible) bottom = Math.Max(bottom, c.Bottom + c.Margin.Bottom);
+                Control tabs = Parent?.Parent;
+                if (tabs != null && bottom > 0 && bottom + Padding.Bottom != Height) tabs.Height += bottom + Padding.Bottom - Height;
+            }
         }
 
         private static string Text(string label) { return (label ?? "").Replace("\r\n", " ").Replace("\n", " ").Trim(); }

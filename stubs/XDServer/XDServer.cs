@@ -105,9 +105,9 @@ namespace XDServer
             int port = args.Length > 0 ? int.Parse(args[0]) : 8090;
             var server = new Server(port, args.Length > 1 ? args[1] : "uploads.log");
             server.Start();
-            Console.WriteLine("XDServer on http://127.0.0.1:" + port + "/ ; Enter stops it.");
-            Console.ReadLine();
-            server.Stop();
+            Console.WriteLine("XDServer on http://127.0.0.1:" + port + "/ ; Ctrl+C or kill stops it.");
+            // It runs until it is stopped, also in the background, where its input ends at once.
+            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
         }
     }
 }
