@@ -10,7 +10,7 @@ using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace PowerPointHost
 {
-    class HostForm : Form
+    public class HostForm : Form
     {
         private readonly PowerPoint.Application app;
         private readonly TabControl ribbonTabs = new TabControl { Dock = DockStyle.Top, Height = 112 };
@@ -70,6 +70,7 @@ namespace PowerPointHost
         protected override void OnKeyDown(KeyEventArgs e)
         {
             base.OnKeyDown(e);
+            if (e.Control && e.KeyCode == Keys.S) { SaveActive(); e.Handled = true; }
             if (e.KeyCode != Keys.F5) return;
             int from = e.Shift ? Math.Max(1, slideList.SelectedIndex + 1) : 1;
             Try(() => StartShow(app.ActivePresentation, from));
@@ -80,6 +81,31 @@ namespace PowerPointHost
         {
             pres.SlideShowSettings.StartingSlide = from;
             pres.SlideShowSettings.Run();
+        }
+
+        /// <summary>Ctrl+S: the text being edited goes to its shape, then the deck is saved (Save As for one never saved).</summary>
+        private void SaveActive()
+        {
+            canvas.EndEdit();
+            try
+            {
+                Save(app.ActivePresentation, () =>
+                {
+                    using (SaveFileDialog d = new SaveFileDialog { Filter = "PowerPoint (*.pptx)|*.pptx", FileName = app.ActivePresentation.Name + ".pptx",
+                        InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) })
+                        return d.ShowDialog(this) == DialogResult.OK ? d.FileName : null;
+                });
+            }
+            catch (Exception ex) { MessageBox.Show(this, ex.Message, Text); }
+            Activate(); Focus();
+        }
+
+        /// <summary>Saves as PowerPoint does: a deck never saved asks for its file name first (no name, no save).</summary>
+        public static void Save(PowerPoint.Presentation pres, Func<string> askName)
+        {
+            if (pres.Path != "") { pres.Save(); return; }
+            string file = askName();
+            if (file != null) pres.SaveAs(file);
         }
 
         private void OpenShow(PowerPoint.SlideShowWindow w)
