@@ -167,6 +167,7 @@ public class AddInTests
         Assert.False(answers.ContainsKey("5"));
         Assert.Equal("2,", answers["6"]);
     }
+
     [Fact]
     public void ElectionRankingItemInsertsTableOnSlideBeingEdited()
     {
