@@ -48,6 +48,10 @@ namespace PowerPointHost
             }
             // A click on the slide gives the window the keys (F5), as a window manager would, e.g. after a dialog closed.
             canvas.MouseDown += (s, e) => { Activate(); Focus(); };
+            // No window manager hands the keys on when the window that had them goes (a dialog, the add-in's hidden ranking form): the show, else this window, takes them.
+            EventHandler takeKeys = (s, e) => { foreach (Form o in Application.OpenForms) if (o.ContainsFocus) return; Form top = (Form)show ?? this; if (top.CanFocus) { top.Activate(); top.Focus(); } };
+            Application.Idle += takeKeys;
+            FormClosed += (s, e) => Application.Idle -= takeKeys;
             slideList.SelectedIndexChanged += (s, e) =>
             {
                 if (!filling && slideList.SelectedIndex >= 0) Try(() => app.ActivePresentation.Slides[slideList.SelectedIndex + 1].Select());

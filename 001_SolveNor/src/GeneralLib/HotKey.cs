@@ -38,22 +38,29 @@ namespace GeneralLib
         public bool PreFilterMessage(ref Message m)
         {
             if ((m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) || KeyDownEvent == null) return false;
-            // 模态窗口（抢答、抽奖、分析等）自己处理按键：Mono 在模态期间把其它窗体的 Enabled 报为 false，
-            // 处理者会因此吞掉按键，窗口就收不到 Space/Esc。
+            // 系统级钩子在模态窗口（抢答、抽奖、分析等）打开时也收到按键（投票条用 Esc 关闭它们）。Mono 与 Windows 不同，
+            // 模态期间把其它窗体的 Enabled 也报为 false，处理者会当作自己被禁用而吞掉按键：处理期间其窗体报为可用。
             Control target = Control.FromChildHandle(m.HWnd);
             Form form = target == null ? null : target.FindForm();
-            if (form != null && form.Modal) return false;
+            Form owner = form != null && form.Modal ? KeyDownEvent.Target as Form : null;
+            if (owner != null && owner.Enabled) owner = null;
             Keys key = (Keys)(m.WParam.ToInt64() & 0xFFFF);
             Keys mod = Control.ModifierKeys;
             int shift = ((mod & Keys.Shift) != 0 ? 1 : 0) + ((mod & Keys.Control) != 0 ? 2 : 0) + ((mod & Keys.Alt) != 0 ? 4 : 0);
             bool catched = false;
             try
             {
+                if (owner != null) owner.Enabled = true;
                 KeyDownEvent((int)key, key.ToString(), shift, out catched);
             }
             catch (Exception ex)
             {
                 SystemLog.WriterLog(ex, false, "");
+            }
+            finally
+            {
+                // 处理者关掉模态窗口时，Mono 已把其它窗体恢复为可用。
+                if (owner != null && !owner.IsDisposed && form.Visible) owner.Enabled = false;
             }
             return catched;
         }

@@ -996,8 +996,10 @@ namespace SolveNor
                 int iPersonCount = ts.GetValue(TagKey.RankChartRankCount).ToInt;
                 int iRankMode = ts.GetValue(TagKey.RankChartRankMode).ToInt;
                 FrmRankGroup frmRankGroup = new FrmRankGroup(iRankMode, sShowColExcept, iPersonCount, true, sld);
+                frmRankGroup.ShowInTaskbar = false;
                 frmRankGroup.Show();
                 lstData = frmRankGroup.GetRankGroupMVData();
+                frmRankGroup.Close();
             }
             return lstData;
         }
