@@ -565,7 +565,7 @@ namespace SolveNor
             // running timer would raise Tick again while the question is still open.
             TmrChannelSame.Enabled = false;
             string Msg = GlobalInfo.SysLanguage.LPT.ReadString("Other", "ChannelInterference", "同频点冲突，是否自动换频？选“是”更换频点，点“否”不再提示。");
-            string StrCaption = GlobalInfo.SysLanguage.LPT.ReadString("rbSunVoteARS", "prompt", "提示");
+            string StrCaption = GlobalInfo.SysLanguage.LPT.ReadString("rbTorteNixARS", "prompt", "提示");
             if (MessageBox.Show(Msg, StrCaption, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 // Resetting to -1 makes the next successful auto-change show its message, even on
