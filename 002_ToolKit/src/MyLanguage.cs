@@ -113,6 +113,7 @@ namespace ToolKit
             string s;
             foreach (Control c in ctrs)
             {
+                if (c is UpDownBase) { c.KeyDown -= TakeUserEdit; c.KeyDown += TakeUserEdit; }
                 if (!lstRemove.Contains(c))
                 {
                     s = FindString(formName, c.Name);
@@ -131,6 +132,18 @@ namespace ToolKit
                 }
                 SetControlText(formName, c.Controls, lstRemove);
             }
+        }
+
+        /// <summary>
+        /// Mono's UpDownBase keeps changing_text set after it writes the text already there, and then takes the
+        /// user's next edit for its own, so Value keeps the old number at Leave and Enter; a key in the box clears
+        /// the stale flag (Windows has no such field).
+        /// </summary>
+        private static readonly FieldInfo UpDownChangingText = typeof(UpDownBase).GetField("changing_text", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        private static void TakeUserEdit(object sender, KeyEventArgs e)
+        {
+            UpDownChangingText?.SetValue(sender, false);
         }
 
         /// <summary>

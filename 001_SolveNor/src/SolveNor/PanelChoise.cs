@@ -493,7 +493,7 @@ namespace SolveNor
                 }
                 else
                 {                                                                                  //如果是单项选择题，将先前选中的项目设置为不选中
-                    foreach (object o in clstAnswer.CheckedIndices)
+                    foreach (object o in clstAnswer.CheckedIndices.Cast<int>().ToList())
                     {
                         int i = (int)o;
                         if (i != e.Index)

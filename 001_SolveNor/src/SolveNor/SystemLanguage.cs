@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace SolveNor
@@ -83,6 +84,7 @@ namespace SolveNor
 
         private void SetControl(string formName, Control ctl)
         {
+            if (ctl is UpDownBase) { ctl.KeyDown -= TakeUserEdit; ctl.KeyDown += TakeUserEdit; }
             string name = ctl.Name;
             if (name.Length > 0)
             {
@@ -129,6 +131,20 @@ namespace SolveNor
                     SetItems(formName, ((ToolStrip)ctl).Items);
                 }
             }
+        }
+
+        /// <summary>
+        /// Mono's UpDownBase sets changing_text before it writes its own text and clears it on the TextChanged that
+        /// follows. Writing the text already there raises none, so the flag stays and the user's next edit is taken
+        /// for its own: UserEdit stays false, and the box keeps its old Value when it is left or Enter is pressed.
+        /// A key in the box clears the stale flag, so the typed text is taken into Value as on Windows (which has no
+        /// such field).
+        /// </summary>
+        private static readonly FieldInfo UpDownChangingText = typeof(UpDownBase).GetField("changing_text", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        private static void TakeUserEdit(object sender, KeyEventArgs e)
+        {
+            UpDownChangingText?.SetValue(sender, false);
         }
 
         private void SetItems(string formName, ToolStripItemCollection items)
