@@ -112,18 +112,24 @@ public class AddInTests
         return null;
     }
 
+    /// <summary>Adds a slide after the last one with that ribbon button and returns it.</summary>
+    internal static PowerPoint.Slide NewSlide(Host host, string button)
+    {
+        return host.Ui(() =>
+        {
+            int n = host.Pres.Slides.Count;
+            if (n > 0) host.Pres.Slides[n].Select();
+            host.Click(button);
+            Assert.Equal(n + 1, host.Pres.Slides.Count);
+            return host.Pres.Slides[n + 1];
+        });
+    }
+
     /// <summary>Adds a 4-option single-choice slide with the ribbon button, shows it, votes with the given presses
     /// and returns the stored answers of that slide (keypad ID to R_Result).</summary>
     internal static Dictionary<string, string> VoteOnNewChoiceSlide(Host host, params string[] presses)
     {
-        PowerPoint.Slide slide = host.Ui(() =>
-        {
-            int n = host.Pres.Slides.Count;
-            if (n > 0) host.Pres.Slides[n].Select();
-            host.Click("btnChoiceS4");
-            Assert.Equal(n + 1, host.Pres.Slides.Count);
-            return host.Pres.Slides[n + 1];
-        });
+        PowerPoint.Slide slide = NewSlide(host, "btnChoiceS4");
         Assert.Equal("Choice", host.Ui(() => new TagSet(slide.Tags).GetValue(TagKey.ResponseType).Value));
 
         PPTShow show = GlobalInfo.TorteNixARSAddIn.PPTShow;
@@ -171,12 +177,7 @@ public class AddInTests
     [Fact]
     public void ElectionRankingItemInsertsTableOnSlideBeingEdited()
     {
-        PowerPoint.Slide slide = host.Ui(() =>
-        {
-            if (host.Pres.Slides.Count > 0) host.Pres.Slides[host.Pres.Slides.Count].Select();
-            host.Click("btnPoll");
-            return host.Pres.Slides[host.Pres.Slides.Count];
-        });
+        PowerPoint.Slide slide = NewSlide(host, "btnPoll");
         Func<int> tables = () => { int n = 0; foreach (PowerPoint.Shape s in slide.Shapes) if (s.Name == "ARS_TablePollRank") n++; return n; };
         Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == slide));
         int before = host.Ui(tables);

@@ -26,13 +26,7 @@ public class NumberBoxTests
     [Fact]
     public void TypedScoreReachesTheSlideTags()
     {
-        PowerPoint.Slide slide = host.Ui(() =>
-        {
-            int n = host.Pres.Slides.Count;
-            if (n > 0) host.Pres.Slides[n].Select();
-            host.Click("btnChoiceS4");
-            return host.Pres.Slides[n + 1];
-        });
+        PowerPoint.Slide slide = AddInTests.NewSlide(host, "btnChoiceS4");
         host.Ui(() =>
         {
             // The pane docked in a window, as the host shows it.

@@ -14,12 +14,7 @@ public class ShowKeysTests
 {
     readonly AddInTests.Host host;
 
-    public ShowKeysTests(AddInTests.Host host)
-    {
-        this.host = host;
-        host.Ui(() => GlobalInfo.sysConfig.DemoEnable = false);
-        Assert.True(host.Until(() => GlobalInfo.hardwareManage.GetConnectBaseNum() > 0), "no base connected: " + Simulator.Execute("status"));
-    }
+    public ShowKeysTests(AddInTests.Host host) { this.host = host; new AddInTests(host); }
 
     [Fact]
     public void RemoteCode3StartsTheShowFromTheHost()
@@ -34,8 +29,7 @@ public class ShowKeysTests
             if (host.Pres.Slides.Count == 0) host.Pres.Slides.Add(1, PowerPoint.PpSlideLayout.ppLayoutTitleOnly).Select();
             // The settings dialog's "remote control" box.
             GlobalInfo.response.ARSRequest.Enabled = true;
-            Type type = Assembly.Load("PowerPointHost").GetType("PowerPointHost.HostForm", true);
-            Form f = (Form)Activator.CreateInstance(type, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, new object[] { app, host.Pres, host.Ribbons, new HostFactory(app) }, null);
+            Form f = new PowerPointHost.HostForm(app, host.Pres, host.Ribbons, new HostFactory(app));
             f.Show();
             return f;
         });

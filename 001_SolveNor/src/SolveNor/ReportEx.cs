@@ -1437,10 +1437,9 @@ namespace SolveNor {
                         }
                     }
                 }
-                int iCol3 = 3 + showcol.Count;
+                int iCol3 = 1;
                 int iCol4 = 6;
                 if (GlobalInfo.OEMLogo == OEMLogos.oemOptionMaker) iCol4++;
-                iCol3 = 1;
                 range = ExcelOper.GetRange(sheet, iCol4, iCol3, iCol4 - 1 + dicVoterScorePar.Count, iCol3);
                 ExcelOper.SetRangeFormat(range, "@");
                 irow2 = ExcelOper.ExportArrayToSheet(sheet, newData, 1, 1);
