@@ -175,14 +175,16 @@ public class AddInTests
     }
 
     [Fact]
-    public void ElectionRankingItemInsertsTableOnSlideBeingEdited()
+    public void ElectionRankingItemKeepsOneTableOnSlideBeingEdited()
     {
         PowerPoint.Slide slide = NewSlide(host, "btnPoll");
         Func<int> tables = () => { int n = 0; foreach (PowerPoint.Shape s in slide.Shapes) if (s.Name == "ARS_TablePollRank") n++; return n; };
         Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == slide));
-        int before = host.Ui(tables);
         host.Ui(() => host.Click("btnPollRank"));
-        Assert.Equal(before + 1, host.Ui(tables));
+        Assert.Equal(1, host.Ui(tables));
+        host.Ui(() => slide.Shapes["ARS_TablePollRank"].Delete());
+        host.Ui(() => host.Click("btnPollRank"));
+        Assert.Equal(1, host.Ui(tables));
     }
     [Fact]
     public void DroppedDialogsLeaveTheProcessRunning()

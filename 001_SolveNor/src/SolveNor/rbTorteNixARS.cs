@@ -1709,7 +1709,12 @@ namespace SolveNor
 
         private void btnPollRank_Click(object sender, RibbonControlEventArgs e)
         {
-            Microsoft.Office.Interop.PowerPoint.Shape shape = PPTOper.InsertTablePollRank(Globals.TorteNixARSAddIn.PPTEdit.SlideEdit);
+            PowerPoint.Slide slide = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit;
+            Microsoft.Office.Interop.PowerPoint.Shape shape = null;
+            foreach (Microsoft.Office.Interop.PowerPoint.Shape shp in slide.Shapes)
+                if (shp.Name == "ARS_TablePollRank") shape = shp;
+            if (shape == null)
+                shape = PPTOper.InsertTablePollRank(slide);
             if (shape != null)
                 shape.Select(Microsoft.Office.Core.MsoTriState.msoTrue);
         }
