@@ -147,7 +147,7 @@ namespace GeneralLib
 
         public static string Round45String(double val, int digits)
         {
-            string splitStr = ".";
+            string splitStr = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
             digits = Math.Abs(digits);
             string s1 = Round45(val, digits).ToString();
