@@ -37,7 +37,8 @@ namespace GeneralLib
                     cName = GetName(tEnum);
                     if (IgnoreCase)
                         cName = cName.ToUpper();
-                    DicNameEnum.Add(cName, tEnum);
+                    if (!DicNameEnum.ContainsKey(cName))
+                        DicNameEnum.Add(cName, tEnum);
                 }
             }
             if (IgnoreCase)
