@@ -85,6 +85,15 @@ namespace GeneralLib
             return sum;
         }
 
+        private double SumOptionValues(double[] values)
+        {
+            double sum = 0;
+            int iLimit = values.Length;
+            if (LabelDenominatorOptionLimit > 0 && LabelDenominatorOptionLimit < values.Length) iLimit = LabelDenominatorOptionLimit;
+            for (int j = 0; j < iLimit; j++) sum += values[j];
+            return sum;
+        }
+
         /// <summary>系列颜色</summary>
         public System.Drawing.Color[] SeriesColorsInit = {
                                                          Color.FromArgb(65,140,240),
@@ -562,7 +571,7 @@ namespace GeneralLib
                         ca.AxisX.LineColor = Color.Transparent;
                         ca.AxisX.MajorTickMark.Enabled = false;
                         ca.AxisX.MajorGrid.Enabled = false;
-                        ss.Points.DataBindXY(XValue, new System.Collections.IEnumerable[] { percents });
+                        ss.Points.DataBindXY(sortXValue, new System.Collections.IEnumerable[] { percents });
                     }
 
                     ss.IsValueShownAsLabel = true;
@@ -590,7 +599,7 @@ namespace GeneralLib
                                 }
                                 else if (LabelDenominator == 0)
                                 {
-                                    double maxV = SumPointsValue(ss);
+                                    double maxV = SumOptionValues(YValues[draw]);
 
                                     if (UseStacked)
                                     {
@@ -621,7 +630,7 @@ namespace GeneralLib
                                 }
                                 else if (LabelDenominator == 0)
                                 {
-                                    double maxV = SumPointsValue(ss);
+                                    double maxV = SumOptionValues(YValues[draw]);
 
 
                                     if (UseStacked)
@@ -937,6 +946,7 @@ namespace GeneralLib
                     }
                 }
             }
+            double dataMaxValue = maxValue;
             for (int i = 0; i < YValues.Count; i++)
             {
                 System.Windows.Forms.DataVisualization.Charting.Series ss = new System.Windows.Forms.DataVisualization.Charting.Series();
@@ -1023,7 +1033,7 @@ namespace GeneralLib
                             {
                                 // Uses this series' own sum, limited to the first
                                 // LabelDenominatorOptionLimit points when that limit is set.
-                                double maxV = SumPointsValue(ss);
+                                double maxV = SumOptionValues(YValues[i]);
 
                                 // When stacked, the denominator is the total across all series for
                                 // this option, so one stack's segments add up to 100%. For
@@ -1059,7 +1069,7 @@ namespace GeneralLib
                             }
                             else if (LabelDenominator == 0)
                             {
-                                double maxV = SumPointsValue(ss);
+                                double maxV = SumOptionValues(YValues[i]);
 
                                 if (UseStacked)
                                 {
@@ -1124,6 +1134,7 @@ namespace GeneralLib
                         }
                     }
                 }
+                maxValue = dataMaxValue;
                 // Stacked multi-series charts skip the headroom step below and keep the largest
                 // stacked total as the axis maximum.
                 if (YValues.Count > 1 && UseStacked) { }
