@@ -146,6 +146,7 @@ namespace GeneralLib
             Brush brush;
             Pen pen = new Pen(this.Units.BackColor, 1.0f);
             Graphics.DrawRectangle(pen, rect);
+            pen.Dispose();
             // On removal only the frame outline is repainted in BackColor, and the method returns
             // before the fill and the text.
             if (isRemoved)
@@ -157,6 +158,7 @@ namespace GeneralLib
 
             pen = new Pen(lineColor, lineBroad);
             RoundRect(Graphics, pen, brush, rect, 3);
+            pen.Dispose();
             #endregion
 
             #region 字体信息
@@ -198,7 +200,9 @@ namespace GeneralLib
                     strMaxText = strName;
             }
             // The font is sized from strMaxText, not strName, and clamped to 1..50.
-            font = new Font(font.Name, AutoFontSize(strMaxText, font, szName, 50f, 1f));
+            Font fontOld = font;
+            font = new Font(fontOld.Name, AutoFontSize(strMaxText, fontOld, szName, 50f, 1f));
+            fontOld.Dispose();
 
             Rectangle textRectI = new Rectangle(rect.X, rect.Y, szName.Width, szName.Height);
             if (this.Units.IsCenterName)
@@ -217,6 +221,8 @@ namespace GeneralLib
                                               rect.Y + rect.Height - (szName.Height + (int)sz_i.Height) / 2, szName.Width, szName.Height);
             }
             Graphics.DrawString(strName, font, brush, textRectI);
+            font.Dispose();
+            brush.Dispose();
             #endregion
 
             #region 数据信息
@@ -265,7 +271,9 @@ namespace GeneralLib
 
                 // The size is fitted again after wrapping, because the line breaks change the
                 // text's aspect ratio.
-                font = new Font(font.Name, AutoFontSize(text, font, szName, 50f, 1f));
+                fontOld = font;
+                font = new Font(fontOld.Name, AutoFontSize(text, fontOld, szName, 50f, 1f));
+                fontOld.Dispose();
 
                 SizeF sz = Graphics.MeasureString(text, font);
 
@@ -276,6 +284,8 @@ namespace GeneralLib
                                          rect.Y + rect.Height - (szName.Height + (int)sz.Height) / 2, szName.Width, szName.Height);
 
                 Graphics.DrawString(text, font, brush, textRect);
+                font.Dispose();
+                brush.Dispose();
 
             }
             #endregion
@@ -294,6 +304,7 @@ namespace GeneralLib
             Draw(isRemoved);
             Bitmap bmp = this.Units.Bitmap.Clone(new Rectangle(this.X, this.Y, this.W, this.H), System.Drawing.Imaging.PixelFormat.Undefined);
             gc.DrawImage(bmp, this.X, this.Y, this.W, this.H);
+            bmp.Dispose();
         }
 
         private void DrawText(string text, Font fo, Brush br, Rectangle rect, int alignX, int alignY)
@@ -324,6 +335,7 @@ namespace GeneralLib
             {
                 newSize = (float)fonttemp.Size * (float)sz.Height / sizefTemp.Height;
             }
+            fonttemp.Dispose();
             if (newSize > sizeMax)
                 newSize = sizeMax;
             if (newSize < sizeMin)
