@@ -140,7 +140,7 @@ namespace GeneralLib
                 foreach (DictionaryEntry ent in colUnits)
                 {
                     int k = 0;
-                    if (int.TryParse(ent.Key.ToString(), out k))
+                    if (int.TryParse(ent.Key.ToString(), out k) && k.ToString() == ent.Key.ToString())
                     {
                         arrays[i] = k;
                     }
@@ -343,10 +343,6 @@ namespace GeneralLib
                 }
                 catch (Exception)
                 {
-
-                }
-                finally
-                {
                     Graphics.Clear(BackColor);
                 }
 
@@ -381,12 +377,17 @@ namespace GeneralLib
                     return;
                 // Each unit holds its own Graphics reference, so every unit is re-pointed after a
                 // new bitmap is made; otherwise it would keep drawing on the old one.
+                Graphics oldGraphics = Graphics;
                 this.Bitmap = new Bitmap(width, height);
                 Graphics = Graphics.FromImage(this.Bitmap);
                 for (int i = 0; i < this.Count; i++)
                 {
                     this[i].Graphics = this.Graphics;
                 }
+                // The old bitmap is left to the GC above: FrmVoteDetail and FrmKeypadTest show it
+                // as picMap.BackgroundImage until their next SetBitmap.
+                if (oldGraphics != null)
+                    oldGraphics.Dispose();
                     
                     
                 int maxCols, maxRows;
@@ -551,18 +552,20 @@ namespace GeneralLib
             try
             {
                 GC.Collect();
-                Graphics gc = controlMap.CreateGraphics();
-                for (int i = 0; i < this.Count; i++)
+                using (Graphics gc = controlMap.CreateGraphics())
                 {
-                    int ypi = this[i].Y + controlMap.Top;
-                    if (!(this[i].X > controlContainer.ClientSize.Width || this[i].X < -this[i].W)
-                            && !(ypi > controlContainer.ClientSize.Height || ypi < -this[i].H))
+                    for (int i = 0; i < this.Count; i++)
                     {
+                        int ypi = this[i].Y + controlMap.Top;
+                        if (!(this[i].X > controlContainer.ClientSize.Width || this[i].X < -this[i].W)
+                                && !(ypi > controlContainer.ClientSize.Height || ypi < -this[i].H))
+                        {
 
-                        this[i].Draw(false);
+                            this[i].Draw(false);
+                        }
                     }
+                    gc.DrawImage(this.Bitmap, 0, 0);
                 }
-                gc.DrawImage(this.Bitmap, 0, 0);
 
             }
             catch (Exception ex)
