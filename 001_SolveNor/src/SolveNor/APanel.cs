@@ -111,6 +111,9 @@ namespace SolveNor
             // Slide, SignIn, Group, the two choice entries, Judge, Order, Number, Vote, Grade,
             // Score and Poll (0 to 11). Each build-specific entry shifts it by one.
             int n = 12;
+            // The oemsytaNex build has no Judge or Grade entry, so its first ranking entry is two
+            // lower.
+            if (GlobalInfo.OEMLogo == OEMLogos.oemsytaNex) n -= 2;
             if (GlobalInfo.OEMLogo == OEMLogos.oemDradeTor)
             {
                 n++;
@@ -329,8 +332,8 @@ namespace SolveNor
                         Microsoft.Office.Interop.PowerPoint.Shape shape = SlideEdit.Shapes[i];
                         string name = shape.Name;
                         // A shape counts as a result label when its name equals the Style of data
-                        // tab 0 to 11.
-                        for (int j = 0; j <= 11; j++)
+                        // tab 0 to 13.
+                        for (int j = 0; j <= 13; j++)
                         {
                             DataTabAttributes dta = new DataTabAttributes(j, false);
                             if (name == dta.Style)
@@ -619,6 +622,7 @@ namespace SolveNor
                         else
                         {
                             isAutoFill = false;
+                            optionGrid.Dispose();
                             if (cboVoteType.SelectedIndex != oldTypeIndex)
                             {
                                 // Setting SelectedIndex re-enters this handler with the previous
@@ -635,6 +639,7 @@ namespace SolveNor
                         isAutoFill = false;
                         optionGrid.Close();
                     }
+                    optionGrid.Dispose();
                 }
 
                 if (type != ResponseType.None && type != ResponseType.Slide && retainPageNo)
@@ -888,6 +893,7 @@ namespace SolveNor
                 // PanelShow changes only here, after the slide work. An early return above leaves
                 // the previous panel in place for resize layout.
                 PanelShow = panelShow;
+                oldTypeIndex = cboVoteType.SelectedIndex;
                 // Chart settings are not reloaded during a language refresh.
                 if (!readOnly)
                 {
@@ -1110,7 +1116,7 @@ namespace SolveNor
                         rankPanel.Height = rankPanel.gbxRankSet.Bottom; 
                         break;
                     case ResponseType.ScoreRankGroupMVP:
-                        PanelRankMVP rankMVPPanel = (PanelRankMVP)panelShow;
+                        PanelRankChart rankMVPPanel = (PanelRankChart)panelShow;
                         rankMVPPanel.Height = rankMVPPanel.gbxRankSet.Bottom;
                         break;
                     case ResponseType.SlideCompChart:
