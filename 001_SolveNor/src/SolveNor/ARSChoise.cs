@@ -135,6 +135,7 @@ namespace SolveNor
                 case ResponseType.Judge:
                 case ResponseType.Vote:
                 case ResponseType.Grade:
+                case ResponseType.DynamicCurve:
                     // sInfo is "value,time", so "AC,2.5" gives KeyValue "AC" and Speed 2.5. A
                     // missing or unparsable time leaves Speed at 0. For other response types
                     // KeyValue stays unset.
