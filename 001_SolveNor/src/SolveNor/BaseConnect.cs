@@ -260,7 +260,7 @@ namespace SolveNor
 
                 BasePara.ConnectStatus cStatus = GetBaseConnectStatus(BaseState);
                 // ID 0 reports the whole connection. Its state is copied to every listed base, and
-                // a new scan starts in 100 ms unless the scan timer is already running.
+                // a new scan starts in 100 ms unless a scan is already pending on a short interval.
                 if (BaseID == 0)//如果为0，应用于全部
                 {
                     for (int i = 0; i < baseList.Count; i++)
@@ -277,7 +277,7 @@ namespace SolveNor
                     }
 
                     ConnecOne = false;
-                    if (tmrConnectBase.Enabled == false)
+                    if (tmrConnectBase.Enabled == false || tmrConnectBase.Interval == int.MaxValue)
                     {
                         tmrConnectBase.Interval = 100;
                         tmrConnectBase.Enabled = true;
@@ -594,7 +594,7 @@ namespace SolveNor
                 // true returns the IDs of connected bases and false the rest, in list order.
                 if (bStatus == (this[i].BaseConnectStatus == BasePara.ConnectStatus.csSuccess))
                 {
-                    if (i > 0)
+                    if (sBaseIDs != "")
                         sBaseIDs += ",";
                     sBaseIDs += this[i].BaseID.ToString();
                 }
@@ -733,6 +733,7 @@ namespace SolveNor
                 if (value)
                 {
                     ConnecOne = false;
+                    if (tmrConnectBase.Interval == int.MaxValue) tmrConnectBase.Interval = 100;
                     tmrConnectBase.Enabled = true;
                 }
             }
