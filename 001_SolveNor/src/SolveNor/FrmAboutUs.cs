@@ -89,7 +89,11 @@ namespace SolveNor
 
         private void lblEmailInfo_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("mailto:" + ((Label)sender).Text);
+            try
+            {
+                System.Diagnostics.Process.Start("mailto:" + ((Label)sender).Text);
+            }
+            catch { }
         }
 
         protected override void Dispose(bool disposing)
@@ -234,7 +238,7 @@ namespace SolveNor
             // FrmAboutUsDrabeLor
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(402, 191);
+            this.ClientSize = new System.Drawing.Size(402, 256);
             this.Controls.Add(this.lblTelInfo);
             this.Controls.Add(this.lblEmailInfo);
             this.Controls.Add(this.lblVerNoInfo);
@@ -344,7 +348,11 @@ namespace SolveNor
 
         private void lblEmailInfo_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("mailto:" + ((Label)sender).Text);
+            try
+            {
+                System.Diagnostics.Process.Start("mailto:" + ((Label)sender).Text);
+            }
+            catch { }
         }
 
         protected override void Dispose(bool disposing)
