@@ -93,7 +93,7 @@ namespace SolveNor
             DataLabelColor = Chart.DataLabelColor;
 
             // Selecting index 0 raises cboFontObject_SelectedIndexChanged. Chart is already
-            // assigned, so that handler runs and sets IsLoad back to false when it finishes.
+            // assigned, so that handler runs and restores IsLoad when it finishes.
             cboFontObject.SelectedIndex = 0;
             picFontColor.BackColor = Color.Black;
 
@@ -261,16 +261,28 @@ namespace SolveNor
             if (chkFontBold.Checked) fs |= FontStyle.Bold;
             if (chkFontItalic.Checked) fs |= FontStyle.Italic;
             string fname = cboFontName.Text;
-            switch (cboFontObject.SelectedIndex)
+            try
             {
-                case 0:
-                    if (fFontSize == 0) fFontSize = ItemLabelFont.Size;
-                    ItemLabelFont = new Font(fname, fFontSize, fs);
-                    break;
-                case 1:
-                    if (fFontSize == 0) fFontSize = DataLabelFont.Size;
-                    DataLabelFont = new Font(fname, fFontSize, fs);
-                    break;
+                switch (cboFontObject.SelectedIndex)
+                {
+                    case 0:
+                        if (fFontSize == 0) fFontSize = ItemLabelFont.Size;
+                        Font oldItemFont = ItemLabelFont;
+                        ItemLabelFont = new Font(fname, fFontSize, fs);
+                        oldItemFont.Dispose();
+                        break;
+                    case 1:
+                        if (fFontSize == 0) fFontSize = DataLabelFont.Size;
+                        Font oldDataFont = DataLabelFont;
+                        DataLabelFont = new Font(fname, fFontSize, fs);
+                        oldDataFont.Dispose();
+                        break;
+                }
+            }
+            catch (ArgumentException err)
+            {
+                // The family does not support the requested style; the previous font is kept.
+                GeneralLib.SystemLog.WriterLog(err);
             }
         }
 
@@ -279,6 +291,7 @@ namespace SolveNor
             // Chart is null until Load assigns it, so selection changes made during
             // InitializeComponent do nothing.
             if (Chart == null) return;
+            bool wasLoad = IsLoad;
             IsLoad = true;
             Font f = null;
             Color col = Color.Black;
@@ -296,7 +309,7 @@ namespace SolveNor
             cboFontSize.Text = f.Size.ToString();
 
             picFontColor.BackColor = col;
-            IsLoad = false;
+            IsLoad = wasLoad;
         }
 
         private void chkChartColorAll_CheckedChanged(object sender, EventArgs e)
