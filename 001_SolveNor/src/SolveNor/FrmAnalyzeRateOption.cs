@@ -133,11 +133,11 @@ namespace SolveNor
                     // a similar width. The comparison uses UTF-16 byte lengths.
                     if (pCorrectByte.Length > pWrongByte.Length)
                     {
-                        pWrongStr = pWrongStr.PadRight(pCorrectByte.Length - pWrongByte.Length+1, ' ');
+                        pWrongStr = pWrongStr.PadRight(pCorrectStr.Length, ' ');
                     }
                     else if (pCorrectByte.Length < pWrongByte.Length)
                     {
-                        pCorrectStr = pCorrectStr.PadRight(pWrongByte.Length - pCorrectStr.Length+1, ' ');
+                        pCorrectStr = pCorrectStr.PadRight(pWrongStr.Length, ' ');
                     }
                     // Any value above zero counts as a right answer. Anything else is shown as
                     // wrong.
@@ -286,10 +286,9 @@ namespace SolveNor
                     // The name suffix picks the slot. OptionText_2 goes to index 1.
                     int pOptionNumber = ConvertOper.Convert(pOptionName.Replace("OptionText_", "")).ToInt-1;
                     bool pIsABCD = PPTOper.IsABCDItemBySlideId(ConvertOper.Convert(pRow["T_ID"].ToString()).ToInt);
-                    // The letter or number shown comes from the row's position in the result, not
-                    // from the name suffix.
-                    if (pIsABCD) pOptionResut[pOptionNumber] = PPTOper.FormatNumABC(i+1,false) + ". " + pOptionTextValue;
-                    else pOptionResut[pOptionNumber] = (i+1).ToString() + "." + pOptionTextValue;
+                    // The letter or number shown also comes from the name suffix.
+                    if (pIsABCD) pOptionResut[pOptionNumber] = PPTOper.FormatNumABC(pOptionNumber+1,false) + ". " + pOptionTextValue;
+                    else pOptionResut[pOptionNumber] = (pOptionNumber+1).ToString() + "." + pOptionTextValue;
                 }
                 GlobalInfo.DBOperation.CloseDataSet();
                 // An empty title falls back to "Slide " followed by the index.
