@@ -360,7 +360,18 @@ namespace SolveNor
                     }
                 }
                 if (IsInvertCross)
-                    ShowChartData(aryStuA, aryStuB, lstData);
+                {
+                    // The inverted layout uses the column question as series, so the matrix is
+                    // transposed to count04 rows by count03 columns.
+                    List<double[]> lstInvData = new List<double[]>();
+                    for (int c = 0; c < count04; c++)
+                    {
+                        double[] invAry = new double[count03];
+                        for (int r = 0; r < count03; r++) invAry[r] = lstData[r][c];
+                        lstInvData.Add(invAry);
+                    }
+                    ShowChartData(aryStuA, aryStuB, lstInvData);
+                }
                 else
                     ShowChartData(aryStuB, aryStuA, lstData);
                 MSChart.Visible = true;
