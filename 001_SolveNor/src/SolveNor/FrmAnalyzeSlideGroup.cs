@@ -528,10 +528,10 @@ namespace SolveNor
                     {
                         for (int k = 0; k < nCountC; k++)
                         {
-                            string cSResult = dSResult[cV_ID];
-                            string cCResult = dCResult[cV_ID];
-                            string cIndex1 = (j + 1).ToString() + ",";
-                            string cIndex2 = (k + 1).ToString() + ",";
+                            string cSResult = "," + dSResult[cV_ID];
+                            string cCResult = "," + dCResult[cV_ID];
+                            string cIndex1 = "," + (j + 1).ToString() + ",";
+                            string cIndex2 = "," + (k + 1).ToString() + ",";
                             if (cSResult.Contains(cIndex1) && cCResult.Contains(cIndex2))
                             {
                                 lstData[j][k]++;
