@@ -465,6 +465,10 @@ namespace SolveNor
         /// </summary>
         private void SaveAuthorInfo()//保存键盘授权的信息
         {
+            if (this.lvwSlide.SelectedItems.Count == 0)
+            {
+                return;
+            }
             string str = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.SlideID.ToString();
             string sQL = "select * from ST_Response where T_ID='" + str + "'";
             if (GlobalInfo.DBOperation.RecordIsExist(sQL))
@@ -481,8 +485,8 @@ namespace SolveNor
             try
             {
                 string hCCanVoteOption = "";
-                // Throws when no slide row is selected; the catch swallows it and DialogResult is
-                // not set to OK.
+                // A slide row is known to be selected here; on any failure the catch logs it and
+                // DialogResult is not set to OK.
                 int num = GeneralLib.ConvertOper.Convert(this.lvwSlide.SelectedItems[0].Text).ToInt;
                 int cCCurrentSlideID = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[num].SlideID;
                 int id = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.SlideID;
@@ -519,8 +523,9 @@ namespace SolveNor
                 this.SaveOK = true;
                 base.DialogResult = DialogResult.OK;
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                GeneralLib.SystemLog.WriterLog(exception, "");
             }
         }
 
@@ -556,7 +561,7 @@ namespace SolveNor
         private void FrmCanVoteSlideResult_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Runs after FormClosing has left SaveOK false, i.e. the user answered Yes to saving.
-            if (!this.SaveOK)
+            if (!this.SaveOK && this.IsChecked())
             {
                 this.SaveAuthorInfo();
                 this.SaveOK = true;
