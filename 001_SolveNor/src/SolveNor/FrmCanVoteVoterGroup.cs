@@ -164,8 +164,9 @@ namespace SolveNor
                 }
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, GlobalInfo.GetAppName(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -222,6 +223,11 @@ namespace SolveNor
         /// </summary>
         private void SaveAuthorInfo()
         {
+            if (lvwSlide.SelectedItems.Count == 0)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             string strSlideID = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.SlideID.ToString();
             string strSQL = "select * from ST_Response where T_ID='" + strSlideID + "'";
             if (GlobalInfo.DBOperation.RecordIsExist(strSQL))
@@ -310,7 +316,7 @@ namespace SolveNor
 
         private void FrmCanVoteVoterGroup_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (SaveOK == false)
+            if (SaveOK == false && IsChecked())
             {
                 SaveAuthorInfo();
                 SaveOK = true;
