@@ -249,18 +249,26 @@ namespace SolveNor
             if (chkFontItalic.Checked)
                 vStyle |= FontStyle.Italic;
             string vStr = cboFontName.Text;
-            switch (cboFontObject.SelectedIndex)
+            try
             {
-                case 0:
-                    if (vSize == 0)
-                        vSize = ItemLabelFont.Size;
-                    ItemLabelFont = new Font(vStr, vSize, vStyle);
-                    break;
-                case 1:
-                    if (vSize == 0)
-                        vSize = DataLabelFont.Size;
-                    DataLabelFont = new Font(vStr, vSize, vStyle);
-                    break;
+                switch (cboFontObject.SelectedIndex)
+                {
+                    case 0:
+                        if (vSize == 0)
+                            vSize = ItemLabelFont.Size;
+                        ItemLabelFont = new Font(vStr, vSize, vStyle);
+                        break;
+                    case 1:
+                        if (vSize == 0)
+                            vSize = DataLabelFont.Size;
+                        DataLabelFont = new Font(vStr, vSize, vStyle);
+                        break;
+                }
+            }
+            catch (ArgumentException err)
+            {
+                // The family does not support the requested style; the previous font is kept.
+                GeneralLib.SystemLog.WriterLog(err);
             }
         }
 
