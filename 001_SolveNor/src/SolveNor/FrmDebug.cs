@@ -11,6 +11,7 @@ namespace SolveNor
         {
             InitializeComponent();
             Globals.TorteNixARSAddIn.PPTEdit.DebugEventHandle += new DebugEvent(PPTEdit_DebugEventHandle);
+            this.Disposed += (s, e) => Globals.TorteNixARSAddIn.PPTEdit.DebugEventHandle -= new DebugEvent(PPTEdit_DebugEventHandle);
         }
 
         void PPTEdit_DebugEventHandle(string info)
