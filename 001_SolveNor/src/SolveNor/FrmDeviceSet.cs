@@ -487,6 +487,15 @@ namespace SolveNor
         private void FrmDeviceSet_FormClosed(object sender, FormClosedEventArgs e)
         {
             tmrReadKeyInfo.Enabled = false;
+            GlobalInfo.hardwareManage.ReadKeyModelInfoFlag = false;
+            GlobalInfo.baseConnect.ConnectStatusEvent -= new ConnectStatusEvent(ConnectStatusEventHander);
+            GlobalInfo.hardwareManage.BaseConfigEvent -= new BaseConfigEvent(BaseConfigEventHander);
+            GlobalInfo.hardwareManage.BaseModelInfoEvent -= new BaseModelInfoEvent(BaseModelEventHander);
+            GlobalInfo.hardwareManage.BaseIPAddressEvent -= new BaseIPAddressEvent(BaseIPAddressHander);
+            GlobalInfo.hardwareManage.HardwareMonitorEvent -= new HardwareMonitorEvent(HardwareMonitorEventHander);
+            GlobalInfo.hardwareManage.KeyModelInfoEvent -= new KeyModelInfoEvent(KeyModelInfoEventHander);
+            GlobalInfo.hardwareManage.ReadOnlyEvent -= new ReadOnlyEvent(hardwareManage_ReadOnlyEvent);
+            GlobalInfo.baseConnect.ResponseStateEvent -= new ResponseStateEventHander(baseConnect_ResponseStateEvent);
             // NeedRefresh is set only by an accepted IP edit. Reconnecting here applies the new
             // address.
             if (NeedRefresh)
@@ -553,10 +562,10 @@ namespace SolveNor
                                 break;
                             case 0:
                                 int newValue = Convert.ToInt32(dgvBaseList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                                // The hardware and config are addressed through the list entry at
-                                // the row's position.
-                                GlobalInfo.hardwareManage.ChangeBaseChannel(GlobalInfo.baseConnect[e.RowIndex].BaseID, newValue);
-                                GlobalInfo.sysConfig.WriteBaseList(GlobalInfo.baseConnect[e.RowIndex].BaseID, "Channel", newValue);
+                                // The hardware and config are addressed through the base shown in
+                                // the row.
+                                GlobalInfo.hardwareManage.ChangeBaseChannel(GlobalInfo.baseConnect[strBaseID].BaseID, newValue);
+                                GlobalInfo.sysConfig.WriteBaseList(GlobalInfo.baseConnect[strBaseID].BaseID, "Channel", newValue);
                                 break;
                         }
 
@@ -582,7 +591,7 @@ namespace SolveNor
                         switch (CheckNewIP(strName, e.RowIndex))
                         {
                             case 0:
-                                int baseID = GlobalInfo.baseConnect[e.RowIndex].BaseID;
+                                int baseID = Convert.ToInt32(dgvBaseList.Rows[e.RowIndex].Cells["colBaseID"].Value);
                                 string newValue = dgvBaseList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                                 // A new address clears the row, since its model, serial and status
                                 // came from the old address.
@@ -614,7 +623,11 @@ namespace SolveNor
             }
             catch (Exception ex)
             {
-
+                if (e.RowIndex >= 0 && e.ColumnIndex == 2)
+                {
+                    MessageBox.Show(GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "CheckChannelFormat", "频点格式不正确"), GlobalInfo.GetAppName());
+                    dgvBaseList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = oldChannel;
+                }
             }
         }
 
@@ -843,6 +856,7 @@ namespace SolveNor
             if(tabDeviceSet.SelectedIndex == 0)
             {
                 tmrReadKeyInfo.Enabled = false;
+                GlobalInfo.hardwareManage.ReadKeyModelInfoFlag = false;
                 btnKeypadInfoRead.Tag = 0;
                 lblKeypadID.Text = "";
                 lblKeypadSN.Text = "";
