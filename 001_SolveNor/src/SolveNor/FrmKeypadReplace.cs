@@ -24,6 +24,7 @@ namespace SolveNor
         public FrmKeypadReplace()
         {
             InitializeComponent();
+            this.FormClosed += new FormClosedEventHandler(FrmKeypadReplace_FormClosed);
         }
 
         /// <summary>
@@ -198,10 +199,16 @@ namespace SolveNor
             GlobalInfo.SysLanguage.SetLanguage(Name, this);
             //设置键盘最大范围
             nudKeypadIDNew.Maximum = 9999;
+            nudKeypadIDOld.Maximum = 9999;
             //初始化键盘替换值
             nudKeypadIDOld.Value = 1;
             nudKeypadIDNew.Value = 1;
             GlobalInfo.baseConnect.ActiveSlideWindowEvent += new ActiveSlideWindowEventHander(baseConnect_ActiveSlideWindowEvent);
+        }
+
+        private void FrmKeypadReplace_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            GlobalInfo.baseConnect.ActiveSlideWindowEvent -= new ActiveSlideWindowEventHander(baseConnect_ActiveSlideWindowEvent);
         }
 
         private void baseConnect_ActiveSlideWindowEvent()
