@@ -207,7 +207,7 @@ namespace SolveNor
         public string[] LoadPersonList()
         {
             // Returns a zero-length array when there are no rows. If the query throws, the result
-            // is null or the array filled so far.
+            // is also a zero-length array.
             string[] list = null;
             try
             {
@@ -230,7 +230,7 @@ namespace SolveNor
             }
             catch (Exception)
             {
-                return list;
+                return new string[0];
             }
         }
         /// <summary>
@@ -321,10 +321,9 @@ namespace SolveNor
             }
             else
             {
-                // Checked before the key is recorded, so with PersonNum 30 up to 31 distinct keys
-                // get in. Once the list holds 31, every later event is dropped, including updates
-                // for keys already shown.
-                if (KeyTestList.Count > GlobalInfo.hardwareManage.PersonNum) return;
+                // Checked before the key is recorded, so at most PersonNum distinct keys get in.
+                // Once the list is full, only new keys are dropped; keys already shown still update.
+                if (KeyTestList.Count >= GlobalInfo.hardwareManage.PersonNum && !KeyTestList.ContainsKey(KeyID)) return;
                 if (!GlobalInfo.hardwareManage.JudgeKeyStatus(KeyID)) return;
             }
 
@@ -516,6 +515,11 @@ namespace SolveNor
         private void FrmKeypadTest_FormClosed(object sender, FormClosedEventArgs e)
         {
             GlobalInfo.hardwareManage.HardwareTestEnable = false;
+            tmrMap.Enabled = false;
+            GlobalInfo.hardwareManage.KeyTestStatusEvent -= new KeyTestStatusEvent(hardwareManage_KeyTestStatusEvent);
+            GlobalInfo.hardwareManage.KeyMonitorStatusEvent -= new KeyMonitorStatusEvent(hardwareManage_KeyMonitorStatusEvent);
+            GlobalInfo.hardwareManage.ReadOnlyEvent -= new ReadOnlyEvent(hardwareManage_ReadOnlyEvent);
+            GlobalInfo.baseConnect.ResponseStateEvent -= new ResponseStateEventHander(baseConnect_ResponseStateEvent);
         }
 
         /// <summary>
@@ -555,6 +559,7 @@ namespace SolveNor
                 }
             }
             DrawMap();
+            Gra.Dispose();
             lblOnline.Text = GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "lblOnline", "在线：") + "0" ;
             lblOffline.Text =GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "lblOffline", "不在线：") + Map.Count.ToString();
             lblELV.Text = GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "lblELV", "弱电：") + "0";
