@@ -40,6 +40,7 @@ namespace SolveNor
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
+			base.DialogResult = DialogResult.OK;
 			Close();
 		}
 
