@@ -182,13 +182,15 @@ namespace SolveNor
             FrmRank fDialog = new FrmRank(dgvRank);
             // The full-screen dialog is registered as FDialog while it is open. ShowDialog blocks,
             // so the previous dialog is restored only after it closes.
-            Form oldDialog = Globals.TorteNixARSAddIn.frmVoteBar.FDialog;
-            Globals.TorteNixARSAddIn.frmVoteBar.FDialog = fDialog;
+            FrmVoteBar bar = Globals.TorteNixARSAddIn.frmVoteBar;
+            Form oldDialog = bar != null ? bar.FDialog : null;
+            if (bar != null) bar.FDialog = fDialog;
 
             fDialog.WindowState = FormWindowState.Maximized;
             fDialog.ShowDialog();
 
-            Globals.TorteNixARSAddIn.frmVoteBar.FDialog = oldDialog;
+            if (bar != null) bar.FDialog = oldDialog;
+            fDialog.Dispose();
         }
 
         /// <summary>
@@ -618,13 +620,21 @@ namespace SolveNor
         /// </summary>
         public static TDictionary<string, int> GetRosterGroupCount()
         {
+            return GetRosterGroupCount("30");
+        }
+
+        /// <summary>
+        /// 目标方法:   取得指定人员字段的分组统计次数.
+        /// </summary>
+        private static TDictionary<string, int> GetRosterGroupCount(string rcId)
+        {
             TDictionary<string, int> retData = new TDictionary<string, int>();
             try
             {
-                // Counts roster rows per value of the roster column with RC_ID 30. When a text
+                // Counts roster rows per value of the roster column with RC_ID rcId. When a text
                 // appears twice, its first count is kept. On error the exception is logged and an
                 // empty or partial result is returned.
-                string sql = "SELECT ST_RosterValue.RV_Text, Count(ST_RosterValue.RR_ID) AS RR_IDCount FROM ST_RosterColumn INNER JOIN ST_RosterValue ON ST_RosterColumn.RC_ID = ST_RosterValue.RC_ID WHERE (((ST_RosterColumn.RC_ID)=30)) GROUP BY ST_RosterValue.RV_Text";
+                string sql = "SELECT ST_RosterValue.RV_Text, Count(ST_RosterValue.RR_ID) AS RR_IDCount FROM ST_RosterColumn INNER JOIN ST_RosterValue ON ST_RosterColumn.RC_ID = ST_RosterValue.RC_ID WHERE (((ST_RosterColumn.RC_ID)=" + rcId + ")) GROUP BY ST_RosterValue.RV_Text";
 
                 GlobalInfo.DBOperation.OpenDataSet(sql);
                 DataTable dT = GlobalInfo.DBOperation.DataSet.Tables[0];
@@ -875,7 +885,7 @@ namespace SolveNor
                 {
                     // Roster groups are averaged over all their roster members, not only over the
                     // voters found.
-                    TDictionary<string, int> dicGroupCount = GetRosterGroupCount();
+                    TDictionary<string, int> dicGroupCount = GetRosterGroupCount(resInfo.searchId);
                     for (int i = 0; i < dicTotal.Count; i++)
                     {
                         // TDictionary is indexed here by position as well as by key.
