@@ -112,7 +112,10 @@ namespace SolveNor
                 {
                 }
                 if (slide == null)
+                {
+                    dgvRank.Visible = true;
                     return;
+                }
 
                 TagSet tagSet = new TagSet(slide.Tags);
                 int count = tagSet.LoadValue(TagKey.Poll_CandidatesCount, 0).ToInt;
@@ -186,14 +189,16 @@ namespace SolveNor
         {
             FrmRank frmFull = new FrmRank(dgvRank);
 
-            Form thisDialog = Globals.TorteNixARSAddIn.frmVoteBar.FDialog;
+            FrmVoteBar bar = Globals.TorteNixARSAddIn.frmVoteBar;
+            Form thisDialog = bar != null ? bar.FDialog : null;
             // The full-screen form replaces FDialog while it is open modally, and the previous
             // value is restored when it closes.
-            Globals.TorteNixARSAddIn.frmVoteBar.FDialog = frmFull;
+            if (bar != null) bar.FDialog = frmFull;
 
             frmFull.WindowState = FormWindowState.Maximized;
             frmFull.ShowDialog();
-            Globals.TorteNixARSAddIn.frmVoteBar.FDialog = thisDialog;
+            if (bar != null) bar.FDialog = thisDialog;
+            frmFull.Dispose();
         }
 
         private void lvwSlide_SelectedIndexChanged(object sender, EventArgs e)
