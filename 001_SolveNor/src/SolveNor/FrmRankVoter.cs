@@ -65,11 +65,13 @@ namespace SolveNor
             // FDialog points at the full-screen form while it is shown and is restored once
             // ShowDialog returns.
             FrmRank frm = new FrmRank(this.dgvRank);
-            Form tmp = GlobalInfo.TorteNixARSAddIn.frmVoteBar.FDialog;
-            GlobalInfo.TorteNixARSAddIn.frmVoteBar.FDialog = frm;
+            FrmVoteBar bar = GlobalInfo.TorteNixARSAddIn.frmVoteBar;
+            Form tmp = bar != null ? bar.FDialog : null;
+            if (bar != null) bar.FDialog = frm;
             frm.WindowState =FormWindowState.Maximized;
             frm.ShowDialog();
-            GlobalInfo.TorteNixARSAddIn.frmVoteBar.FDialog = tmp;
+            if (bar != null) bar.FDialog = tmp;
+            frm.Dispose();
         }
 
         private void FrmRankVoter_Load(object sender, EventArgs e)
@@ -77,6 +79,7 @@ namespace SolveNor
             // Keeps the change handlers from rebuilding while controls are filled and settings
             // restored, so the grid is built once at the end.
             IsLoading = true;            
+            clbRosterField.ItemCheck += clbRosterField_ItemCheck;
             if(IsInitChart)
             {
                 this.Hide();
@@ -746,6 +749,13 @@ namespace SolveNor
         {
             if (IsLoading) return;
             ShowRankVoter();
+        }
+
+        private void clbRosterField_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            // ItemCheck fires before the new state is applied, so the rebuild is deferred.
+            if (IsLoading) return;
+            BeginInvoke(new MethodInvoker(ShowRankVoter));
         }
 
         private void clbSortField_SelectedValueChanged(object sender, EventArgs e)
