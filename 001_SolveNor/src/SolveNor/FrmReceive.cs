@@ -48,7 +48,7 @@ namespace SolveNor
 
                         // The vote bar is brought to the front only when its detail window exists
                         // and the bar is visible.
-                        if (Globals.TorteNixARSAddIn.frmVoteBar.frmVoteDetail != null)
+                        if (Globals.TorteNixARSAddIn.frmVoteBar != null && Globals.TorteNixARSAddIn.frmVoteBar.frmVoteDetail != null)
                         {
                             if (Globals.TorteNixARSAddIn.frmVoteBar.Visible)
                             {
