@@ -46,7 +46,8 @@ namespace SolveNor
         private void btnOK_Click(object sender, EventArgs e)
         {
             // 语言设置
-            GlobalInfo.SysLanguage.LanguageName = ((GeneralLib.ComboItem)cboLanguage.Items[cboLanguage.SelectedIndex]).EnumValue;
+            if (cboLanguage.SelectedIndex >= 0)
+                GlobalInfo.SysLanguage.LanguageName = ((GeneralLib.ComboItem)cboLanguage.Items[cboLanguage.SelectedIndex]).EnumValue;
             GlobalInfo.sysConfig.WriteSysConfig("System", "Language", GlobalInfo.SysLanguage.LanguageName);
 
             // Index 0 is the empty entry FrmSystemSet_Load puts first, which means the system
@@ -239,40 +240,52 @@ namespace SolveNor
                 //全部权限
                 try
                 {
-                    // OpenSubKey returns null for a missing key, so the next call in the chain
-                    // throws NullReferenceException. The empty catch then skips this key on
+                    // OpenSubKey returns null for a missing key, so the next call throws
+                    // NullReferenceException. The empty catch then skips this key on
                     // machines where it is absent.
-                    key6 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE").OpenSubKey(@"TorteNix ARS").OpenSubKey(GlobalInfo.GetAppName(), true);
+                    key6 = OpenKeyPath(Registry.LocalMachine, @"SOFTWARE", @"TorteNix ARS", GlobalInfo.GetAppName());
                     key6.SetValue("LoadType", loadType);
                 }
                 catch { }
+                finally
+                {
+                    if (key6 != null)
+                        key6.Close();
+                    key6 = null;
+                }
 
                 try
                 {
                     // Only the Office 12.0 and 14.0 "User Settings\...\Create" branches under HKLM
                     // are updated. Each is tried on its own, so a missing one does not stop the
                     // other.
-                    key6 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE")
-                    .OpenSubKey(@"Microsoft")
-                    .OpenSubKey(@"Office").OpenSubKey(@"12.0").OpenSubKey(@"User Settings")
-                    .OpenSubKey(GlobalInfo.GetAppName()).OpenSubKey(@"Create").OpenSubKey(@"Software")
-                    .OpenSubKey(@"Microsoft").OpenSubKey(@"Office").OpenSubKey(@"PowerPoint")
-                    .OpenSubKey(@"Addins").OpenSubKey(GlobalInfo.GetAppName(), true);
+                    key6 = OpenKeyPath(Registry.LocalMachine, @"SOFTWARE", @"Microsoft", @"Office", @"12.0", @"User Settings",
+                        GlobalInfo.GetAppName(), @"Create", @"Software", @"Microsoft", @"Office", @"PowerPoint",
+                        @"Addins", GlobalInfo.GetAppName());
                     key6.SetValue("LoadBehavior", helpType);
                 }
                 catch { }
+                finally
+                {
+                    if (key6 != null)
+                        key6.Close();
+                    key6 = null;
+                }
 
                 try
                 {
-                    key6 = Registry.LocalMachine.OpenSubKey(@"SOFTWARE")
-                    .OpenSubKey(@"Microsoft")
-                    .OpenSubKey(@"Office").OpenSubKey(@"14.0").OpenSubKey(@"User Settings")
-                    .OpenSubKey(GlobalInfo.GetAppName()).OpenSubKey(@"Create").OpenSubKey(@"Software")
-                    .OpenSubKey(@"Microsoft").OpenSubKey(@"Office").OpenSubKey(@"PowerPoint")
-                    .OpenSubKey(@"Addins").OpenSubKey(GlobalInfo.GetAppName(), true);
+                    key6 = OpenKeyPath(Registry.LocalMachine, @"SOFTWARE", @"Microsoft", @"Office", @"14.0", @"User Settings",
+                        GlobalInfo.GetAppName(), @"Create", @"Software", @"Microsoft", @"Office", @"PowerPoint",
+                        @"Addins", GlobalInfo.GetAppName());
                     key6.SetValue("LoadBehavior", helpType);
                 }
                 catch { }
+                finally
+                {
+                    if (key6 != null)
+                        key6.Close();
+                    key6 = null;
+                }
 
                 //其他用户
                 RegistryKey rkUser = Registry.Users;
@@ -285,11 +298,8 @@ namespace SolveNor
                 {
                     try
                     {
-                        key = rkUser.OpenSubKey(name)
-                        .OpenSubKey(@"Software")
-                        .OpenSubKey(@"Microsoft")
-                        .OpenSubKey(@"Office").OpenSubKey(@"PowerPoint")
-                        .OpenSubKey(@"Addins").OpenSubKey(GlobalInfo.GetAppName(), true);
+                        key = OpenKeyPath(rkUser, name, @"Software", @"Microsoft", @"Office", @"PowerPoint",
+                            @"Addins", GlobalInfo.GetAppName());
                     }
                     catch
                     {
@@ -300,14 +310,42 @@ namespace SolveNor
                         keyList.Add(key);
                 }
 
-                for (int i = 0; i < keyList.Count; i++)
+                try
                 {
-                    // Unlike the reads above, this write has no try. An exception here leaves
-                    // btnOK_Click before the sound, colour, chart and e-mail settings below are
-                    // saved.
-                    keyList[i].SetValue("LoadBehavior", helpType);
+                    for (int i = 0; i < keyList.Count; i++)
+                    {
+                        // Unlike the reads above, this write has no catch. An exception here leaves
+                        // btnOK_Click before the sound, colour, chart and e-mail settings below are
+                        // saved.
+                        keyList[i].SetValue("LoadBehavior", helpType);
+                    }
+                }
+                finally
+                {
+                    foreach (RegistryKey k in keyList)
+                        k.Close();
                 }
             }
+        }
+
+        private static RegistryKey OpenKeyPath(RegistryKey root, params string[] names)
+        {
+            RegistryKey key = root;
+            for (int i = 0; i < names.Length && key != null; i++)
+            {
+                RegistryKey next;
+                try
+                {
+                    next = key.OpenSubKey(names[i], i == names.Length - 1);
+                }
+                finally
+                {
+                    if (key != root)
+                        key.Close();
+                }
+                key = next;
+            }
+            return key;
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
@@ -1223,7 +1261,10 @@ namespace SolveNor
             {
                 // Image.FromFile keeps the file open while the image is in use. An unreadable file
                 // leaves the previous picture.
+                System.Drawing.Image oldImage = pic.Image;
                 pic.Image = System.Drawing.Image.FromFile(filePath);
+                if (oldImage != null)
+                    oldImage.Dispose();
             }
             catch { }
         }
