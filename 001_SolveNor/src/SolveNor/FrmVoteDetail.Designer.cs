@@ -883,6 +883,8 @@ namespace SolveNor
                 }
                 if (Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.Vote)
                 {
+                    foreach (var OldBrush in LstBrushColor)
+                        OldBrush.Dispose();
                     LstBrushColor.Clear();
                     for (var ii = 0; ii <= 9; ii++)
                         LstBrushColor.Add(new SolidBrush(FrmChartSet.GetTagSetColor(Globals.TorteNixARSAddIn.PPTShow.TagSetSlide, ii)));
@@ -933,8 +935,9 @@ namespace SolveNor
                     }
                     else
                         ColName = Roster.Columns[0].ColumnName;
-                    ObjCI.Name = ColName;
-                    cboShowRoster.Items[0] = ObjCI;
+                    var RosterCI = (GeneralLib.ComboItem)cboShowRoster.Items[0];
+                    RosterCI.Name = ColName;
+                    cboShowRoster.Items[0] = RosterCI;
                 }
                 else
                 {
@@ -1040,7 +1043,7 @@ namespace SolveNor
                                     if (Map.Contains(SignInCode))
                                     {
                                         string KeyID = GlobalInfo.response.ResponseDataList[ii].KeyID.ToString();
-                                        if ((Map[SignInCode].Data + ",").IndexOf(KeyID + ",") < 0)
+                                        if (("," + Map[SignInCode].Data + ",").IndexOf("," + KeyID + ",") < 0)
                                         {
                                             if (Map[SignInCode].Data.Length > 0)
                                                 Map[SignInCode].Data += ",";
@@ -1745,6 +1748,7 @@ namespace SolveNor
                         GlobalInfo.response.ShowMapColList = FrmS.LstShowCol;
                     else if (FrmS.LstShowCol.Count == 1)
                         GlobalInfo.response.ShowMapCol = FrmS.LstShowCol[0];
+                    FrmS.Dispose();
                     SetShowRosterCol();
                 }
                 else
