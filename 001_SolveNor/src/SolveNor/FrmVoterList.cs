@@ -78,11 +78,12 @@ namespace  SolveNor
         //导入数据
         private void btnImport_Click(object sender, EventArgs e)
         {
-            ImportList();
+            bool imported = ImportList();
 
             // A fresh import can change the columns, so the sign-in code column is reset to 0,
             // meaning none.
-            GlobalInfo.response.SignInCodeIndex = 0;
+            if (imported)
+                GlobalInfo.response.SignInCodeIndex = 0;
             LoadVoterField();
             LoadShowNameField();
             // Index 1 is the first column after the blanked keypad entry.
@@ -275,13 +276,20 @@ namespace  SolveNor
                 ExcelOper ExcelOper = new ExcelOper();
                 ExcelOper.OpenExcel(fileName);
 
-                string[,] ImportMap = ExcelOper.ImportToSheetBySheetNum(1);
-                // Blank header cells in row 0 get the localized "not set" name so every imported
-                // column has a header.
-                ImportMap = ReEditRosterList(ImportMap);//整理数组补丁
-                // Excel is closed before validation, so the file is not held open while message
-                // boxes wait for the user.
-                ExcelOper.CloseExcel();
+                string[,] ImportMap;
+                try
+                {
+                    ImportMap = ExcelOper.ImportToSheetBySheetNum(1);
+                    // Blank header cells in row 0 get the localized "not set" name so every imported
+                    // column has a header.
+                    ImportMap = ReEditRosterList(ImportMap);//整理数组补丁
+                }
+                finally
+                {
+                    // Excel is closed before validation, so the file is not held open while message
+                    // boxes wait for the user.
+                    ExcelOper.CloseExcel();
+                }
 
                 //校验数据
                 bool ImportOK = true;
@@ -361,9 +369,7 @@ namespace  SolveNor
                 lblInfo.Text = GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "GetExcelData", "获取Excel数据完成");
                 this.Cursor = Cursors.WaitCursor;
 
-                if (ImportOK)
-                {
-                    if (Roster.SaveRoster(ImportMap, true, GlobalInfo.DBOperation))
+                if (ImportOK && Roster.SaveRoster(ImportMap, true, GlobalInfo.DBOperation))
                     {
                         lblInfo.Text = GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "SaveSuccess", "保存数据完成");
                         //导入后，重新设置报告的显示姓名字段为Excel中名单
@@ -384,7 +390,6 @@ namespace  SolveNor
                     // the imported list.
                     if (RosterList.RosterLoad != null)
                         RosterList.RosterLoad.LoadRoster();
-                }
                 //通知验证码页面，当键盘站人员名单后台重新加载时
                 if (GlobalInfo.OEMLogo != OEMLogos.oem3eAnalyzer)
                     GlobalInfo.response.EnableList = true;
@@ -392,12 +397,14 @@ namespace  SolveNor
                 PPTOper.ClearPersonAuthor();
                 //更新签到页面数据
                 ((IPanel)Globals.TorteNixARSAddIn.PPTEdit.Panel.PanelShow).LoadData();
-                // result becomes true once validation passed, whether or not SaveRoster reported
-                // success; the sign-in panel is refreshed in both cases.
+                // result becomes true only when SaveRoster reported success; the sign-in panel is
+                // refreshed only in that case.
                 result = true;
                 }
                 else
                 { 
+                Roster.LoadRoster();
+                LoadList();
                 // This text is read from the FrmPollList language section, not this form's.
                 lblInfo.Text = GlobalInfo.SysLanguage.LPT.ReadString("FrmPollList", "ImportFail", "导入失败");                  
                 }
@@ -420,9 +427,15 @@ namespace  SolveNor
             {
                 DBOper DBTemp = new DBOper();
                 DBTemp.OpenConn(GlobalInfo.ACCESS_DATASOUREMODE, "");
-                GlobalInfo.UpdateDB(DBTemp);
-                Roster.SaveRoster(aryTable, true, DBTemp);
-                DBTemp.CloseConn();
+                try
+                {
+                    GlobalInfo.UpdateDB(DBTemp);
+                    Roster.SaveRoster(aryTable, true, DBTemp);
+                }
+                finally
+                {
+                    DBTemp.CloseConn();
+                }
                 result = true;
             }
             catch (Exception err)
@@ -509,7 +522,7 @@ namespace  SolveNor
                          code=dgvVoterList.Rows[i].Cells[GlobalInfo.response.SignInCodeIndex].EditedFormattedValue.ToString();
                     }
                     catch { }
-                    if (!PublicFunction.IsMatchWith  (code, "^[0-9]+"))
+                    if (!PublicFunction.IsMatchWith  (code, "^[0-9]+$"))
                     {
                         msg = GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "SignCodeFormat", "签到码只允许输入数字");
                         return false;
