@@ -70,17 +70,20 @@ namespace SolveNor
 			set
 			{
                 // Setting the same value does nothing, so existing key statuses are kept. On a
-                // change, the count is taken first, then the allowed-ID list, and then KeyStatus
-                // is rebuilt with every key offline. avilableKeyNum can become -1 or -2 on bad
-                // input.
+                // change, the count is taken first; unless it reports a format error, the
+                // allowed-ID list is built and then KeyStatus is rebuilt with every key offline.
+                // avilableKeyNum can become -1 or -2 on bad input.
                 if (rangeOfKey != value)
                 {
                     rangeOfKey = value;
                     avilableKeyNum = GetKeyNum(value);
 
-                    InitKeypadRangeSet(rangeOfKey);
-                    //初始化数据
-                    iniKeyStatus();
+                    if (avilableKeyNum != -1 || rangeOfKey == "")
+                    {
+                        InitKeypadRangeSet(rangeOfKey);
+                        //初始化数据
+                        iniKeyStatus();
+                    }
                 }
 			}
 		}
@@ -344,8 +347,8 @@ namespace SolveNor
                             ReadBaseInfo = true;
                             BasePos = i + 1;
                             operationType = OperationType.otWrite;
-                            baseManage.SetBasicFeature(BaseConnect[i].BaseID, 0, BaseConnect.KeyOffTime, BaseConnect.BackLightMode, BaseConnect.BuzzerMode, 1);
-                            BaseConnect.CommitMode = 1;
+                            baseManage.SetBasicFeature(BaseConnect[i].BaseID, 0, BaseConnect.KeyOffTime, BaseConnect.BackLightMode, BaseConnect.BuzzerMode, model);
+                            BaseConnect.CommitMode = model;
                             if (BaseConnect.MultiBase == 1)
                                 WriteBaseList = true;
                             break;
@@ -803,6 +806,8 @@ namespace SolveNor
                 this[KeySN].BaseTag = BaseTag;
                 if (InputStatus != -1)
                 {
+                    if (BatteryVoltage < Voltage)
+                        BaseConnect[BaseTag].ELVKeyNum++;
                     BaseConnect[BaseTag].OnLineKeyNum++;
                     if (HardwareMonitorEvent != null)
                     {
@@ -812,10 +817,10 @@ namespace SolveNor
             }
             else
             {
-                // Counters move only when the status actually changes. A change to any status
-                // other than 0 decrements both the online and low-voltage counts. A change to 0
-                // increments the online count, and also the low-voltage count when BatteryVoltage
-                // is under Voltage.
+                // Counters move only when the key goes offline or comes online. Going offline
+                // (-1) decrements the online count, and the low-voltage count when the last
+                // reported voltage was under Voltage. Coming online increments the online count,
+                // and also the low-voltage count when BatteryVoltage is under Voltage.
                 if (InputStatus != this[KeySN].InputStatus)
                 {
                     // A tag of "0" means the base is unknown, so the key keeps the base it was
@@ -824,12 +829,13 @@ namespace SolveNor
                     {
                         this[KeySN].BaseTag = BaseTag;
                     }
-                    if (InputStatus != 0)
+                    if (InputStatus == -1)
                     {
                         BaseConnect[this[KeySN].BaseTag].OnLineKeyNum--;
-                        BaseConnect[this[KeySN].BaseTag].ELVKeyNum--;
+                        if (this[KeySN].BatteryVoltage < Voltage)
+                            BaseConnect[this[KeySN].BaseTag].ELVKeyNum--;
                     }
-                    else
+                    else if (this[KeySN].InputStatus == -1)
                     {
                         if (BatteryVoltage < Voltage)
                         {
@@ -1406,6 +1412,12 @@ namespace SolveNor
                     int subindex = rangeStr[i].LastIndexOf('-') + 1;
                     int head = Convert.ToInt32(rangeStr[i].Substring(0, subindex - 1));
                     int tail = Convert.ToInt32(rangeStr[i].Substring(subindex, rangeStr[i].Length - subindex));
+                    if (head > tail)
+                    {
+                        int temp = head;
+                        head = tail;
+                        tail = temp;
+                    }
                     for (int j = head; j <= tail; j++)
                     {
                         // IDs are compared as text, so "05" never matches a range containing 5.
@@ -1475,8 +1487,13 @@ namespace SolveNor
                             break;
                         }
                         int subindex = index + 1;
-                        int head = Convert.ToInt32(allKey[i].Substring(0, subindex - 1));
-                        int tail = Convert.ToInt32(allKey[i].Substring(subindex, allKey[i].Length - subindex));
+                        int head, tail;
+                        if (!int.TryParse(allKey[i].Substring(0, subindex - 1), out head)
+                            || !int.TryParse(allKey[i].Substring(subindex, allKey[i].Length - subindex), out tail))
+                        {
+                            keyNum = -1;
+                            break;
+                        }
                         if (head > tail)
                         {
                             int temp = head;
@@ -1510,8 +1527,14 @@ namespace SolveNor
                             keyNum = -1;
                             break;
                         }
-                        // Non-numeric text still throws here instead of returning -1.
-                        if (Convert.ToInt32(allKey[i]) > maxKeyID || allKey[i] == "0")
+                        // Non-numeric text returns -1.
+                        int keyValue;
+                        if (!int.TryParse(allKey[i], out keyValue))
+                        {
+                            keyNum = -1;
+                            break;
+                        }
+                        if (keyValue > maxKeyID || allKey[i] == "0")
                         {
                             keyNum = -2;
                             break;
