@@ -117,9 +117,9 @@ namespace SolveNor
                 {
                     if (tagSet.Tags.Name(i).IndexOf(key.ToUpper()) > 0)
                     {
-                        num++;
                         positions[num] = i;
                         sValue[num] = tagSet.Tags.Name(i).ToString();
+                        num++;
                     }
                 }
                 if (positions == null)
@@ -1811,7 +1811,7 @@ namespace SolveNor
                 // 重置显示时间 
                 ReSetShowTime(sld);
 
-                GlobalInfo.response.SetOrderOptionText(Globals.TorteNixARSAddIn.PPTEdit.SlideEdit, false);
+                GlobalInfo.response.SetOrderOptionText(sld, false);
                 GlobalInfo.response.RefreshLable();
 
                 // 清除数据库中的结果
@@ -1924,7 +1924,7 @@ namespace SolveNor
                     //if 存在getIni
                     if (File.Exists(getIni))
                     {
-                        dbName = GeneralLib.INIControl.GetInstances(getIni).ReadString("Backup", "DBName", GlobalInfo.DBName);
+                        dbName = Path.GetFileName(GeneralLib.INIControl.GetInstances(getIni).ReadString("Backup", "DBName", GlobalInfo.DBName));
                     }
                     else
                     {
@@ -2028,6 +2028,7 @@ namespace SolveNor
             catch (Exception ex)
             {
                 Console.WriteLine("Exception during processing {0}", ex);
+                throw;
             }
         }
 
@@ -2083,7 +2084,7 @@ namespace SolveNor
                                 }
                             }
                         }
-                        catch { }
+                        catch { throw; }
                     }
                 }
             }
@@ -2135,7 +2136,8 @@ namespace SolveNor
             }
             catch (Exception ex)
             {
-
+                SystemLog.WriterLog(ex, "");
+                throw;
             }
         }
 
@@ -2534,8 +2536,9 @@ namespace SolveNor
         /// <param name="sld">统计图的幻灯片</param>
         public static void DeleteChartShow(PPT.Slide sld)
         {
-            foreach (PPT.Shape shp in sld.Shapes)
+            for (int i = sld.Shapes.Count; i >= 1; i--)
             {
+                PPT.Shape shp = sld.Shapes[i];
                 if (shp.Name == "pic") shp.Delete();
             }
         }

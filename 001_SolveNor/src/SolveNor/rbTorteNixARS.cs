@@ -702,8 +702,15 @@ namespace SolveNor
             if (sfd.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 sfd.FileName = PublicFunction.ToDBC(sfd.FileName);
-                PPTOper.Exportmdb(sfd.FileName, Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation);
-                System.Windows.Forms.MessageBox.Show(GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "successisderiveds", "成功备份反馈数据！"));
+                try
+                {
+                    PPTOper.Exportmdb(sfd.FileName, Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation);
+                    System.Windows.Forms.MessageBox.Show(GlobalInfo.SysLanguage.LPT.ReadString(this.Name, "successisderiveds", "成功备份反馈数据！"));
+                }
+                catch (Exception err)
+                {
+                    System.Windows.Forms.MessageBox.Show(err.Message, GlobalInfo.GetAppName());
+                }
             }
             FrmVoteBar.ActivateSlideShowWindow();
         }
