@@ -80,7 +80,18 @@ namespace SolveNor
             }
 
             if (IsShowSlide && (!b))
-                PPT_SlideShowEnd(Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation);
+            {
+                PPT.Presentation pres = null;
+                try
+                {
+                    pres = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation;
+                }
+                catch
+                {
+                    pres = null;
+                }
+                PPT_SlideShowEnd(pres);
+            }
             if ((!IsShowSlide) && b)
                 PPT_SlideShowBegin(Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.SlideShowWindow);
             // Runs next-slide handling whenever a show is running but no current slide is set,
@@ -158,7 +169,7 @@ namespace SolveNor
                 bool isCreateCharByHand = tagSet.GetValue(TagKey.Pictrue_ShowByHand).ToBoolean;
 
                 if (responseType == ResponseType.ScoreRankChart || responseType == ResponseType.ScoreRankGroupChart
-                    || responseType == ResponseType.SlideCompChart) break;
+                    || responseType == ResponseType.SlideCompChart) continue;
 
                 // Records on each slide whether it carries a chart picture, that is, a shape named
                 // "pic".
@@ -468,7 +479,7 @@ namespace SolveNor
 
             // Chart pictures are shown again, except on slides whose ChartPara_ShowTime is
             // "csHide".
-            ShowPicture();
+            if (Pres != null) ShowPicture();
 
             // With no current slide, ResponseType reads None until the next show.
             SlideShow = null;
