@@ -477,7 +477,7 @@ namespace SolveNor
         private void btnOptionText_Click(object sender, EventArgs e)
         {
             if (mTagSet == null) return;
-            FrmOptionTextSelect f = new FrmOptionTextSelect(); f.ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
         private void clstAnswer_ItemCheck(object sender, ItemCheckEventArgs e)
         {
