@@ -150,7 +150,7 @@ namespace SolveNor
         public void ChangeData(TagKey tagKey, object value)
         {
             // The value argument is unused; the count is read again from TagSet.
-            if (tagKey == TagKey.Grade_OptionCount)
+            if (tagKey == TagKey.DynamicCurve_OptionCount)
                 ControlOper.TrySetNumericUpDownValue(nudOptionCount, TagSet.LoadValue(tagKey, nudOptionCount.Value).ToInt);
         }
 
@@ -161,6 +161,11 @@ namespace SolveNor
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
