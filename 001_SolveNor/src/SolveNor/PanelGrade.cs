@@ -30,6 +30,7 @@ namespace SolveNor
             //管理通告器
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            this.Disposed += new EventHandler(PanelGrade_Disposed);
             gbxChoise.Resize += new System.EventHandler(this.gbxChoise_Resize);
             //赋初值
             this.ucResponsePara.ShowSet(true , true);
@@ -73,6 +74,12 @@ namespace SolveNor
         void FrmVoteBar_PanelEnabledEvent(bool enabled)
         {
             this.Enabled = enabled;
+        }
+
+        private void PanelGrade_Disposed(object sender, EventArgs e)
+        {
+            FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+            FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
         }
 
         /// <summary>
