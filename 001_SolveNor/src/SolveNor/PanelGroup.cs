@@ -11,6 +11,7 @@ namespace SolveNor
             InitializeComponent();
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            Disposed += new EventHandler(PanelGroup_Disposed);
             gbxChoise.Resize += new EventHandler(gbxChoise_Resize);
             ucResponsePara.ShowSet(false, false);
             // Stacks the keypad settings 6 px under the response settings; with the designer sizes
@@ -49,6 +50,11 @@ namespace SolveNor
         void FrmSystemSet_LanguageSetEvent()
         {
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);
+        }
+        private void PanelGroup_Disposed(object sender, EventArgs e)
+        {
+            FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+            FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
         }
         private void btnChartSet_Click(object sender, EventArgs e)
         {
