@@ -235,9 +235,9 @@ namespace SolveNor
             if (e.KeyChar == '.')
             {
                 e.Handled = false;
-                for (int i = 0; i < cboMax.Text.Length; i++)
+                for (int i = 0; i < ((Control)sender).Text.Length; i++)
                 {
-                    if (cboMax.Text.Substring(i, 1) == ".")
+                    if (((Control)sender).Text.Substring(i, 1) == ".")
                     {
                         e.Handled = true;
                         break;
@@ -258,7 +258,7 @@ namespace SolveNor
                 if (e.KeyChar <= 31) return;
 
                 //对于小数点
-                if (txtCorrectAnswer.Text.Split('.')[1].Length > 3)
+                if (txtCorrectAnswer.Text.Split('.')[1].Length > 3 && txtCorrectAnswer.SelectionStart > txtCorrectAnswer.Text.IndexOf('.'))
                 {
                     e.Handled = true;
                     return;
@@ -288,7 +288,7 @@ namespace SolveNor
             if (txtCorrectAnswer.Text.IndexOf('.') > 0)
             {
                 int len = txtCorrectAnswer.Text.Length - txtCorrectAnswer.Text.IndexOf('.') - 1;
-                if (len == 4)
+                if (len == 4 && txtCorrectAnswer.SelectionStart > txtCorrectAnswer.Text.IndexOf('.'))
                 {
                     e.Handled = true;
                 }
