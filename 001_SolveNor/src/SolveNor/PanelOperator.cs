@@ -16,8 +16,8 @@ namespace SolveNor
         public PanelOperator()
         {
             InitializeComponent();
-            // These are static events, so every instance stays subscribed, and referenced, for as
-            // long as the events exist.
+            // These are static events, so every instance stays subscribed, and referenced, until
+            // it is disposed.
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);
@@ -87,6 +87,11 @@ namespace SolveNor
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
