@@ -358,12 +358,15 @@ namespace SolveNor
 
                 // Option count is loaded before the limit, because the count's handler resets the
                 // limit's maximum.
+                string sStoredAnswer = this.TagSet.LoadValue(TagKey.Order_CorrectAnswer, "").Value;
                 ControlOper.TrySetNumericUpDownValue(this.nudOptionCount,
                     this.TagSet.LoadValue(TagKey.Order_OptionCount,
                     this.nudOptionCount.Value).ToInt);
                 ControlOper.TrySetNumericUpDownValue(this.nudOptionLimit,
                     this.TagSet.LoadValue(TagKey.Order_OptionLimit,
                     this.nudOptionLimit.Value).ToInt);
+                // The limit's handler writes a default answer, so the stored answer is put back.
+                this.TagSet.SetValue(TagKey.Order_CorrectAnswer, sStoredAnswer);
                 this.chkAABB.Checked = this.TagSet.LoadValue(TagKey.Order_AABB,
                     this.chkAABB.Checked ? 1 : 0).ToBoolean;
                 this.chkIisN.Checked = this.TagSet.LoadValue(TagKey.Order_IisN,
