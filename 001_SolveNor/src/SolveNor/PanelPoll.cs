@@ -26,8 +26,7 @@ namespace SolveNor
         public System.Windows.Forms.Label lblOptionCount;
 
         /// <summary>
-        /// Subscribes to static events, so those events keep this panel referenced for as long as
-        /// they exist.
+        /// Subscribes to static events; Dispose unsubscribes from them again.
         /// </summary>
         public PanelPoll()
         {
@@ -66,6 +65,11 @@ namespace SolveNor
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
@@ -95,11 +99,13 @@ namespace SolveNor
         }
         private void btnChartSet_Click(object sender, EventArgs e)
         {
-            new FrmChartSet().ShowDialog();
+            using (FrmChartSet frmChartSet = new FrmChartSet())
+                frmChartSet.ShowDialog();
         }
         private void btnPollList_Click(object sender, EventArgs e)
         {
-            new FrmPollList(this.TagSet).ShowDialog();
+            using (FrmPollList frmPollList = new FrmPollList(this.TagSet))
+                frmPollList.ShowDialog();
 
             // The list dialog may change the candidate count, so the count is read again from the
             // tags. The spinner falls back to its current value and the label falls back to 0.
