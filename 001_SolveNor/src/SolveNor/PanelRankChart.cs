@@ -136,8 +136,10 @@ namespace SolveNor
 
         private void btnChartSet_Click(object sender, EventArgs e)
         {
-            FrmChartSet frm = new FrmChartSet();
-            frm.ShowDialog();
+            using (FrmChartSet frm = new FrmChartSet())
+            {
+                frm.ShowDialog();
+            }
         }
         #region IPanel 成员
         public Color PanelColor { get { return this.BackColor; } set { this.BackColor = value; } }
@@ -266,13 +268,15 @@ namespace SolveNor
             // saved mode is put back and nothing is stored.
             if (cboRankMode.SelectedIndex == 2)
             {
-                FrmChartRankSet frm = new FrmChartRankSet();
-                frm.ShowDialog();
-                if (frm.DialogResult != DialogResult.OK)
+                using (FrmChartRankSet frm = new FrmChartRankSet())
                 {
-                    try { cboRankMode.SelectedIndex = TagSet.LoadValue(TagKey.RankChartRankMode, 0).ToInt; }
-                    catch { cboRankMode.SelectedIndex = 0; }
-                    return;
+                    frm.ShowDialog();
+                    if (frm.DialogResult != DialogResult.OK)
+                    {
+                        try { cboRankMode.SelectedIndex = TagSet.LoadValue(TagKey.RankChartRankMode, 0).ToInt; }
+                        catch { cboRankMode.SelectedIndex = 0; }
+                        return;
+                    }
                 }
             }
             // The mode is stored as an index. The order of the three items added in InitType
@@ -320,6 +324,11 @@ namespace SolveNor
         /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
