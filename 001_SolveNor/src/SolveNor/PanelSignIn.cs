@@ -21,9 +21,10 @@ namespace SolveNor
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
             ucResponsePara.ShowSet(false, false);
             // ShowSet runs first so that the keypad block sits 6 px below whatever height
-            // ucResponsePara has afterwards. The panel then ends at the keypad block's bottom.
+            // ucResponsePara has afterwards. The panel then ends at the lower of the keypad block's
+            // bottom and the sign-in group box's bottom.
             ucKeypadPara.Top = ucResponsePara.Bottom + 6;
-            this.Height = ucKeypadPara.Bottom;
+            this.Height = Math.Max(ucKeypadPara.Bottom, gbxSignIn.Bottom);
 
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);
             switch (GlobalInfo.OEMLogo)
