@@ -332,6 +332,7 @@ namespace SolveNor {
                             if (responseType.IndexOf(stype) > 0) {
                                 TagSet ts = new TagSet(slide.Tags);
                                 TopicReusultPar tr = new TopicReusultPar();
+                                tr.OptionResult = new Dictionary<string, string>();
                                 result.Add(sTopicID, tr);
                                 tr.TopicID = sTopicID;
                                 tr.Index = slide.SlideIndex;
@@ -339,7 +340,7 @@ namespace SolveNor {
                                 tr.Title = PPTOper.GetSlideTitle(slide);
                                 tr.OptionFormat = ts.GetValue(TagKey.KeypadPara_OptionMode).ToInt;
                                 string[] sOptionTexts = PPTOper.GetOptionTextBySlide(slide);
-                                if (sOptionTexts.Length > 0) {
+                                if (sOptionTexts != null && sOptionTexts.Length > 0) {
                                     int i = 0;
                                     foreach (string s in sOptionTexts) {
                                         i++;
@@ -364,11 +365,11 @@ namespace SolveNor {
                                     else sScoreRight = ts.GetValue(TagKey.Judge_ScoreRight).Value;
                                 }
                                 if (sScoreOption.Length > 0) {
-                                    // For slides, per-option scores go into OptionScore with their
+                                    // For slides, per-option scores go into ScoreOption with their
                                     // numeric keys turned into strings, matching the option
                                     // numbers used elsewhere.
                                     Dictionary<int, double> dicItemScore = PublicFunction.GetItemScore(sScoreOption);
-                                    tr.OptionScore = dicItemScore.ToDictionary(o => o.Key.ToString(),o=>o.Value);
+                                    tr.ScoreOption = dicItemScore.ToDictionary(o => o.Key.ToString(),o=>o.Value);
                                 } else if(sScoreRight.Length>0) {
                                     double iScoreRight = 0;
                                     // A ScoreRight tag that does not parse as a number leaves
