@@ -97,6 +97,7 @@ namespace SolveNor
                 }
                 GlobalInfo.DBOperation.UpdateDataSet();
                 GlobalInfo.DBOperation.CloseDataSet();
+                result = true;
             }
             catch (Exception ex)
             {
@@ -170,6 +171,8 @@ namespace SolveNor
             catch (Exception ex)
             {
                 GeneralLib.SystemLog.WriterLog(ex, "");
+                GlobalInfo.DBOperation.CloseDataSet();
+                GlobalInfo.DBOperation.RollbackTrans();
             }
         }
 
@@ -842,7 +845,7 @@ namespace SolveNor
                     personID = ds2.Tables[0].Rows[0]["RV_Text"].ToString();
                     if (personID == "")
                     {
-                        return;
+                        continue;
                     }
 
                     if (personValue == "1") AddAuthorKeypad(personID);
@@ -916,7 +919,7 @@ namespace SolveNor
                                     answer = ds.Tables[0].Rows[i]["R_Result"].ToString();
                                     // Drops one trailing comma so that "A,B," splits into the same
                                     // items as "A,B".
-                                    if (answer.Substring(answer.Length - 1, 1) == ",") answer = answer.Substring(0, answer.Length - 1);
+                                    if (answer.EndsWith(",")) answer = answer.Substring(0, answer.Length - 1);
                                     topicValue = tagSet.GetValue(TagKey.ResponsePara_AuthorValue).Value;
                                     string[] a1 = answer.Split(',');
                                     string[] a2 = topicValue.Split(',');
@@ -937,7 +940,7 @@ namespace SolveNor
                                 if (tyType != ResponseType.SignIn)
                                 {
                                     answer = ds.Tables[0].Rows[i]["R_Result"].ToString();
-                                    if (answer.Substring(answer.Length - 1, 1) == ",") answer = answer.Substring(0, answer.Length - 1);
+                                    if (answer.EndsWith(",")) answer = answer.Substring(0, answer.Length - 1);
                                     topicValue = tagSet.GetValue(TagKey.ResponsePara_AuthorValue).Value;
                                     string[] a1 = answer.Split(',');
                                     string[] a2 = topicValue.Split(',');
