@@ -166,7 +166,10 @@ namespace SolveNor
             IsChangeLanguage = true;
             GlobalInfo.SysLanguage.SetLanguage(Name, this);
             if (TagSet == null)
+            {
+                IsChangeLanguage = false;
                 return;
+            }
 
             cboSubmitMode.SelectedIndex = TagSet.GetValue(TagKey.KeypadPara_SubmitMode).ToInt;
             cboModifyMode.SelectedIndex = TagSet.LoadValue(TagKey.KeypadPara_ModifyMode, 0).ToInt;
@@ -303,6 +306,12 @@ namespace SolveNor
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmSystemSet.GlobalSetChangeEvent -= new FrmSystemSet.GlobalSetChangeEventHander(FrmSystemSet_GlobalSetChangeEvent);
+                APanel.OptionModeChangeEvent -= new OptionModeChangeEventHander(APanel_OptionModeChangeEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
