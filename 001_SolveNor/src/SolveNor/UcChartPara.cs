@@ -145,7 +145,8 @@ namespace SolveNor
             // The chart position is saved before the modal color dialog opens. The slide show
             // window is reactivated after the dialog closes.
             PPTOper.SaveChartPosition(Globals.TorteNixARSAddIn.PPTEdit.SlideEdit, TagSet);
-            new FrmChartSet().ShowDialog();
+            using (FrmChartSet frmChartSet = new FrmChartSet())
+                frmChartSet.ShowDialog();
             FrmVoteBar.ActivateSlideShowWindow();
 
 
@@ -487,7 +488,7 @@ namespace SolveNor
             // just below.
             cobNumberDec.Items.Clear();
             cobPercentDec.Items.Clear();
-            for (int i = 0; i <= 4; i++)
+            for (int i = 0; i <= 6; i++)
             {
                 cobNumberDec.Items.Add(i.ToString());
                 cobPercentDec.Items.Add(i.ToString());
