@@ -561,8 +561,8 @@ namespace SolveNor
                 // The tables are reloaded to pick up the RC_ID and RR_ID values just assigned by
                 // the database, which the value rows need. LoadRow also rebuilds the voter map at
                 // this point, before ST_Voter is relinked below.
-                LoadCloumn(dbOperation);
-                LoadRow(dbOperation);
+                if (!LoadCloumn(dbOperation) || !LoadRow(dbOperation))
+                    throw new InvalidOperationException("Roster reload failed");
 
                 strSQL = "Select * From ST_RosterValue";
                 dbOperation.OpenDataSet(strSQL);
