@@ -69,6 +69,12 @@ namespace SolveNor
                 string err = ex.Message;
                 return err;
             }
+            finally
+            {
+                if (sr != null) sr.Close();
+                if (instream != null) instream.Close();
+                if (response != null) response.Close();
+            }
         }
 
         public static string GetMD5(string textSrc)
@@ -225,6 +231,7 @@ namespace SolveNor
         public static string GetContentValue(Dictionary<string, string> dicTopicPoint)
         {
             string contentValue = "";
+            bool dataSetOpen = false;
             try
             {
                 //获取这些topicId
@@ -246,6 +253,7 @@ namespace SolveNor
 
                 //根据上面组合的sql语句查询这道题的答题情况
                 GlobalInfo.DBOperation.OpenDataSet(sql);
+                dataSetOpen = true;
                 //查询出数据
                 System.Data.DataTable dtTopicA = GlobalInfo.DBOperation.DataSet.Tables[0];
                 //实例化contentClass
@@ -290,6 +298,7 @@ namespace SolveNor
                 // with no ST_Response rows get no entry because of the inner join.
                 if (cc != null) cc.result = rslst.ToArray();
                 GlobalInfo.DBOperation.CloseDataSet();
+                dataSetOpen = false;
 
                 //转为数组
                 content[] ca = cca.ToArray(); //转成数组
@@ -303,6 +312,7 @@ namespace SolveNor
             }
             catch (Exception ex)
             {
+                if (dataSetOpen) GlobalInfo.DBOperation.CloseDataSet();
                 MessageBox.Show(ex.ToString());
                 // The message box blocks until closed, and the caller then receives "Error Data"
                 // instead of JSON.
