@@ -547,9 +547,9 @@ namespace SolveNor
         private void btnKeypadTest_Click(object sender, RibbonControlEventArgs e)
         {
             FrmKeypadTest frm = new FrmKeypadTest();
-            frm.ShowDialog();
             frm.ShowSingle = true;
             frm.BaseID = GlobalInfo.baseConnect[0].BaseID;
+            frm.ShowDialog();
 
             FrmVoteBar.ActivateSlideShowWindow();
         }
@@ -1656,8 +1656,15 @@ namespace SolveNor
                 {
                     FileStream fileStream = null;
                     fileStream = new FileStream(path, FileMode.Open, FileAccess.Read);
-                    btnCorrectShape.Image = Image.FromStream(fileStream);
-                    fileStream.Close();
+                    try
+                    {
+                        using (Image img = Image.FromStream(fileStream))
+                            btnCorrectShape.Image = new Bitmap(img);
+                    }
+                    finally
+                    {
+                        fileStream.Close();
+                    }
                 }
 
                 GeneralLib.SystemLog.WriteDebug("LoadCorrectShape End");
@@ -2261,6 +2268,8 @@ namespace SolveNor
                                 string[] optionArr = null;
                                 if (optionS.Count > 0)
                                     optionArr = optionS.ToArray();
+                                else
+                                    optionArr = new string[0];
                                 string shapeStr = "";
                                 int sm = 0, sv = 0;
                                 string tagScoreList = strData[i, 5];
@@ -2268,7 +2277,7 @@ namespace SolveNor
                                 string[] comArr = null;
 
                                 bool optABCMode = false;
-                                if (optionArr != null)
+                                if (optionArr.Length > 0)
                                 {
                                     string c = optionArr[0][0].ToString();
                                     switch (c)
