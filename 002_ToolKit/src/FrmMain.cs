@@ -118,7 +118,7 @@ namespace ToolKit
                 {
                     ShowTssBaseConnect(-1);
                     ClearBaseInfo(LanText.ConnectIsLost);
-                    StopCmd(LanText.ConnectIsColse);
+                    StopCmd(LanText.ConnectIsLost);
                 }
             }
         }
@@ -1319,6 +1319,7 @@ namespace ToolKit
                                 Program.Delay(100);
                             }
                         }
+                        ShowBaseBackupInfo(2, "");
                         // Base ID and channel are written last, because a changed ID makes
                         // BaseMng_BaseConfig reconnect.
                         Program.SDK.BaseMng.SetConfig(baseid, p.BaseID, p.BaseChannel, p.KeyIDMin, p.KeyIDMax, p.RFPower);                      
@@ -1328,10 +1329,8 @@ namespace ToolKit
                         string err = ex.ToString();
                         ShowBaseBackupInfo(0, err);
                     }
-                    // The success text is shown even if the inner block failed, which replaces the
-                    // error shown just before.
+                    // The button is enabled again whether or not the inner block failed.
                     btnImportBase.Enabled = true;
-                    ShowBaseBackupInfo(2, "");
                 }
                 catch (Exception ex)
                 {
