@@ -536,11 +536,7 @@ namespace SolveNor
                         if(shape.Name == "optionText")
                         shape.Delete();
                     }
-                    foreach (Shape shape in SlideEdit.Shapes)
-                    {
-                        if (shape.Name == "pic")
-                            shape.Delete();
-                    }
+                    PPTOper.DeleteChartShow(SlideEdit);
                     foreach (Shape shape in SlideEdit.Shapes)
                     {
                         if (shape.Name == "NumberTemp")

@@ -1432,13 +1432,7 @@ namespace SolveNor
             PowerPoint.Shape hpsCharing = null;
             // Every old "pic" shape is removed before the new one is added, so a slide keeps at
             // most one chart picture from this method.
-            foreach (Microsoft.Office.Interop.PowerPoint.Shape shp in slide.Shapes)
-            {
-                if (shp.Name == "pic")
-                {
-                    shp.Delete();
-                }
-            }
+            PPTOper.DeleteChartShow(slide);
             // With "csHide" the chart is removed and nothing is inserted.
             if (sDataShowType == "csHide") return;
             if (!BuildFromResponse)
