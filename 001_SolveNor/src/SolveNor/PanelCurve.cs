@@ -101,7 +101,7 @@ namespace SolveNor
         }
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            new FrmOptionTextSelect().ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
 
         public void LoadData()

@@ -120,7 +120,7 @@ namespace SolveNor
         /// </summary>
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            new FrmOptionTextSelect().ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
         /// <summary>
         /// 载入值

@@ -74,7 +74,7 @@ namespace SolveNor
         }
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            new FrmOptionTextSelect().ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
         #region IPanel 成员
         /// <summary>

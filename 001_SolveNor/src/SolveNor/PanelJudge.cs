@@ -263,8 +263,8 @@ namespace SolveNor
 
 		private void btnOptionText_Click(object sender, EventArgs e)
 		{
-			FrmOptionTextSelect dlg = new FrmOptionTextSelect();
-			dlg.ShowDialog();
+			using (FrmOptionTextSelect dlg = new FrmOptionTextSelect())
+				dlg.ShowDialog();
 		}
 
 		#region IPanel 接口成员

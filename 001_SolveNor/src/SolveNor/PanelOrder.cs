@@ -345,8 +345,8 @@ namespace SolveNor
 
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            FrmOptionTextSelect frm = new FrmOptionTextSelect();
-            frm.ShowDialog();
+            using (FrmOptionTextSelect frm = new FrmOptionTextSelect())
+                frm.ShowDialog();
         }
 
         public void LoadData()
