@@ -54,6 +54,15 @@ namespace SolveNor
             PanelChoise.SetChartPanelEvent += new SetChartPanelEventHandle(PanelChoise_SetChartPanelEvent);
             SolveNor.PanelJudge.SetPanelChartEvent += new SetPanelChartEventHander(PanelJudge_SetPanelChartEvent);
             rbTorteNixARS.HidePanelEvent += new HidePanelEventHander(rbTorteNixARS_HidePanelEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+                PanelChoise.SetChartPanelEvent -= new SetChartPanelEventHandle(PanelChoise_SetChartPanelEvent);
+                SolveNor.PanelJudge.SetPanelChartEvent -= new SetPanelChartEventHander(PanelJudge_SetPanelChartEvent);
+                rbTorteNixARS.HidePanelEvent -= new HidePanelEventHander(rbTorteNixARS_HidePanelEvent);
+            };
         }
 
         /// <summary>

@@ -42,6 +42,12 @@ namespace SolveNor
 
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            };
             gbxChoise.Resize += new EventHandler(gbxChoise_Resize);
             pnlScoreAnswer.Resize += new EventHandler(pnlScoreAnswer_Resize);
 

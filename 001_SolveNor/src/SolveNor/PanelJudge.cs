@@ -39,6 +39,12 @@ namespace SolveNor
 
 			FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
 			FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+			// Static events: released when the control is destroyed.
+			Disposed += delegate
+			{
+				FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+				FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+			};
 
 			gbxScoreType.Resize += new EventHandler(gbxScoreType_Resize);
 			pnlScoreAnswer.Resize += new EventHandler(pnlScoreAnswer_Resize);

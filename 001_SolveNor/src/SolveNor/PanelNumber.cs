@@ -36,6 +36,12 @@ namespace SolveNor
             InitializeComponent();
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            };
             pnlScoreAnswer.Resize += new EventHandler(pnlScoreAnswer_Resize);
             ucResponsePara.ShowSet(true, false);
 

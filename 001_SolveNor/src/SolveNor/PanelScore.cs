@@ -44,6 +44,12 @@ namespace SolveNor
             Height = ucKeypadPara.Bottom + 6;
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            };
             gbxScore.Resize += new EventHandler(gbxScore_Resize);
             gbxScoreCount.Resize += new EventHandler(gbxScoreCount_Resize);
             ucResponsePara.ShowSet(true,false);

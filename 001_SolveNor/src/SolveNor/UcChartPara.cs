@@ -74,6 +74,12 @@ namespace SolveNor
             FrmSystemSet.GlobalSetChangeEvent +=
                 new FrmSystemSet.GlobalSetChangeEventHander(
                     FrmSystemSet_GlobalSetChangeEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmSystemSet.GlobalSetChangeEvent -= new FrmSystemSet.GlobalSetChangeEventHander(FrmSystemSet_GlobalSetChangeEvent);
+            };
             //定制大小改变挂接事件处理函数。
             this.gbxChartSet.Resize +=
                 new System.EventHandler(this.gbxChartSet_Resize);
