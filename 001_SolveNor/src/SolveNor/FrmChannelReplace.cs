@@ -15,6 +15,11 @@ namespace SolveNor
             InitializeComponent();
             GlobalInfo.hardwareManage.ReadOnlyEvent += new ReadOnlyEvent(hardwareManage_ReadOnlyEvent);
             GlobalInfo.baseConnect.ResponseStateEvent +=new ResponseStateEventHander(baseConnect_ResponseStateEvent);
+            this.FormClosed += delegate
+            {
+                GlobalInfo.hardwareManage.ReadOnlyEvent -= new ReadOnlyEvent(hardwareManage_ReadOnlyEvent);
+                GlobalInfo.baseConnect.ResponseStateEvent -= new ResponseStateEventHander(baseConnect_ResponseStateEvent);
+            };
         }
 
         private void baseConnect_ResponseStateEvent(bool isResponse)
