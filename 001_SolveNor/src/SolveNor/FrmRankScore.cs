@@ -284,11 +284,13 @@ namespace SolveNor
         private void btnShowFull_Click(object sender, EventArgs e)
         {
             FrmRank vFrm = new FrmRank(dgvRank);
-            Form vF = Globals.TorteNixARSAddIn.frmVoteBar.FDialog;
-            Globals.TorteNixARSAddIn.frmVoteBar.FDialog = vFrm;
+            FrmVoteBar bar = Globals.TorteNixARSAddIn.frmVoteBar;
+            Form vF = bar != null ? bar.FDialog : null;
+            if (bar != null) bar.FDialog = vFrm;
             vFrm.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             vFrm.ShowDialog();
-            Globals.TorteNixARSAddIn.frmVoteBar.FDialog = vF;
+            if (bar != null) bar.FDialog = vF;
+            vFrm.Dispose();
         }
 
         private void btnExport_Click(object sender, EventArgs e)
