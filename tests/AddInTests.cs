@@ -233,4 +233,87 @@ public class AddInTests
         }));
         Assert.Single(prompts);
     }
+
+    [Fact]
+    public void CanVoteBySlideResultWithNoSourceRowKeepsTheAnswers()
+    {
+        Assert.Single(VoteOnNewChoiceSlide(host, "press 1 27 B"));
+        PowerPoint.Slide slide = host.Ui(() => host.Pres.Slides[host.Pres.Slides.Count]);
+        host.Ui(() => slide.Select());
+        Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == slide));
+        DialogResult result = host.Ui(() =>
+        {
+            FrmCanVoteSlideResult f = new FrmCanVoteSlideResult();
+            // A prompt to clear the slide's answers is answered Yes, as a user going on with OK would.
+            System.Windows.Forms.Timer yes = new System.Windows.Forms.Timer { Interval = 100 };
+            yes.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                if (box != null) box.DialogResult = DialogResult.Yes;
+            };
+            f.Shown += delegate
+            {
+                yes.Start();
+                foreach (ListViewItem item in ((ListView)f.Controls.Find("lvwSlide", true)[0]).Items) item.Selected = false;
+                ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            f.ShowDialog();
+            yes.Stop();
+            return f.DialogResult;
+        });
+        Assert.NotEqual(DialogResult.OK, result);
+        Assert.Equal(1, host.Ui(() => GlobalInfo.DBOperation.GetDataSet("Select * From ST_Response Where T_ID='" + slide.SlideID + "'").Tables[0].Rows.Count));
+    }
+
+    [Fact]
+    public void OrderAnswerSurvivesChangingTheTypeAndBack()
+    {
+        PowerPoint.Slide six = NewSlide(host, "btnOrder6");
+        APanel pane = host.Ui(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.Panel);
+        Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == six));
+        // The user types a custom order, turns the slide into a choice slide with the pane's type list, edits a
+        // 4-option order slide, comes back and turns the first slide into an order slide again.
+        host.Ui(() => ((PanelOrder)pane.PanelShow).txtCorrectAnswer.Text = "654321");
+        BindingFlags any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+        Action<string> setType = index => host.Ui(() =>
+            ((ComboBox)typeof(APanel).GetField("cboVoteType", any).GetValue(pane)).SelectedIndex = (int)typeof(APanel).GetField(index, any).GetValue(pane));
+        setType("IndexChoiseSingle");
+        PowerPoint.Slide four = NewSlide(host, "btnOrder4");
+        Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == four));
+        host.Ui(() => six.Select());
+        Assert.True(host.Until(() => GlobalInfo.TorteNixARSAddIn.PPTEdit.SlideEdit == six));
+        setType("IndexOrder");
+        Assert.Equal("6,5,4,3,2,1", host.Ui(() => new TagSet(six.Tags).GetValue(TagKey.Order_CorrectAnswer).Value));
+    }
+
+    [Fact]
+    public void KeypadRangeWithLettersOrReversedBounds()
+    {
+        Assert.Equal(-1, host.Ui(() => GlobalInfo.hardwareManage.GetKeyNum("1,abc")));
+        Assert.Equal(-1, host.Ui(() => GlobalInfo.hardwareManage.GetKeyNum("a-5")));
+        string old = host.Ui(() => GlobalInfo.hardwareManage.RangeOfKey);
+        try
+        {
+            host.Ui(() => GlobalInfo.hardwareManage.RangeOfKey = "10-5");
+            Assert.True(host.Ui(() => GlobalInfo.hardwareManage.JudgeKeyStatus("7")));
+        }
+        finally { host.Ui(() => GlobalInfo.hardwareManage.RangeOfKey = old); }
+    }
+
+    [Fact]
+    public void ChartsAfterARankingSlideAreHiddenDuringTheShow()
+    {
+        PowerPoint.Slide rank = NewSlide(host, "btnRankChartVoter");
+        PowerPoint.Slide choice = NewSlide(host, "btnChoiceS4");
+        PowerPoint.Shape pic = host.Ui(() => choice.Shapes.Cast<PowerPoint.Shape>().Single(p => p.Name == "pic"));
+        PPTShow show = GlobalInfo.TorteNixARSAddIn.PPTShow;
+        host.Ui(() => { host.Pres.SlideShowSettings.StartingSlide = rank.SlideIndex; host.Pres.SlideShowSettings.Run(); });
+        try
+        {
+            Assert.True(host.Until(() => show.FrmVoteBar != null));
+            Assert.Equal(MsoTriState.msoFalse, host.Ui(() => pic.Visible));
+        }
+        finally { host.Ui(() => host.Pres.SlideShowWindow.View.Exit()); }
+        Assert.True(host.Until(() => show.FrmVoteBar == null));
+    }
 }

@@ -5,6 +5,7 @@ using System.Linq;
 using GeneralLib;
 using SolveNor;
 using Xunit;
+using Charting = System.Windows.Forms.DataVisualization.Charting;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 
 namespace Tests
@@ -86,6 +87,39 @@ namespace Tests
             Assert.Equal(new[] { "7", "2" }, response.CandidateInfoList.Keys);
             Assert.Equal("红队", response.CandidateInfoList["7"].CandidateName);
             Assert.Equal(2, new FrmPollList(ts).dgvList.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Count(r => !r.IsNewRow));
+        }
+
+        [Fact]
+        public void TextChartPercentLabelsShowTheShare()
+        {
+            ManageChart mc = new ManageChart { ChartType = ChartTypes.ctText, LabelType = LabelTypes.ltPercent, UseSystemFont = false };
+            mc.XValue = new[] { "A", "B" };
+            mc.YValues = new List<double[]> { new double[] { 1, 3 } };
+            Charting.Chart chart = new Charting.Chart();
+            mc.UpdateChart(chart);
+            // Text charts are reversed like bars: B first.
+            Assert.Equal("75.0%", chart.Series[0].Points[0].Label);
+            Assert.Equal("25.0%", chart.Series[0].Points[1].Label);
+        }
+
+        [Fact]
+        public void TwoSeriesBarsKeepTheAxisOfOne()
+        {
+            Charting.Chart one = new Charting.Chart(), two = new Charting.Chart();
+            new ManageChart { ChartType = ChartTypes.ctColumn, UseSystemFont = false, XValue = new[] { "A", "B" }, YValues = new List<double[]> { new double[] { 4, 8 } } }.UpdateChart(one);
+            new ManageChart { ChartType = ChartTypes.ctColumn, UseSystemFont = false, XValue = new[] { "A", "B" }, YValues = new List<double[]> { new double[] { 4, 8 }, new double[] { 2, 1 } } }.UpdateChart(two);
+            Assert.Equal(one.ChartAreas[0].AxisY.Maximum, two.ChartAreas[0].AxisY.Maximum, 6);
+        }
+
+        [Fact]
+        public void SortKeepsUnitsWithLeadingZeroIds()
+        {
+            Units map = new Units(100, 100);
+            map.Add(new Unit { ID = "007" });
+            map.Add(new Unit { ID = "12" });
+            map.Sort();
+            Assert.NotNull(map["007"]);
+            Assert.Equal(2, map.Count);
         }
     }
 }

@@ -101,4 +101,82 @@ public class ReportTests
         Assert.NotEmpty(chart(empty));
         Assert.NotEqual(chart(empty), chart(voted));
     }
+
+    [Fact]
+    public void GroupRankingAveragesOverTheWholeRosterGroup()
+    {
+        // Two roster groups of two keypads; one member of each answers and scores 6.
+        Assert.True(host.Ui(() => new RosterList().SaveRoster(new string[,] { { "键盘编号", "组别" }, { "61", "红" }, { "62", "红" }, { "63", "蓝" }, { "64", "蓝" } })));
+        AddInTests.VoteOnNewChoiceSlide(host, "press 1 61 A", "press 1 63 B");
+        string sid = host.Ui(() => host.Pres.Slides[host.Pres.Slides.Count].SlideID.ToString());
+        host.Ui(() => GlobalInfo.DBOperation.ExecuteNonQuery("Update ST_Response Set R_Score=6 Where T_ID='" + sid + "'"));
+        Dictionary<string, string> scores = host.Ui(() =>
+        {
+            GlobalInfo.response.EnableList = true;
+            try
+            {
+                // Ranked by the first roster column after the keypad ID, by score.
+                using (FrmRankGroup frm = new FrmRankGroup())
+                {
+                    frm.Show();
+                    System.Windows.Forms.DataGridView grid = (System.Windows.Forms.DataGridView)frm.Controls.Find("dgvRank", true)[0];
+                    return grid.Rows.Cast<System.Windows.Forms.DataGridViewRow>().Where(r => !r.IsNewRow)
+                        .ToDictionary(r => r.Cells["RankName"].Value.ToString(), r => r.Cells["Score"].Value.ToString());
+                }
+            }
+            finally { GlobalInfo.response.EnableList = false; }
+        });
+        // A group's score is averaged over its 2 roster members: 6 / 2.
+        Assert.Equal("3", scores["红"]);
+        Assert.Equal("3", scores["蓝"]);
+    }
+
+    [Fact]
+    public void SynthesisListsUnansweredSlides()
+    {
+        // Unanswered: one scored per option, one whose option text box was deleted.
+        PowerPoint.Slide scored = AddInTests.NewSlide(host, "btnChoiceS4");
+        host.Ui(() => { TagSet ts = new TagSet(scored.Tags); ts.SetValue(TagKey.Choice_ScoreMode, 1); ts.SetValue(TagKey.Choice_ScoreOption, "1=5,3=2"); });
+        PowerPoint.Slide bare = AddInTests.NewSlide(host, "btnChoiceS4");
+        host.Ui(() => PPTOper.GetOptionTextLinkShape(bare).Delete());
+        string dir = Path.Combine(GlobalInfo.APP_DIR, "Sessions");
+        string[] before = Directory.Exists(dir) ? Directory.GetFiles(dir) : new string[0];
+        // An error is shown in a modal error form: closed here and counted.
+        int errors = 0;
+        host.Ui(() =>
+        {
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 };
+            closer.Tick += delegate { foreach (FrmErrorMsg f in System.Windows.Forms.Application.OpenForms.OfType<FrmErrorMsg>().ToList()) { errors++; f.Close(); } };
+            closer.Start();
+            host.Click("btnSynthesis");
+            closer.Dispose();
+        });
+        Assert.Equal(0, errors);
+        ISheet sheet;
+        using (FileStream fs = File.OpenRead(Directory.GetFiles(dir).Except(before).Single())) sheet = new XSSFWorkbook(fs).GetSheet("Votes");
+        // Two columns per slide from column 13: its index on row 3, title and type on row 4, options and scores on row 6.
+        Func<PowerPoint.Slide, int> col = s => Enumerable.Range(12, 200).First(c => sheet.GetRow(2)?.GetCell(c)?.ToString() == host.Ui(() => s.SlideIndex).ToString());
+        Assert.Equal(new[] { "5", "0", "2", "0" }, sheet.GetRow(5).GetCell(col(scored) + 1).ToString().Split('\n'));
+        Assert.Equal("Choice", sheet.GetRow(3).GetCell(col(bare) + 1).ToString());
+    }
+
+    [Fact]
+    public void GroupTickAllowsMembersListedAfterOneWithoutKeypad()
+    {
+        PowerPoint.Slide slide = AddInTests.NewSlide(host, "btnChoiceS4");
+        host.Ui(() =>
+        {
+            RosterList roster = new RosterList();
+            Assert.True(roster.SaveRoster(new string[,] { { "键盘编号", "姓名", "组" }, { "", "甲", "一组" }, { "33", "乙", "一组" } }));
+            TagSet ts = new TagSet(slide.Tags);
+            ts.SetValue(TagKey.ResponsePara_CanVoteGroup, roster.Columns[2].ColumnID);
+            ts.SetValue(TagKey.ResponsePara_CanVoteList_, slide.SlideID + "_一组", 1);
+            GlobalInfo.response.AuthorKeypadList.Clear();
+            // ResponseDB is internal: called as the vote start calls it for a slide open to ticked groups.
+            Type responseDB = typeof(RosterList).Assembly.GetType("SolveNor.ResponseDB");
+            responseDB.GetMethod("LoadAuthorKeypadPerson").Invoke(Activator.CreateInstance(responseDB, true), new object[] { slide.SlideID.ToString(), ts });
+            Assert.Equal(new[] { "33" }, GlobalInfo.response.AuthorKeypadList.Keys);
+            GlobalInfo.response.AuthorKeypadList.Clear();
+        });
+    }
 }
