@@ -54,6 +54,15 @@ namespace SolveNor
             PanelChoise.SetChartPanelEvent += new SetChartPanelEventHandle(PanelChoise_SetChartPanelEvent);
             SolveNor.PanelJudge.SetPanelChartEvent += new SetPanelChartEventHander(PanelJudge_SetPanelChartEvent);
             rbTorteNixARS.HidePanelEvent += new HidePanelEventHander(rbTorteNixARS_HidePanelEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+                PanelChoise.SetChartPanelEvent -= new SetChartPanelEventHandle(PanelChoise_SetChartPanelEvent);
+                SolveNor.PanelJudge.SetPanelChartEvent -= new SetPanelChartEventHander(PanelJudge_SetPanelChartEvent);
+                rbTorteNixARS.HidePanelEvent -= new HidePanelEventHander(rbTorteNixARS_HidePanelEvent);
+            };
         }
 
         /// <summary>
@@ -111,6 +120,9 @@ namespace SolveNor
             // Slide, SignIn, Group, the two choice entries, Judge, Order, Number, Vote, Grade,
             // Score and Poll (0 to 11). Each build-specific entry shifts it by one.
             int n = 12;
+            // The oemsytaNex build has no Judge or Grade entry, so its first ranking entry is two
+            // lower.
+            if (GlobalInfo.OEMLogo == OEMLogos.oemsytaNex) n -= 2;
             if (GlobalInfo.OEMLogo == OEMLogos.oemDradeTor)
             {
                 n++;
@@ -329,8 +341,8 @@ namespace SolveNor
                         Microsoft.Office.Interop.PowerPoint.Shape shape = SlideEdit.Shapes[i];
                         string name = shape.Name;
                         // A shape counts as a result label when its name equals the Style of data
-                        // tab 0 to 11.
-                        for (int j = 0; j <= 11; j++)
+                        // tab 0 to 13.
+                        for (int j = 0; j <= 13; j++)
                         {
                             DataTabAttributes dta = new DataTabAttributes(j, false);
                             if (name == dta.Style)
@@ -533,11 +545,7 @@ namespace SolveNor
                         if(shape.Name == "optionText")
                         shape.Delete();
                     }
-                    foreach (Shape shape in SlideEdit.Shapes)
-                    {
-                        if (shape.Name == "pic")
-                            shape.Delete();
-                    }
+                    PPTOper.DeleteChartShow(SlideEdit);
                     foreach (Shape shape in SlideEdit.Shapes)
                     {
                         if (shape.Name == "NumberTemp")
@@ -619,6 +627,7 @@ namespace SolveNor
                         else
                         {
                             isAutoFill = false;
+                            optionGrid.Dispose();
                             if (cboVoteType.SelectedIndex != oldTypeIndex)
                             {
                                 // Setting SelectedIndex re-enters this handler with the previous
@@ -635,6 +644,7 @@ namespace SolveNor
                         isAutoFill = false;
                         optionGrid.Close();
                     }
+                    optionGrid.Dispose();
                 }
 
                 if (type != ResponseType.None && type != ResponseType.Slide && retainPageNo)
@@ -888,6 +898,7 @@ namespace SolveNor
                 // PanelShow changes only here, after the slide work. An early return above leaves
                 // the previous panel in place for resize layout.
                 PanelShow = panelShow;
+                oldTypeIndex = cboVoteType.SelectedIndex;
                 // Chart settings are not reloaded during a language refresh.
                 if (!readOnly)
                 {
@@ -1110,7 +1121,7 @@ namespace SolveNor
                         rankPanel.Height = rankPanel.gbxRankSet.Bottom; 
                         break;
                     case ResponseType.ScoreRankGroupMVP:
-                        PanelRankMVP rankMVPPanel = (PanelRankMVP)panelShow;
+                        PanelRankChart rankMVPPanel = (PanelRankChart)panelShow;
                         rankMVPPanel.Height = rankMVPPanel.gbxRankSet.Bottom;
                         break;
                     case ResponseType.SlideCompChart:

@@ -30,6 +30,7 @@ namespace SolveNor
             //管理通告器
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            this.Disposed += new EventHandler(PanelGrade_Disposed);
             gbxChoise.Resize += new System.EventHandler(this.gbxChoise_Resize);
             //赋初值
             this.ucResponsePara.ShowSet(true , true);
@@ -75,6 +76,12 @@ namespace SolveNor
             this.Enabled = enabled;
         }
 
+        private void PanelGrade_Disposed(object sender, EventArgs e)
+        {
+            FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+            FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+        }
+
         /// <summary>
         /// Choise继承语言改变后的响应
         /// </summary>
@@ -113,7 +120,7 @@ namespace SolveNor
         /// </summary>
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            new FrmOptionTextSelect().ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
         /// <summary>
         /// 载入值

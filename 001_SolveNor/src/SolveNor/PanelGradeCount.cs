@@ -99,7 +99,7 @@ namespace SolveNor
         }
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            new FrmOptionTextSelect().ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
 
         public void LoadData()
@@ -155,6 +155,11 @@ namespace SolveNor
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();

@@ -11,6 +11,7 @@ namespace SolveNor
             InitializeComponent();
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            Disposed += new EventHandler(PanelGroup_Disposed);
             gbxChoise.Resize += new EventHandler(gbxChoise_Resize);
             ucResponsePara.ShowSet(false, false);
             // Stacks the keypad settings 6 px under the response settings; with the designer sizes
@@ -50,6 +51,11 @@ namespace SolveNor
         {
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);
         }
+        private void PanelGroup_Disposed(object sender, EventArgs e)
+        {
+            FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+            FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+        }
         private void btnChartSet_Click(object sender, EventArgs e)
         {
             new FrmChartSet().ShowDialog();
@@ -68,7 +74,7 @@ namespace SolveNor
         }
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            new FrmOptionTextSelect().ShowDialog();
+            using (FrmOptionTextSelect f = new FrmOptionTextSelect()) { f.ShowDialog(); }
         }
         #region IPanel 成员
         /// <summary>

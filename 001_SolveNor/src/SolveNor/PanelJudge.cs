@@ -39,6 +39,12 @@ namespace SolveNor
 
 			FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
 			FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+			// Static events: released when the control is destroyed.
+			Disposed += delegate
+			{
+				FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+				FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+			};
 
 			gbxScoreType.Resize += new EventHandler(gbxScoreType_Resize);
 			pnlScoreAnswer.Resize += new EventHandler(pnlScoreAnswer_Resize);
@@ -263,8 +269,8 @@ namespace SolveNor
 
 		private void btnOptionText_Click(object sender, EventArgs e)
 		{
-			FrmOptionTextSelect dlg = new FrmOptionTextSelect();
-			dlg.ShowDialog();
+			using (FrmOptionTextSelect dlg = new FrmOptionTextSelect())
+				dlg.ShowDialog();
 		}
 
 		#region IPanel 接口成员

@@ -75,6 +75,12 @@ namespace SolveNor
 
             FrmSystemSet.LanguageSetEvent += new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
             FrmVoteBar.PanelEnabledEvent += new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmVoteBar.PanelEnabledEvent -= new FrmVoteBar.PanelEnabledEventHander(FrmVoteBar_PanelEnabledEvent);
+            };
 
             this.gbxChoise.Resize += new System.EventHandler(this.gbxChoise_Resize);
             this.pnlScoreAnswer.Resize += new System.EventHandler(this.pnlScoreAnswer_Resize);
@@ -345,8 +351,8 @@ namespace SolveNor
 
         private void btnOptionText_Click(object sender, EventArgs e)
         {
-            FrmOptionTextSelect frm = new FrmOptionTextSelect();
-            frm.ShowDialog();
+            using (FrmOptionTextSelect frm = new FrmOptionTextSelect())
+                frm.ShowDialog();
         }
 
         public void LoadData()
@@ -358,12 +364,15 @@ namespace SolveNor
 
                 // Option count is loaded before the limit, because the count's handler resets the
                 // limit's maximum.
+                string sStoredAnswer = this.TagSet.LoadValue(TagKey.Order_CorrectAnswer, "").Value;
                 ControlOper.TrySetNumericUpDownValue(this.nudOptionCount,
                     this.TagSet.LoadValue(TagKey.Order_OptionCount,
                     this.nudOptionCount.Value).ToInt);
                 ControlOper.TrySetNumericUpDownValue(this.nudOptionLimit,
                     this.TagSet.LoadValue(TagKey.Order_OptionLimit,
                     this.nudOptionLimit.Value).ToInt);
+                // The limit's handler writes a default answer, so the stored answer is put back.
+                this.TagSet.SetValue(TagKey.Order_CorrectAnswer, sStoredAnswer);
                 this.chkAABB.Checked = this.TagSet.LoadValue(TagKey.Order_AABB,
                     this.chkAABB.Checked ? 1 : 0).ToBoolean;
                 this.chkIisN.Checked = this.TagSet.LoadValue(TagKey.Order_IisN,

@@ -74,6 +74,12 @@ namespace SolveNor
             FrmSystemSet.GlobalSetChangeEvent +=
                 new FrmSystemSet.GlobalSetChangeEventHander(
                     FrmSystemSet_GlobalSetChangeEvent);
+            // Static events: released when the control is destroyed.
+            Disposed += delegate
+            {
+                FrmSystemSet.LanguageSetEvent -= new FrmSystemSet.LanguageSetEventHander(FrmSystemSet_LanguageSetEvent);
+                FrmSystemSet.GlobalSetChangeEvent -= new FrmSystemSet.GlobalSetChangeEventHander(FrmSystemSet_GlobalSetChangeEvent);
+            };
             //定制大小改变挂接事件处理函数。
             this.gbxChartSet.Resize +=
                 new System.EventHandler(this.gbxChartSet_Resize);
@@ -145,7 +151,8 @@ namespace SolveNor
             // The chart position is saved before the modal color dialog opens. The slide show
             // window is reactivated after the dialog closes.
             PPTOper.SaveChartPosition(Globals.TorteNixARSAddIn.PPTEdit.SlideEdit, TagSet);
-            new FrmChartSet().ShowDialog();
+            using (FrmChartSet frmChartSet = new FrmChartSet())
+                frmChartSet.ShowDialog();
             FrmVoteBar.ActivateSlideShowWindow();
 
 
@@ -487,7 +494,7 @@ namespace SolveNor
             // just below.
             cobNumberDec.Items.Clear();
             cobPercentDec.Items.Clear();
-            for (int i = 0; i <= 4; i++)
+            for (int i = 0; i <= 6; i++)
             {
                 cobNumberDec.Items.Add(i.ToString());
                 cobPercentDec.Items.Add(i.ToString());
