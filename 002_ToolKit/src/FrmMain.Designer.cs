@@ -472,7 +472,7 @@ namespace ToolKit
             this.txtIPAddress.TabIndex = 2;
             this.txtIPAddress.Text = "255.255.255.255";
             this.txtIPAddress.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txtIPAddress.TextChanged += new System.EventHandler(this.txtTCP_TextChanged);
+            this.txtIPAddress.TextChanged += new System.EventHandler(this.txtIPAddress_TextChanged);
             // 
             // btnDisConnect
             // 

@@ -809,7 +809,7 @@ namespace ToolKit
         {
             Label labShow = (txtEdit.Tag as Label);
             bool reConnect = false;
-            string olsIP = "";
+            string reConnectIP = "";
             if (BaseVal.BaseID > 0)
             {
                 if (labShow.Name == lblTcpIPAddress.Name)
@@ -819,7 +819,7 @@ namespace ToolKit
                     reConnect = this.rbtConnectTCP.Checked && BaseVal.TcpIPAddress != txtEdit.Text;
                     // When the IP itself changed, the reconnect goes to the new address; for mask
                     // and gateway it goes to the current IP.
-                    olsIP = txtEdit.Text;
+                    reConnectIP = txtEdit.Text;
                     if (reConnect)
                         StopCmd();
                     Program.SDK.BaseMng.SetIPAddress(BaseVal.BaseID, txtEdit.Text);
@@ -827,7 +827,7 @@ namespace ToolKit
                 else if (labShow.Name == lblTcpSubnetMask.Name)
                 {
                     reConnect = this.rbtConnectTCP.Checked && BaseVal.TcpSubnetMask != txtEdit.Text;
-                    olsIP = BaseVal.TcpIPAddress;
+                    reConnectIP = BaseVal.TcpIPAddress;
                     if (reConnect)
                         StopCmd();
                     Program.SDK.BaseMng.SetSubnetMask(BaseVal.BaseID, txtEdit.Text);
@@ -835,7 +835,7 @@ namespace ToolKit
                 else if (labShow.Name == lblTcpGatewayAddress.Name)
                 {  
                     reConnect = this.rbtConnectTCP.Checked && BaseVal.TcpGatewayAddress != txtEdit.Text;
-                    olsIP = BaseVal.TcpIPAddress;
+                    reConnectIP = BaseVal.TcpIPAddress;
                     if (reConnect)
                         StopCmd();
                     Program.SDK.BaseMng.SetGatewayAddress(BaseVal.BaseID, txtEdit.Text);
@@ -851,7 +851,7 @@ namespace ToolKit
             // reconnect timer starts.
             if (reConnect && !tmrReConnect.Enabled)
             {
-                this.txtIPAddress.Text = olsIP;
+                this.txtIPAddress.Text = reConnectIP;
                 ClearBaseInfo(LanText.BaseIsConnecting, true);                
                 Program.Delay(100);
                 tmrReConnect.Interval = 50;
@@ -1350,7 +1350,7 @@ namespace ToolKit
             }
         }        
 
-        private void txtTCP_TextChanged(object sender, EventArgs e)
+        private void txtIPAddress_TextChanged(object sender, EventArgs e)
         {
             if (IsLoading) return;
             Properties.Settings.Default.BaseConnectIPAdd = this.txtIPAddress.Text;

@@ -1,4 +1,4 @@
-// Stand-in for the school result server reached by XDHttpPost (001_SolveNor/src/SolveNor/________.cs):
+// Stand-in for the school result server reached by XDHttpPost (001_SolveNor/src/SolveNor/XDHttpPost.cs):
 // answers its form posts (type 01 schools, 02 grades/teachers, 03 classes, 04 upload) on 127.0.0.1
 // from the small data set below; uploads are kept in memory and appended to a log file.
 // Usage: mono XDServer.exe [port=8090] [uploadLog=uploads.log]

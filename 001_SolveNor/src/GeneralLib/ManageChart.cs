@@ -857,7 +857,7 @@ namespace GeneralLib
             ca.Area3DStyle.PointGapDepth = 100;
             #endregion
 
-            // Set ModeChart.Series.
+            // Set MsChart.Series.
             MsChart.Series.Clear();
 
             #region
@@ -1263,7 +1263,7 @@ namespace GeneralLib
                 ss.LabelForeColor = DataLabelColor;
                 MsChart.Series.Add(ss);
 
-                // Reset ModeChart.Series[draw] after "MsChart.Series.Add(ss);"
+                // Reset MsChart.Series[draw] after "MsChart.Series.Add(ss);"
                 if (!is3D && chartType == ChartTypes.ctPie)
                 {
                     for (int j = 0; j < ss.Points.Count; j++)
@@ -1276,7 +1276,7 @@ namespace GeneralLib
                 }
             }
 
-            #region Set points of ModeChart.Series[0] with different color.
+            #region Set points of MsChart.Series[0] with different color.
 
             // A single series gets one colour per point. With several series, each series keeps
             // the one colour set above.
@@ -1340,7 +1340,7 @@ namespace GeneralLib
             ca.AxisX.IsLabelAutoFit = true;
             ca.AxisX.LabelAutoFitStyle = System.Windows.Forms.DataVisualization.Charting.LabelAutoFitStyles.LabelsAngleStep30;
 
-            // Set ModeCharts Legend.
+            // Set MsChart Legend.
             MsChart.Legends.Clear();
             if (legendEnable)
             {

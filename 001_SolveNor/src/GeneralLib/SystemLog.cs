@@ -30,9 +30,9 @@ namespace GeneralLib
             }
         }
 
-        public static void WriterLog(Exception exceptionTXT, string msg = "")
+        public static void WriterLog(Exception ex, string msg = "")
         {
-            WriterLog(exceptionTXT, true, msg);
+            WriterLog(ex, true, msg);
         }
         /// <summary>
         /// The modal dialog is shown before writing, so the entry is appended only after the user
