@@ -874,7 +874,7 @@ namespace ToolKit
             if (lblShow.Name == lblBaseChannel.Name)
                 numEdit.Maximum = 80;
             else
-                numEdit.Maximum = 32;
+                numEdit.Maximum = MySDK.MaxBaseCount;
             // A label that is empty or out of range leaves the previous value in place, because
             // the parse error and the Value range error are both ignored.
             try

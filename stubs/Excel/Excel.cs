@@ -595,7 +595,7 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 int a = Convert.ToInt32(value);
-                HA h = a == -4108 ? HA.Center : a == -4131 ? HA.Left : a == -4152 ? HA.Right : HA.General;
+                HA h = a == (int)XlHAlign.xlHAlignCenter ? HA.Center : a == (int)XlHAlign.xlHAlignLeft ? HA.Left : a == -4152 ? HA.Right : HA.General;
                 Restyle("H" + h, s => s.Alignment = h);
             }
         }
@@ -605,7 +605,7 @@ namespace Microsoft.Office.Interop.Excel
             set
             {
                 int a = Convert.ToInt32(value);
-                VA v = a == -4108 ? VA.Center : a == -4160 ? VA.Top : VA.Bottom;
+                VA v = a == (int)XlVAlign.xlVAlignCenter ? VA.Center : a == (int)XlVAlign.xlVAlignTop ? VA.Top : VA.Bottom;
                 Restyle("V" + v, s => s.VerticalAlignment = v);
             }
         }

@@ -750,9 +750,9 @@ namespace GeneralLib
             try
             {
                 Microsoft.Office.Interop.Excel.Worksheet ws = GetSheetByNum(sheetNum);
-                // LineStyle 1 is xlContinuous. The width changes after it act on the whole used
-                // range, not on the given block.
-                ws.get_Range(ws.Cells[startX, startY], ws.Cells[endX, endY]).Cells.Borders.LineStyle = 1;
+                // The width changes after the borders act on the whole used range, not on the
+                // given block.
+                ws.get_Range(ws.Cells[startX, startY], ws.Cells[endX, endY]).Cells.Borders.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
                 ws.UsedRange.ColumnWidth = 50;
                 ws.UsedRange.Columns.AutoFit();
                 ws.UsedRange.Rows.AutoFit();
