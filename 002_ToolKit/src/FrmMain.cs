@@ -196,8 +196,7 @@ namespace ToolKit
             }
             catch (Exception ex)
             {
-                string err = ex.ToString();
-                MessageBox.Show(err);
+                MessageBox.Show(ex.ToString());
             }
         }
 
@@ -429,8 +428,7 @@ namespace ToolKit
         private void ShowRbtSNKeyText()
         {
             rbtSNKey.Text = MyLanguage.ReadString(this.Name,"rbtSNKey", rbtSNKey.Text);
-            string s = tssBaseType.Text;
-            switch (s)
+            switch (tssBaseType.Text)
             {
                 // Only EA1000 supports SN keypad mode. Every other type, including an empty one,
                 // gets the not-supported suffix.
@@ -712,8 +710,7 @@ namespace ToolKit
         {
             // The edges count as inside; the point must be in the same client coordinates as the
             // control's bounds.
-            bool rn = (p.X >= ctr.Left) && (p.X <= ctr.Right) && (p.Y >= ctr.Top) && (p.Y <= ctr.Bottom);
-            return rn;
+            return (p.X >= ctr.Left) && (p.X <= ctr.Right) && (p.Y >= ctr.Top) && (p.Y <= ctr.Bottom);
         }
 
         private void tmrHelp_Tick(object sender, EventArgs e)
@@ -1207,7 +1204,7 @@ namespace ToolKit
                     {
                         sfd.FileName = tabBaseBackup.Text + "(" + this.BaseVal.HSerial+ ")";
                     }
-                    catch (Exception ex) { string err =ex.ToString();
+                    catch (Exception) {
                         sfd.FileName = "Base Backup(" + this.BaseVal.HSerial + ")";
                     }
                     if (sfd.ShowDialog() != DialogResult.OK) return;
@@ -1244,8 +1241,7 @@ namespace ToolKit
                 }
                 catch (Exception ex)
                 {
-                    string err = ex.ToString();
-                    ShowBaseBackupInfo(0, err);
+                    ShowBaseBackupInfo(0, ex.ToString());
                 }
             }
         }
@@ -1326,16 +1322,14 @@ namespace ToolKit
                     }
                     catch (Exception ex) 
                     {
-                        string err = ex.ToString();
-                        ShowBaseBackupInfo(0, err);
+                        ShowBaseBackupInfo(0, ex.ToString());
                     }
                     // The button is enabled again whether or not the inner block failed.
                     btnImportBase.Enabled = true;
                 }
                 catch (Exception ex)
                 {
-                    string err = ex.ToString();
-                    ShowBaseBackupInfo(0, err);
+                    ShowBaseBackupInfo(0, ex.ToString());
                 }
             }
         }

@@ -473,7 +473,7 @@ namespace GeneralLib
         /// </summary>
         public static Microsoft.Office.Interop.Excel.Range GetRange(Microsoft.Office.Interop.Excel.Worksheet oSheet, Int32 startX, Int32 startY, Int32 endX, Int32 endY)
         {
-            return (Microsoft.Office.Interop.Excel.Range)oSheet.get_Range(oSheet.Cells[startX, startY], oSheet.Cells[endX, endY]);
+            return oSheet.get_Range(oSheet.Cells[startX, startY], oSheet.Cells[endX, endY]);
         }
 
         /// <summary>
@@ -813,7 +813,7 @@ namespace GeneralLib
             Int32 i = 0;
             foreach (Microsoft.Office.Interop.Excel.Worksheet obj in wb.Sheets)
             {
-                tables[i] = obj.Name.ToString();
+                tables[i] = obj.Name;
                 i++;
             }
             return tables;

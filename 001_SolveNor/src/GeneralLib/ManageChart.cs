@@ -285,10 +285,8 @@ namespace GeneralLib
             string strTitleFoot = "";
             if (optionTextFull != null && optionTextFull.Count > 0)
             {
-                int iOption = 0;
                 foreach (KeyValuePair<string, string> tag in optionTextFull)
                 {
-                    iOption++;
                     // The footer lists the options as "key.value; ". For example, {A: Yes, B: No}
                     // gives "A.Yes; B.No; ".
                     strTitleFoot += tag.Key + "." + tag.Value + "; ";
@@ -335,9 +333,8 @@ namespace GeneralLib
                 MsChart.Series.Add(ss);
 
 
-                string LegentTextTemp = LegentText[draw - 1];
                 // draw Chart Title              
-                t1 = new System.Windows.Forms.DataVisualization.Charting.Title(LegentTextTemp, System.Windows.Forms.DataVisualization.Charting.Docking.Top);
+                t1 = new System.Windows.Forms.DataVisualization.Charting.Title(LegentText[draw - 1], System.Windows.Forms.DataVisualization.Charting.Docking.Top);
                 t1.Name = "Title" + draw;
                 t1.Alignment = ContentAlignment.TopLeft;
                 t1.DockedToChartArea = ca.Name;
@@ -559,10 +556,7 @@ namespace GeneralLib
 
 
 
-                    bool Flag = chartType != ChartTypes.ctText;
-
-
-                    if (Flag)
+                    if (chartType != ChartTypes.ctText)
                     {
                         ss.Points.DataBindXY(sortXValue, new System.Collections.IEnumerable[] { sortYValue });
                     }
@@ -671,7 +665,7 @@ namespace GeneralLib
                         case ChartTypes.ctBar:
                         case ChartTypes.ctBarBox:
                             // Same label-room estimate as in UpdateChart.
-                            dDataLabelSize = 15 * ((float)this.dataLabelFont.Size / 14);
+                            dDataLabelSize = 15 * (this.dataLabelFont.Size / 14);
                             dLabelSize = MsChart.Width * 0.9;
                             switch (labelType)
                             {
@@ -699,7 +693,7 @@ namespace GeneralLib
                             break;
                         case ChartTypes.ctColumn:
                         case ChartTypes.ctColumnBox:
-                            dDataLabelSize = 30 * ((float)this.dataLabelFont.Size / 14);
+                            dDataLabelSize = 30 * (this.dataLabelFont.Size / 14);
                             dLabelSize = MsChart.Height * 0.8;
                             if (ca.AxisX.Enabled == System.Windows.Forms.DataVisualization.Charting.AxisEnabled.True && XValue.Length > 0)
                             {
@@ -796,7 +790,7 @@ namespace GeneralLib
             {
                 string pwidth = "";
                 // Automatic width counts the rank series too, as in UpdateChart.
-                if (PointWidth == 0) pwidth = (double.Parse(MsChart.Series.Count.ToString()) / (MsChart.Series.Count + 1)).ToString();
+                if (PointWidth == 0) pwidth = ((double)MsChart.Series.Count / (MsChart.Series.Count + 1)).ToString();
                 else pwidth = PointWidth.ToString();
                 pwidth = pwidth.Replace(',', '.');
                 MsChart.Series[s]["PointWidth"] = pwidth;
@@ -989,8 +983,7 @@ namespace GeneralLib
                         break;
                 }
                 double[] percents = new double[YValues[i].Length];
-                bool Flag = chartType != ChartTypes.ctText;
-                if (Flag)
+                if (chartType != ChartTypes.ctText)
                 {
                     ss.Points.DataBindXY(XValue, new System.Collections.IEnumerable[] { YValues[i] });
                 }
@@ -1154,7 +1147,7 @@ namespace GeneralLib
                         case ChartTypes.ctBarBox:
                             // The label width estimate is 15 units per character at a 14-point
                             // data label font, scaling linearly with font size.
-                            dDataLabelSize = 15 * ((float)this.dataLabelFont.Size / 14);
+                            dDataLabelSize = 15 * (this.dataLabelFont.Size / 14);
                             // 90% of the chart width is treated as the length available to bars
                             // plus their labels.
                             dLabelSize = MsChart.Width * 0.9;
@@ -1198,7 +1191,7 @@ namespace GeneralLib
                         case ChartTypes.ctColumnBox:
                             // Columns reserve 30 units of height per 14 points of data label font
                             // for the label above them.
-                            dDataLabelSize = 30 * ((float)this.dataLabelFont.Size / 14);
+                            dDataLabelSize = 30 * (this.dataLabelFont.Size / 14);
                             dLabelSize = MsChart.Height * 0.8;
                             if (ca.AxisX.Enabled == System.Windows.Forms.DataVisualization.Charting.AxisEnabled.True && XValue.Length > 0)
                             {
@@ -1325,7 +1318,7 @@ namespace GeneralLib
                 string pwidth = "";
                 // A PointWidth of 0 means automatic width, Series.Count / (Series.Count + 1).
                 // Three series give 0.75; one series gives 0.5.
-                if (PointWidth == 0) pwidth = (double.Parse(MsChart.Series.Count.ToString()) / (MsChart.Series.Count + 1)).ToString();
+                if (PointWidth == 0) pwidth = ((double)MsChart.Series.Count / (MsChart.Series.Count + 1)).ToString();
                 else pwidth = PointWidth.ToString();
                 // Custom attributes are read with a dot as the decimal separator. ToString follows
                 // the current culture and may produce "0,75".

@@ -181,7 +181,6 @@ namespace GeneralLib
                 bool isContainsIDOrSeatNum = false;//标记名称有没有包含ID信息在此进行组合
                 if (this.Units.DrawID)
                 {
-                    strName = this.ID + " " + Name;
                     strName = this.ID + "\r\n" + Name;
                     isContainsIDOrSeatNum = true;
                 }
@@ -329,18 +328,18 @@ namespace GeneralLib
             SizeF sizefTemp = Graphics.MeasureString(str, fonttemp);
             if (sizefTemp.Width / sizefTemp.Height > (float)sz.Width / (float)sz.Height)//调整size
             {
-                newSize = (float)fonttemp.Size * (float)sz.Width / sizefTemp.Width;
+                newSize = fonttemp.Size * (float)sz.Width / sizefTemp.Width;
             }
             else
             {
-                newSize = (float)fonttemp.Size * (float)sz.Height / sizefTemp.Height;
+                newSize = fonttemp.Size * (float)sz.Height / sizefTemp.Height;
             }
             fonttemp.Dispose();
             if (newSize > sizeMax)
                 newSize = sizeMax;
             if (newSize < sizeMin)
                 newSize = sizeMin;
-            return (float)newSize;
+            return newSize;
         }
 
         /// <summary>
