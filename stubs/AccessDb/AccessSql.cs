@@ -135,11 +135,6 @@ namespace System.Data.OleDb
             return null;
         }
 
-        /// <summary>
-        /// ALTER TABLE t ALTER COLUMN [c] type: SQLite has none, so the table is rebuilt with the new
-        /// declared type (values converted by the new affinity), keeping its indexes, triggers and
-        /// autonumber counter. Returns false when the statement is something else.
-        /// </summary>
         /// <summary>The template's saved query V_VoterList2 (one row per roster row, one column per roster
         /// column named RC_Name) is rebuilt as a temp view before a statement that names it.</summary>
         internal static void VoterView(string sql, SqliteConnection conn, SqliteTransaction trans)
@@ -155,6 +150,11 @@ namespace System.Data.OleDb
                 cmd.ExecuteNonQuery();
         }
 
+        /// <summary>
+        /// ALTER TABLE t ALTER COLUMN [c] type: SQLite has none, so the table is rebuilt with the new
+        /// declared type (values converted by the new affinity), keeping its indexes, triggers and
+        /// autonumber counter. Returns false when the statement is something else.
+        /// </summary>
         internal static bool AlterColumn(string sql, SqliteConnection conn, SqliteTransaction trans)
         {
             Match m = Regex.Match(sql ?? "", @"^\s*ALTER\s+TABLE\s+\[?(\w+)\]?\s+ALTER\s+COLUMN\s+\[?(\w+)\]?\s+(\w+)", IC);
