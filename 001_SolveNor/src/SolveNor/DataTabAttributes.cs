@@ -86,11 +86,11 @@ namespace SolveNor
             float slideWidth = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Width;
             // The bottom row is five columns, each 95% of a fifth of the slide width, with six
             // equal gaps. For a 720-wide slide, labWidth is 136.8 and hSpac is (720 - 684) / 6 =
-            // 6. The column pitch lep is 142.8, so columns start at 6, 148.8, 291.6, 434.4 and
+            // 6. The column pitch columnPitch is 142.8, so columns start at 6, 148.8, 291.6, 434.4 and
             // 577.2, and the last one ends 6 from the right edge.
             float labWidth = slideWidth / 5f * 0.95f;
             float hSpac = (slideWidth - labWidth * 5f) / 6f;
-            float lep = hSpac + labWidth;
+            float columnPitch = hSpac + labWidth;
             // A code with no case leaves every field at its default: zero geometry, null Text and
             // Style, FontSize 0 and FontBold 0, which is msoFalse. Every handled code has a Style
             // string that GetLableType maps back to the same code, so the two switches must change
@@ -135,7 +135,7 @@ namespace SolveNor
                     // Column 2, moved 24 to the left. Types 2, 7, 8, 13, 14 and 15 all get this
                     // same rectangle, so any two of them on one slide overlap. With the 720
                     // example it spans 267.6 to 404.4.
-                    Left = hSpac + lep * 2f-24f;
+                    Left = hSpac + columnPitch * 2f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -151,7 +151,7 @@ namespace SolveNor
                     break;
                 case 7:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 2f-24f;
+                    Left = hSpac + columnPitch * 2f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -167,7 +167,7 @@ namespace SolveNor
                     break;
                 case 8:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 2f-24f;
+                    Left = hSpac + columnPitch * 2f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -183,7 +183,7 @@ namespace SolveNor
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
                     // Column 3, moved 24 to the left and shared by types 12, 4, 9, 10, 19 and 20.
                     // With the 720 example it spans 410.4 to 547.2.
-                    Left = hSpac + lep * 3f-24f;
+                    Left = hSpac + columnPitch * 3f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -196,7 +196,7 @@ namespace SolveNor
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
                     // Column 4 is not shifted. With a 720-wide slide it spans 577.2 to 714, ending
                     // one gap from the right edge.
-                    Left = hSpac + lep * 4f ;
+                    Left = hSpac + columnPitch * 4f ;
                   
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
@@ -208,7 +208,7 @@ namespace SolveNor
                     break;
                 case 4:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 3f-24f;
+                    Left = hSpac + columnPitch * 3f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     // Widened by 24 to make up for the left shift, so the right edge lines up with
                     // column 3's unshifted right edge. With the 720 example it spans 410.4 to
@@ -222,7 +222,7 @@ namespace SolveNor
                     break;
                 case 9:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 3f-24f;
+                    Left = hSpac + columnPitch * 3f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth+24f;
                     Height = 40;
@@ -233,7 +233,7 @@ namespace SolveNor
                     break;
                 case 10:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 3f-24f;
+                    Left = hSpac + columnPitch * 3f-24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth+24f;
                     Height = 40;
@@ -269,7 +269,7 @@ namespace SolveNor
                     break;
                 case 11:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep-12f;
+                    Left = hSpac + columnPitch-12f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth-12f;
                     Height = 40;
@@ -283,7 +283,7 @@ namespace SolveNor
                     break;
                 case 13:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 2f - 24f;
+                    Left = hSpac + columnPitch * 2f - 24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -297,7 +297,7 @@ namespace SolveNor
                     break;
                 case 14:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 2f - 24f;
+                    Left = hSpac + columnPitch * 2f - 24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -311,7 +311,7 @@ namespace SolveNor
                     break;
                 case 15:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 2f - 24f;
+                    Left = hSpac + columnPitch * 2f - 24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -365,7 +365,7 @@ namespace SolveNor
                     break;
                 case 19:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 3f - 24f;
+                    Left = hSpac + columnPitch * 3f - 24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;
@@ -376,7 +376,7 @@ namespace SolveNor
                     break;
                 case 20:
                     shapeType = Microsoft.Office.Core.MsoAutoShapeType.msoShapeRectangle;
-                    Left = hSpac + lep * 3f - 24f;
+                    Left = hSpac + columnPitch * 3f - 24f;
                     Top = Globals.TorteNixARSAddIn.Application.ActivePresentation.SlideMaster.Height - tabHeight;
                     Width = labWidth;
                     Height = 40;

@@ -81,12 +81,12 @@ namespace SolveNor
                 
             }
             par.Speed = Result.Speed;
-            // Of is taken once, before sorting, and only records whether a '0' is present.
-            int Of = par.KeyValue.IndexOf('0');
+            // zeroIndex is taken once, before sorting, and only records whether a '0' is present.
+            int zeroIndex = par.KeyValue.IndexOf('0');
             switch (ResponseType)
             {
                 case ResponseType.Choice:
-                    if (Of >= 0)
+                    if (zeroIndex >= 0)
                     {
                         // '0' sorts before letters, so it is swapped for 'J', which sorts after A
                         // to I, and then swapped back. For example, "0AC" becomes "JAC", sorts to
@@ -96,7 +96,7 @@ namespace SolveNor
                     char[] list = par.KeyValue.ToCharArray();
                     Array.Sort(list);
                     par.KeyValue = new string(list);
-                    if (Of >= 0)
+                    if (zeroIndex >= 0)
                     {
                         par.KeyValue = par.KeyValue.Replace('J', '0');
                     }
@@ -125,8 +125,8 @@ namespace SolveNor
                 // 20 keypads give 500, which is capped to 200, and 100 keypads give 100. With no
                 // keypads the interval stays at 500.
                 Interval = 10000 / DemoMode.KeyIDList.Count;
-                int super = 200;
-                if (Interval > super) Interval = super;
+                int maxInterval = 200;
+                if (Interval > maxInterval) Interval = maxInterval;
             }
             DemoMode.Interval = Interval;
             return true;

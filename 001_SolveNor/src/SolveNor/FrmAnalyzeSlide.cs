@@ -293,8 +293,8 @@ namespace SolveNor
                 TDictionary<string, string> dicASK = new TDictionary<string, string>(); // 反馈A题目字典
                 TDictionary<string, string> dicAnswer = new TDictionary<string, string>(); // 反馈B题目字典
                 List<string> lstVID = new List<string>();
-                int count03 = dicTopicCount[slideAsk];
-                int count04 = dicTopicCount[slideAnswer];
+                int askOptionCount = dicTopicCount[slideAsk];
+                int answerOptionCount = dicTopicCount[slideAnswer];
                 // 获取反馈数据
                 strSql = "SELECT ST_Response.V_ID, ST_Response.T_ID, ST_Response.R_Result FROM ST_Response WHERE (((ST_Response.T_ID) In (" + strTIDs + ")))";
                 GlobalInfo.DBOperation.OpenDataSet(strSql);
@@ -325,12 +325,12 @@ namespace SolveNor
 
                 // 计算
                 List<double[]> lstData = new List<double[]>();
-                // lstData has count03 rows by count04 columns. Cell [i][j] counts voters who chose
+                // lstData has askOptionCount rows by answerOptionCount columns. Cell [i][j] counts voters who chose
                 // option i+1 of the row question and option j+1 of the column question.
                 int i01 = 0;
-                for (i01 = 0; i01 < count03; i01++)
+                for (i01 = 0; i01 < askOptionCount; i01++)
                 {
-                    double[] doubleAry = new double[count04];
+                    double[] doubleAry = new double[answerOptionCount];
                     lstData.Add(doubleAry);
                 }
 
@@ -340,9 +340,9 @@ namespace SolveNor
                     string strVID = lstVID[i01];
                     if (dicASK.Contains(strVID) && dicAnswer.Contains(strVID))
                     {
-                        for (int i02 = 0; i02 < count03; i02++)
+                        for (int i02 = 0; i02 < askOptionCount; i02++)
                         {
-                            for (int j = 0; j < count04; j++)
+                            for (int j = 0; j < answerOptionCount; j++)
                             {
                                 string askVal = dicASK[strVID];
                                 string answerVal = dicAnswer[strVID];
@@ -362,12 +362,12 @@ namespace SolveNor
                 if (IsInvertCross)
                 {
                     // The inverted layout uses the column question as series, so the matrix is
-                    // transposed to count04 rows by count03 columns.
+                    // transposed to answerOptionCount rows by askOptionCount columns.
                     List<double[]> lstInvData = new List<double[]>();
-                    for (int c = 0; c < count04; c++)
+                    for (int c = 0; c < answerOptionCount; c++)
                     {
-                        double[] invAry = new double[count03];
-                        for (int r = 0; r < count03; r++) invAry[r] = lstData[r][c];
+                        double[] invAry = new double[askOptionCount];
+                        for (int r = 0; r < askOptionCount; r++) invAry[r] = lstData[r][c];
                         lstInvData.Add(invAry);
                     }
                     ShowChartData(aryStuA, aryStuB, lstInvData);

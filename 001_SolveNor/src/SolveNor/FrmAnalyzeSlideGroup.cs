@@ -206,11 +206,11 @@ namespace SolveNor
             //设置标题为选中项的题
             if (lvwSlide.SelectedItems.Count > 0)
             {
-                var chartArea = this.Chart.MsChart;
-                chartArea.Titles.Clear();
-                chartArea.Titles.Add(lvwSlide.SelectedItems[0].SubItems[1].Text);
-                chartArea.Titles[0].Alignment = System.Drawing.ContentAlignment.TopCenter;
-                chartArea.Titles[0].Font = this.Chart.ItemLabelFont;
+                var msChart = this.Chart.MsChart;
+                msChart.Titles.Clear();
+                msChart.Titles.Add(lvwSlide.SelectedItems[0].SubItems[1].Text);
+                msChart.Titles[0].Alignment = System.Drawing.ContentAlignment.TopCenter;
+                msChart.Titles[0].Font = this.Chart.ItemLabelFont;
             }
             // Order slides use the unstacked UpdateChart2 with the full option texts. The invert
             // button is hidden and the chart-style group is disabled.

@@ -117,7 +117,7 @@ namespace SolveNor
         {
             try
             {
-                Microsoft.Office.Interop.PowerPoint.Slide slideID = null;
+                Microsoft.Office.Interop.PowerPoint.Slide slide = null;
                 int slideIndex = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.SlideIndex;
                 int count = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides.Count;
                 int num3 = 0;
@@ -125,9 +125,9 @@ namespace SolveNor
                 this.lvwSlide.Items.Clear();
                 for (int i = 1; i <= count; i++)
                 {
-                    slideID = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[i];
-                    this.tagSet.Tags = slideID.Tags;
-                    num3 = slideID.SlideIndex;
+                    slide = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[i];
+                    this.tagSet.Tags = slide.Tags;
+                    num3 = slide.SlideIndex;
                     ResponseType type = GeneralLib.EnumName<ResponseType>.GetEnum(this.tagSet.GetValue(TagKey.ResponseType).Value);
                     if (num3 != slideIndex)//判断是否是当前的幻灯片
                     {
@@ -142,8 +142,8 @@ namespace SolveNor
                             case ResponseType.Vote:
                             case ResponseType.Grade:
                                 this.lvwSlide.Items.Add(num3.ToString());
-                                this.lvwSlide.Items[num4].SubItems.Add(PPTOper.GetSlideTitle(slideID).ToString());
-                                this.lvwSlide.Items[num4].SubItems.Add(slideID.SlideID.ToString());
+                                this.lvwSlide.Items[num4].SubItems.Add(PPTOper.GetSlideTitle(slide).ToString());
+                                this.lvwSlide.Items[num4].SubItems.Add(slide.SlideID.ToString());
                                 // The list was cleared first, so num4 is both the number of rows
                                 // and the index of the row just added.
                                 num4++;
@@ -203,7 +203,7 @@ namespace SolveNor
         /// </summary>
         private void LoadOptionList(int SlideIndex)//载入选项的列表
         {
-            Microsoft.Office.Interop.PowerPoint.Slide presentation = null;
+            Microsoft.Office.Interop.PowerPoint.Slide slide = null;
             Microsoft.Office.Interop.PowerPoint.Shape selectShape;
             ResponseType type;
             ListViewItem item = null;
@@ -214,8 +214,8 @@ namespace SolveNor
                 string[] optionContents= null;
                 string str2 = "";
                 string[] strArray3 = null;
-                presentation = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[SlideIndex];
-                this.tagSet.Tags = presentation.Tags;
+                slide = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[SlideIndex];
+                this.tagSet.Tags = slide.Tags;
                 string text = this.tagSet.GetValue(TagKey.Slide_OptionText).Value;
                 // Both line-break styles become '\r', and empty entries are dropped. For example,
                 // "A\r\nB\n\nC" gives A, B, C.
@@ -225,7 +225,7 @@ namespace SolveNor
 
                 optionContents = text.Split(separator, StringSplitOptions.RemoveEmptyEntries);//分离出文本
 
-                selectShape = PPTOper.GetOptionTextLinkShape(presentation);//获取选项文本关联的形状
+                selectShape = PPTOper.GetOptionTextLinkShape(slide);//获取选项文本关联的形状
                 type = GeneralLib.EnumName<ResponseType>.GetEnum(this.tagSet.GetValue(TagKey.ResponseType).Value);
                 this.btnSelectCorrect.Enabled = false;
                 switch (type)
@@ -419,7 +419,7 @@ namespace SolveNor
                 {
                     return;
                 }
-                int iD = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[SlideIndex].SlideID;
+                int sourceSlideID = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[SlideIndex].SlideID;
                 int id = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.SlideID;
                 this.tagSet.Tags = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.Tags;
                 if (id == this.tagSet.LoadValue(TagKey.ResponsePara_CanVoteCurrentID, 0).ToInt)
@@ -427,7 +427,7 @@ namespace SolveNor
                     for (int i = 0; i < this.lvwOption.Items.Count; i++)
                     {
                         ListViewItem item = this.lvwOption.Items[i];
-                        item.Checked = this.tagSet.LoadValue(TagKey.ResponsePara_CanVoteOption_, id.ToString() + "_" + iD.ToString() + "_" + (i + 1).ToString(), 0).ToInt == 1;
+                        item.Checked = this.tagSet.LoadValue(TagKey.ResponsePara_CanVoteOption_, id.ToString() + "_" + sourceSlideID.ToString() + "_" + (i + 1).ToString(), 0).ToInt == 1;
                     }
                 }
             }
@@ -488,7 +488,7 @@ namespace SolveNor
                 // A slide row is known to be selected here; on any failure the catch logs it and
                 // DialogResult is not set to OK.
                 int num = GeneralLib.ConvertOper.Convert(this.lvwSlide.SelectedItems[0].Text).ToInt;
-                int cCCurrentSlideID = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[num].SlideID;
+                int sourceSlideID = Globals.TorteNixARSAddIn.PPTEdit.PPT.ActivePresentation.Slides[num].SlideID;
                 int id = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.SlideID;
                 this.tagSet.Tags = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit.Tags;
                 // Removing the old keys for this slide drops ticks saved against a previously
@@ -496,10 +496,10 @@ namespace SolveNor
                 PPTOper.RemoveTags(this.tagSet, "ResponsePara_CanVoteList_" + id.ToString());
                 PPTOper.RemoveTags(this.tagSet, "ResponsePara_CanVoteOption_" + id.ToString());
                 this.tagSet.SetValue(TagKey.ResponsePara_CanVoteCurrentID, id);
-                this.tagSet.SetValue(TagKey.ResponsePara_CanVoteSlideID, cCCurrentSlideID);
+                this.tagSet.SetValue(TagKey.ResponsePara_CanVoteSlideID, sourceSlideID);
                 for (int i = 0; i < this.lvwOption.Items.Count; i++)
                 {
-                    this.tagSet.SetValue(TagKey.ResponsePara_CanVoteOption_, id.ToString() + "_" + cCCurrentSlideID.ToString() + "_" + (i + 1).ToString(), this.lvwOption.Items[i].Checked ? 1 : 0);
+                    this.tagSet.SetValue(TagKey.ResponsePara_CanVoteOption_, id.ToString() + "_" + sourceSlideID.ToString() + "_" + (i + 1).ToString(), this.lvwOption.Items[i].Checked ? 1 : 0);
                     if (this.lvwOption.Items[i].Checked)
                     {
                         if (hCCanVoteOption != "")

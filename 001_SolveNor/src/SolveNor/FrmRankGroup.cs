@@ -809,22 +809,22 @@ namespace SolveNor
                 foreach (string vidKey in dicResult.Keys)
                 {
                     string vidStr = vidKey;
-                    string resKanswer = dicResult[vidStr];
+                    string groupText = dicResult[vidStr];
 
                     GroupRankData data = null;
-                    if (clbGroupItem.CheckedItems.Contains(resKanswer))
+                    if (clbGroupItem.CheckedItems.Contains(groupText))
                     {
-                        if (!dicTotal.Contains(resKanswer))
+                        if (!dicTotal.Contains(groupText))
                         {
                             data = new GroupRankData();
-                            dicTotal.Add(resKanswer, data);
-                            data.group = resKanswer;
+                            dicTotal.Add(groupText, data);
+                            data.group = groupText;
                             data.aryScore = new double[1];
                             data.groupCount = 1;
                         }
                         else
                         {
-                            data = dicTotal[resKanswer];
+                            data = dicTotal[groupText];
                             data.groupCount++;
                         }
 

@@ -190,14 +190,14 @@ namespace SolveNor
             FrmRank frmFull = new FrmRank(dgvRank);
 
             FrmVoteBar bar = Globals.TorteNixARSAddIn.frmVoteBar;
-            Form thisDialog = bar != null ? bar.FDialog : null;
+            Form oldDialog = bar != null ? bar.FDialog : null;
             // The full-screen form replaces FDialog while it is open modally, and the previous
             // value is restored when it closes.
             if (bar != null) bar.FDialog = frmFull;
 
             frmFull.WindowState = FormWindowState.Maximized;
             frmFull.ShowDialog();
-            if (bar != null) bar.FDialog = thisDialog;
+            if (bar != null) bar.FDialog = oldDialog;
             frmFull.Dispose();
         }
 

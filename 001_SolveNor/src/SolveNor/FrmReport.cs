@@ -113,7 +113,7 @@ namespace SolveNor
 
                 // Holds only topics whose NameMode value is 0. Their keypad and roster cells show
                 // the name-mode-off text instead of voter data. A repeated T_ID is stored once.
-                GeneralLib.TDictionary<string, int> isNameMode = new GeneralLib.TDictionary<string, int>();
+                GeneralLib.TDictionary<string, int> anonymousTopics = new GeneralLib.TDictionary<string, int>();
                 string strSQL = "SELECT ST_TopicPar.T_ID, ST_TopicPar.TP_Name, ST_TopicPar.TP_Value " +
                     "FROM ST_TopicPar " +
                     "WHERE (((ST_TopicPar.TP_Name)='NameMode'))";
@@ -123,10 +123,10 @@ namespace SolveNor
                 {
                     System.Data.DataRow dr = dtData.Rows[i];
                     string strTID = dr["T_ID"].ToString();
-                    int optionNum = GeneralLib.ConvertOper.Convert(dr["TP_Value"].ToString()).ToInt;
-                    if (optionNum == 0 && !isNameMode.Contains(strTID))
+                    int nameMode = GeneralLib.ConvertOper.Convert(dr["TP_Value"].ToString()).ToInt;
+                    if (nameMode == 0 && !anonymousTopics.Contains(strTID))
                     {
-                        isNameMode.Add(strTID, optionNum);
+                        anonymousTopics.Add(strTID, nameMode);
                     }
                 }
                 GlobalInfo.DBOperation.CloseDataSet();
@@ -208,7 +208,7 @@ namespace SolveNor
                             {
                                 if (dgvVoteDetail.Columns[j].Name == "V_KeypadID")
                                 {
-                                    if (isNameMode.Contains(strTID)) dgvVoteDetail.Rows[i].Cells[j].Value = strNoName;
+                                    if (anonymousTopics.Contains(strTID)) dgvVoteDetail.Rows[i].Cells[j].Value = strNoName;
                                     else dgvVoteDetail.Rows[i].Cells[j].Value = dr[dgvVoteDetail.Columns[j].Name];
                                 }
                                 else if (dgvVoteDetail.Columns[j].Name == "R_Result")
@@ -314,9 +314,9 @@ namespace SolveNor
                             }
                             else
                             {
-                                // Topics in isNameMode hide identity in every roster column as
+                                // Topics in anonymousTopics hide identity in every roster column as
                                 // well as in the keypad column.
-                                if (isNameMode.Contains(strTID))
+                                if (anonymousTopics.Contains(strTID))
                                 {
                                     dgvVoteDetail.Rows[i].Cells[j].Value = strNoName;
                                 }

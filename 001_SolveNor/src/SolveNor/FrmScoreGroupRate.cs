@@ -26,9 +26,9 @@ namespace SolveNor
             lblGroupName.Text = lblGroupName.Text + groupName;
             foreach (KeyValuePair<string, double> kvp in dic)
             {
-                int icc = ConvertOper.Convert(slide.Tags[groupName + "_" + kvp.Key + "_RemoveMax"]).ToInt;
-                int icm = ConvertOper.Convert(slide.Tags[groupName + "_" + kvp.Key + "_RemoveMin"]).ToInt;
-                dgvRate.Rows.Add(kvp.Key, kvp.Value, icc, icm);
+                int removeMax = ConvertOper.Convert(slide.Tags[groupName + "_" + kvp.Key + "_RemoveMax"]).ToInt;
+                int removeMin = ConvertOper.Convert(slide.Tags[groupName + "_" + kvp.Key + "_RemoveMin"]).ToInt;
+                dgvRate.Rows.Add(kvp.Key, kvp.Value, removeMax, removeMin);
             }
         }
 

@@ -166,9 +166,9 @@ namespace SolveNor
             GlobalInfo.sysConfig.WriteSysConfig("ReportEmail", "MailFromAddress", this.txtEmailOut.Text);
             GlobalInfo.sysConfig.WriteSysConfig("ReportEmail", "MailFromPWD", this.txtPWD.Text);
             GlobalInfo.sysConfig.WriteSysConfig("ReportEmail", "MailServer", this.txtServer.Text);
-            int pot = GeneralLib.ConvertOper.Convert(this.txtPort.Text).ToInt;
+            int port = GeneralLib.ConvertOper.Convert(this.txtPort.Text).ToInt;
             // A port of 0 (an empty box shows as 0 on load) is written to the file as 25.
-            GlobalInfo.sysConfig.WriteSysConfig("ReportEmail", "MailPort", (pot == 0 ? 25 : pot));
+            GlobalInfo.sysConfig.WriteSysConfig("ReportEmail", "MailPort", (port == 0 ? 25 : port));
 
             GlobalInfo.sysConfig.WriteSysConfig("ReportEmail", "MailToAddressList", this.txtEmailInAdds.Text);
 
@@ -188,7 +188,7 @@ namespace SolveNor
             GlobalInfo.sysConfig.EmailSet.MailFromAddress = this.txtEmailOut.Text;
             GlobalInfo.sysConfig.EmailSet.MailFromPWD = this.txtPWD.Text;
             GlobalInfo.sysConfig.EmailSet.MailServer = this.txtServer.Text;
-            GlobalInfo.sysConfig.EmailSet.MailPort = pot;
+            GlobalInfo.sysConfig.EmailSet.MailPort = port;
             GlobalInfo.sysConfig.EmailSet.MailToAddressList = GeneralLib.MyEmail.GetListStr(this.txtEmailInAdds.Text, ";");
 
             GlobalInfo.sysConfig.ReportEmailList = reportList;
@@ -226,9 +226,9 @@ namespace SolveNor
             RegistryKey key6 = null;
             // This is the value written as the Office add-in LoadBehavior. loadType 0 (load
             // automatically) gives 3, and any other value gives 2.
-            int helpType = 3;
+            int loadBehavior = 3;
             if (loadType == 1)
-                helpType = 2;
+                loadBehavior = 2;
 
             // Nothing is written for non-administrators, not even the "AddType" config entry.
             // gbAddinType is disabled for them in FrmSystemSet_Load, so their radio choice cannot
@@ -262,7 +262,7 @@ namespace SolveNor
                     key6 = OpenKeyPath(Registry.LocalMachine, @"SOFTWARE", @"Microsoft", @"Office", @"12.0", @"User Settings",
                         GlobalInfo.GetAppName(), @"Create", @"Software", @"Microsoft", @"Office", @"PowerPoint",
                         @"Addins", GlobalInfo.GetAppName());
-                    key6.SetValue("LoadBehavior", helpType);
+                    key6.SetValue("LoadBehavior", loadBehavior);
                 }
                 catch { }
                 finally
@@ -277,7 +277,7 @@ namespace SolveNor
                     key6 = OpenKeyPath(Registry.LocalMachine, @"SOFTWARE", @"Microsoft", @"Office", @"14.0", @"User Settings",
                         GlobalInfo.GetAppName(), @"Create", @"Software", @"Microsoft", @"Office", @"PowerPoint",
                         @"Addins", GlobalInfo.GetAppName());
-                    key6.SetValue("LoadBehavior", helpType);
+                    key6.SetValue("LoadBehavior", loadBehavior);
                 }
                 catch { }
                 finally
@@ -317,7 +317,7 @@ namespace SolveNor
                         // Unlike the reads above, this write has no catch. An exception here leaves
                         // btnOK_Click before the sound, colour, chart and e-mail settings below are
                         // saved.
-                        keyList[i].SetValue("LoadBehavior", helpType);
+                        keyList[i].SetValue("LoadBehavior", loadBehavior);
                     }
                 }
                 finally
@@ -366,8 +366,8 @@ namespace SolveNor
             // Language_Text_1..3 become items 0-2. EnumValue is the file name that LanguageName is
             // matched against.
             string convert = LPT.ReadString("List", "Language_Count", "1");
-            int effe = GeneralLib.ConvertOper.Convert(convert).ToInt;
-            for (int i = 1; i <= effe; i++)
+            int languageCount = GeneralLib.ConvertOper.Convert(convert).ToInt;
+            for (int i = 1; i <= languageCount; i++)
             {
                 string text = LPT.ReadString("List", "Language_Text_" + i, "");
                 string file = LPT.ReadString("List", "Language_File_" + i, "");
@@ -395,17 +395,17 @@ namespace SolveNor
                     this.cboFont.Items.Add(fo.Name);
                 }
 
-                string fontRee = "";
+                string fontName = "";
                 if (GlobalInfo.SysFontName.Length > 0)
-                    fontRee = GlobalInfo.SysFontName;
+                    fontName = GlobalInfo.SysFontName;
                 else
-                    fontRee = GlobalInfo.SysLanguage.GetSysFontName();
+                    fontName = GlobalInfo.SysLanguage.GetSysFontName();
 
                 try
                 {
                     // On a DropDownList, setting Text selects the matching item. If the font is
                     // not installed, the selection does not change.
-                    this.cboFont.Text = fontRee;
+                    this.cboFont.Text = fontName;
                 }
                 catch { }
             }
@@ -961,8 +961,8 @@ namespace SolveNor
                                 // 同页面选项的格式
                                 Microsoft.Office.Interop.PowerPoint.Shape txtOption = PPTOper.GetOptionTextLinkShape(slide);
                                 // Index 1 is "ABCD" and index 0 is "1234".
-                                bool show = (cboOptionMode.SelectedIndex == 1);
-                                PPTOper.SetShapeOptionFormat(txtOption, show);
+                                bool isABCD = (cboOptionMode.SelectedIndex == 1);
+                                PPTOper.SetShapeOptionFormat(txtOption, isABCD);
                                 initChart = true;
                                 break;
                         }
@@ -1079,8 +1079,8 @@ namespace SolveNor
 
                             // 同页面选项的格式
                             Microsoft.Office.Interop.PowerPoint.Shape txtOption = PPTOper.GetOptionTextLinkShape(slide);
-                            bool show = (cboOptionModeOpt.SelectedIndex == 1);
-                            PPTOper.SetShapeOptionFormat(txtOption, show);
+                            bool isABCD = (cboOptionModeOpt.SelectedIndex == 1);
+                            PPTOper.SetShapeOptionFormat(txtOption, isABCD);
                             break;
                     }
                 }

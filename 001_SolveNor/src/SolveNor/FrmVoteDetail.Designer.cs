@@ -1616,11 +1616,11 @@ namespace SolveNor
                 default:
                     {
                         int TotalCount = VoterCount;
-                        int Voted = GetMapStateCount(BrushNoPress);
-                        int noPress = TotalCount - Voted;
+                        int noPress = GetMapStateCount(BrushNoPress);
+                        int Voted = TotalCount - noPress;
                         lblTotal.Text = lblTotal.Tag + TotalCount.ToString();
-                        lblVoted.Text = lblVoted.Tag + noPress.ToString();
-                        lblNoPress.Text = lblNoPress.Tag + Voted.ToString();
+                        lblVoted.Text = lblVoted.Tag + Voted.ToString();
+                        lblNoPress.Text = lblNoPress.Tag + noPress.ToString();
                         break;
                     }
             }

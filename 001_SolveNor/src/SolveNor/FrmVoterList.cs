@@ -178,8 +178,8 @@ namespace  SolveNor
             // Reads the roster from storage, not from a grid, so no window is needed.
             RosterList Roster = new RosterList();
             Roster.LoadRoster();
-            string[,] RefreshDataSource=Roster.GetArrayTable();
-            ExcelOper.ExportArrayToExcel(RefreshDataSource, GlobalInfo.SysLanguage.LPT.ReadString("FrmVoterList", "ExcelTitle", "人员名单"));
+            string[,] aryTable=Roster.GetArrayTable();
+            ExcelOper.ExportArrayToExcel(aryTable, GlobalInfo.SysLanguage.LPT.ReadString("FrmVoterList", "ExcelTitle", "人员名单"));
         }
 
         //导出数据
