@@ -369,8 +369,8 @@ namespace SolveNor
                     }
                     else
                     {
-                        PPTOper.MenuInsertDataTab(1, slide);
-                        PPTOper.MenuInsertDataTab(2, slide);   //已表决人数
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.DUENO, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.VOTENO, slide);   //已表决人数
                     }
                     break;
                 case ResponseType.Group:
@@ -379,11 +379,11 @@ namespace SolveNor
                 case ResponseType.Vote:
                     break;
                 case ResponseType.Grade:
-                    PPTOper.MenuInsertDataTab(12, slide);
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.VOTEMEAN, slide);
                     break;
                 case ResponseType.Score:
-                    PPTOper.MenuInsertDataTab(5, slide);   //无效评分
-                    PPTOper.MenuInsertDataTab(6, slide);   //有效评分
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.SUMSCORE, slide);   //无效评分
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.AVGSCORE, slide);   //有效评分
                     break;
                 case ResponseType.Number:
                 case ResponseType.Text:
@@ -412,9 +412,9 @@ namespace SolveNor
                 case ResponseType.Grade:
                 case ResponseType.Score:
                 case ResponseType.Poll:
-                    if (GlobalInfo.sysConfig.InsertVoterCount) PPTOper.MenuInsertDataTab(11, slide);   //人数
-                    if (GlobalInfo.sysConfig.InsertVotedCount) PPTOper.MenuInsertDataTab(2, slide);   //已表决人数
-                    if (GlobalInfo.sysConfig.InsertNoVoteCount) PPTOper.MenuInsertDataTab(13, slide);   //未表决人数
+                    if (GlobalInfo.sysConfig.InsertVoterCount) PPTOper.MenuInsertDataTab((int)DataLabelType.PARTICIPATE, slide);   //人数
+                    if (GlobalInfo.sysConfig.InsertVotedCount) PPTOper.MenuInsertDataTab((int)DataLabelType.VOTENO, slide);   //已表决人数
+                    if (GlobalInfo.sysConfig.InsertNoVoteCount) PPTOper.MenuInsertDataTab((int)DataLabelType.VOTEMiss, slide);   //未表决人数
                     break;
             }
         }

@@ -214,7 +214,7 @@ namespace SolveNor
             JudgePVSSelectMax = 0;
             JudgePVSSelectMin = 0;
             //SD20 用选择题替代所有游戏
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Choise.BaseConnection = this.BaseConnection;
 
@@ -325,7 +325,7 @@ namespace SolveNor
                     }
                 }
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 int OptionCount = 0;
                 int OptionLimit = 0;
@@ -482,7 +482,7 @@ namespace SolveNor
         public void Stop()
         {
             //SD20 用选择题替代所有游戏
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 // Only the objects that Start actually started are stopped.
                 if (IsStartChoise) Choise.Stop();
@@ -491,7 +491,7 @@ namespace SolveNor
                 if (IsStartTF) TrueFalse.Stop();
                 if (IsStartTest) hardwareTest.Stop();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 FrmPvsServer.GetFrmPvs().VoteStop();
                 FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;

@@ -73,7 +73,7 @@ namespace SolveNor
             int IfNumberKeyReturn = iModifyMode;
 
             // Only SDK types 0 and 1 are handled; any other value makes Start do nothing.
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Elec.BaseConnection = this.BaseConnection;
                 Elec.ModifyMode = IfNumberKeyReturn;
@@ -89,7 +89,7 @@ namespace SolveNor
                 Elec.StartMode = 1;
                 Elec.Start();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 string LowRange = "";
                 string HighRange = "";
@@ -159,10 +159,10 @@ namespace SolveNor
         /// </summary>
         public void Stop()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Elec.Stop();
-            } else if(GlobalInfo.GetSdkType()==1){
+            } else if(GlobalInfo.GetSdkType()==(int)GlobalInfo.ESdkType.eSignHand){
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();
                 FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;

@@ -86,7 +86,7 @@ namespace SolveNor
         /// </summary>
         public void Start()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 //SD20 用选择题替代所有游戏
                 RushAnswer.BaseConnection = BaseConnection;
@@ -95,7 +95,7 @@ namespace SolveNor
                 RushAnswer.StartMode = 1;
                 RushAnswer.Start();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 int ModifyMode = 1;
                 // The PVS server runs rush answers as mode 6 with message "6" and modify mode 1.
@@ -113,9 +113,9 @@ namespace SolveNor
         public void Stop()
         {
             // Stop follows the current SDK type alone, because no started flag is kept here.
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
                 RushAnswer.Stop();
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 FrmPvsServer.GetFrmPvs().VoteStop();
                 FrmPvsServer.GetMyPvs().KeyVote -= myPVS_KeyVote;

@@ -68,7 +68,7 @@ namespace SolveNor
                 iModifyMode = 0; else iModifyMode = 1;
             int IfNumberKeyReturn = iModifyMode; 
 
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Number.BaseConnection = this.BaseConnection;
                 Number.ModifyMode = IfNumberKeyReturn;
@@ -117,7 +117,7 @@ namespace SolveNor
                 Number.StartMode = 1;
                 Number.Start();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 // The second SDK path mirrors ARSElection: bounds and decimals go into sInfo and
                 // are capped at 255 and 9. Here a blank high bound is 0, not the first-SDK
@@ -185,10 +185,10 @@ namespace SolveNor
         /// </summary>
         public void Stop()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Number.Stop();
-            } else if (GlobalInfo.GetSdkType() == 1)
+            } else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();

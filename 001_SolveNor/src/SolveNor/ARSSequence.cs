@@ -62,7 +62,7 @@ namespace SolveNor
 
         public void Start()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Sequence.BaseConnection = this.BaseConnection;
                 // An OptionMode tag of 1 maps to 0 and every other value maps to 1. ModifyMode is
@@ -93,7 +93,7 @@ namespace SolveNor
             }
             // This is a plain if rather than else if; only one SDK type can match, so at most one
             // branch runs.
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 int iOptionMode =TagSet.GetValue(TagKey.KeypadPara_OptionMode).ToInt==1?0:1;
                 int iModifyMode;
@@ -117,11 +117,11 @@ namespace SolveNor
 
         public void Stop()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Sequence.Stop();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();

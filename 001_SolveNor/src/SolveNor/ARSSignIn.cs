@@ -69,7 +69,7 @@ namespace SolveNor
 
         public void Start()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 // Attendance reads nothing from TagSet; every setting here is fixed.
                 SignIn.BaseConnection = this.BaseConnection;
@@ -78,7 +78,7 @@ namespace SolveNor
                 SignIn.BackgroundSignIn = false;
                 SignIn.Start();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 //实时投票
                 int VoteType = 1;
@@ -91,8 +91,8 @@ namespace SolveNor
 
         public void Stop()
         {
-            if (GlobalInfo.GetSdkType() == 0) SignIn.Stop();
-            else if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC) SignIn.Stop();
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 //实时投票
                 FrmPvsServer.GetFrmPvs().VoteStop();

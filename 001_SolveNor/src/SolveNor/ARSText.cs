@@ -59,7 +59,7 @@ namespace SolveNor
 
         public void Start()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Text.BaseConnection = this.BaseConnection;
                 // ModifyMode is inverted as in the other rounds, while secrecy is fixed at 0
@@ -80,7 +80,7 @@ namespace SolveNor
 
         public void Stop()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Text.Stop();
             }

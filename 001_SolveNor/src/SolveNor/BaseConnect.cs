@@ -21,7 +21,7 @@ namespace SolveNor
 
         public TorteNix.BaseConnection baseConnection;
         private Timer tmrConnectBase;
-        private int connectType = 1;
+        private int connectType = (int)BasePara.ConnectType.usb;
         private OrderedDictionary baseList = new OrderedDictionary();
         private int singleBaseID;
 
@@ -255,7 +255,7 @@ namespace SolveNor
                 if (Globals.TorteNixARSAddIn.IsExitApp == true)
                     return;
 
-                if (GlobalInfo.GetSdkType() == 1)//PVS模式，不作处理
+                if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)//PVS模式，不作处理
                     return;
 
                 BasePara.ConnectStatus cStatus = GetBaseConnectStatus(BaseState);
@@ -406,7 +406,7 @@ namespace SolveNor
             // Reset so the multi-base report count in baseConnection_baseOnLine starts from zero
             // for this attempt.
             ConnectNum = 0;//新连接时清0
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 #region
                 // Once locked in, only successful bases are reopened, and per-base IPs are sent
@@ -431,7 +431,7 @@ namespace SolveNor
                                     sIps += ",";
                                 }
                                 sIDs += this[i].BaseID.ToString();
-                                if (connectType == 2)
+                                if (connectType == (int)BasePara.ConnectType.tcp)
                                 {
                                     sIps += this[i].BaseIPAddress.ToString();
                                 }
@@ -472,7 +472,7 @@ namespace SolveNor
                 // Stored so ConnectReTry can reopen with the same type and IDs.
                 ConnectIDsReTry = sIDs;
             }
-            else if (GlobalInfo.GetSdkType() == 1)//PVS
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)//PVS
             {
                 BaseConnectPvs();
             }
@@ -510,7 +510,7 @@ namespace SolveNor
                 ConnecOne = true;
                 string iAdd = SingleBaseIP;
                 string ibaseid = SingleBaseID.ToString();
-                if (GlobalInfo.GetSdkType() == 0)
+                if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
                 {
                     #region
                     baseConnection.BaseIP = iAdd;
@@ -519,7 +519,7 @@ namespace SolveNor
                     ConnectTypeReTry = connectType;
                     ConnectIDsReTry = ibaseid;
                 }
-                else if (GlobalInfo.GetSdkType() == 1)//PVS
+                else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)//PVS
                 {
                     BaseConnectPvs();
                 }
@@ -559,11 +559,11 @@ namespace SolveNor
         /// </summary>
         public void DisConnect()
         {
-            if (GlobalInfo.GetSdkType() == 0)//硬件模式
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)//硬件模式
             {
                 baseConnection.Close();
             }
-            else if (GlobalInfo.GetSdkType() == 1)//PVS模式
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)//PVS模式
             {
                 var pvsServer = FrmPvsServer.GetMyPvs();
                 if (pvsServer != null)
@@ -709,7 +709,7 @@ namespace SolveNor
             if (Globals.TorteNixARSAddIn.IsExitApp)
                 return;
 
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
 
             // Pushes the next tick out as far as possible so the timer does not refire during
             // Connect. The status callbacks set a short interval again.

@@ -262,7 +262,7 @@ namespace SolveNor
 
             dgvBaseList.Columns[0].Visible = false;
 
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 dgvBaseList.Columns["colBaseChannel"].Visible = false;
                 dgvBaseList.Columns["colBaseIPAddress"].Visible = false;
@@ -286,7 +286,7 @@ namespace SolveNor
             }
             else
             {
-                dgvBaseList.RowCount = 32;     //多接收器最大支持32个
+                dgvBaseList.RowCount = BaseConnect.cMaxBaseCount;     //多接收器最大支持32个
                 dgvBaseList.Columns["colBaseID"].ReadOnly = true;
             }
             GeneralLib.ControlOper.SetGridRowH(this.dgvBaseList, false);
@@ -328,7 +328,7 @@ namespace SolveNor
 
             }
 
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 if (GlobalInfo.baseConnect.MultiBase == 0)
                 {
@@ -380,12 +380,12 @@ namespace SolveNor
                 // form loads.
                 GlobalInfo.hardwareManage.ReadBaseInfo = true;
 
-                GlobalInfo.baseConnect.ConnectType = 1;
+                GlobalInfo.baseConnect.ConnectType = (int)BasePara.ConnectType.usb;
                 dgvBaseList.Columns["colBaseIPAddress"].ReadOnly = true;
                 dgvBaseList.Columns["colBaseIPAddress"].Visible = false;
                 // Persists the port type so the choice survives a restart. This does not
                 // reconnect.
-                GlobalInfo.sysConfig.WriteSysConfig("Device", "PortType", 1);
+                GlobalInfo.sysConfig.WriteSysConfig("Device", "PortType", (int)BasePara.ConnectType.usb);
 
                 for (int i = 0; i < dgvBaseList.Rows.Count; i++ )
                 {
@@ -404,10 +404,10 @@ namespace SolveNor
                 NeedRefresh = false;
                 GlobalInfo.hardwareManage.ReadBaseInfo = true;
 
-                GlobalInfo.baseConnect.ConnectType = 2;
+                GlobalInfo.baseConnect.ConnectType = (int)BasePara.ConnectType.tcp;
                 dgvBaseList.Columns["colBaseIPAddress"].ReadOnly = false;
                 dgvBaseList.Columns["colBaseIPAddress"].Visible = true;
-                GlobalInfo.sysConfig.WriteSysConfig("Device", "PortType", 2);
+                GlobalInfo.sysConfig.WriteSysConfig("Device", "PortType", (int)BasePara.ConnectType.tcp);
 
                 for (int i = 0; i < dgvBaseList.Rows.Count; i++)
                 {

@@ -198,8 +198,8 @@ namespace SolveNor
             //设置语言
             GlobalInfo.SysLanguage.SetLanguage(Name, this);
             //设置键盘最大范围
-            nudKeypadIDNew.Maximum = 9999;
-            nudKeypadIDOld.Maximum = 9999;
+            nudKeypadIDNew.Maximum = HardwareManageARS.maxKeyID;
+            nudKeypadIDOld.Maximum = HardwareManageARS.maxKeyID;
             //初始化键盘替换值
             nudKeypadIDOld.Value = 1;
             nudKeypadIDNew.Value = 1;

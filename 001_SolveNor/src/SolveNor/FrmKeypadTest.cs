@@ -286,7 +286,7 @@ namespace SolveNor
             }
             FrmKeypadTest_Resize(null, null);
             ShowKeyState();
-            if (GlobalInfo.GetSdkType() == 1)//如果是国外比赛软件 不显示此类型选择
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)//如果是国外比赛软件 不显示此类型选择
             {
                 lblTestType.Visible = cobTestType.Visible = false;
             }

@@ -125,7 +125,7 @@ namespace SolveNor
             if (e.KeyCode == Keys.Escape)
                 Close();
             // PPT2013及以上版本的空格由投票条的热键处理
-            else if (e.KeyCode == Keys.Space && Globals.TorteNixARSAddIn.GetPPTVersion() < 15)
+            else if (e.KeyCode == Keys.Space && Globals.TorteNixARSAddIn.GetPPTVersion() < (int)PPTVersions.PowerPoint2013)
                 PressSpace();
         }
 

@@ -312,7 +312,7 @@ namespace SolveNor
             Globals.TorteNixARSAddIn.HotKey.KeyDownEvent += new GeneralLib.HotKey.KeyDown(HotKey_KeyDownEvent);
             // The key hook is enabled only when GetPPTVersion returns below 15. For 15 and above,
             // the navigation keys are handled in HotKey_KeyDownEvent by calling GotoNextSlide.
-            if (Globals.TorteNixARSAddIn.GetPPTVersion() < 15)
+            if (Globals.TorteNixARSAddIn.GetPPTVersion() < (int)PPTVersions.PowerPoint2013)
                 Globals.TorteNixARSAddIn.HotKey.EnabledKeyHook = true;
             TmrShowModeForm.Tick += TmrShowModeForm_Tick;
         }
@@ -456,7 +456,7 @@ namespace SolveNor
                     {
                         // Space pauses or resumes the roll in the lucky show only for version 15
                         // and above.
-                        if (Globals.TorteNixARSAddIn.GetPPTVersion() >= 15)
+                        if (Globals.TorteNixARSAddIn.GetPPTVersion() >= (int)PPTVersions.PowerPoint2013)
                         {
                             frmLuckyShow.tmrRoll.Enabled = !frmLuckyShow.tmrRoll.Enabled;
                             return;
@@ -662,7 +662,7 @@ namespace SolveNor
                                         // Below version 15 the key is left to PowerPoint. From 15
                                         // on, this code moves the slide itself. The same split
                                         // applies to the next three groups.
-                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < 15)
+                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < (int)PPTVersions.PowerPoint2013)
                                             return;
                                         else
                                         {
@@ -672,7 +672,7 @@ namespace SolveNor
                                     case Keys.Next:
                                     case Keys.Right:
                                     case Keys.Down:
-                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < 15)
+                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < (int)PPTVersions.PowerPoint2013)
                                             return;
                                         else
                                         {
@@ -680,7 +680,7 @@ namespace SolveNor
                                             return;
                                         }
                                     case Keys.Home:
-                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < 15)
+                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < (int)PPTVersions.PowerPoint2013)
                                             return;
                                         else
                                         {
@@ -688,7 +688,7 @@ namespace SolveNor
                                             return;
                                         }
                                     case Keys.End:
-                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < 15)
+                                        if (Globals.TorteNixARSAddIn.GetPPTVersion() < (int)PPTVersions.PowerPoint2013)
                                             return;
                                         else
                                         {
@@ -1858,16 +1858,16 @@ namespace SolveNor
         {
             switch (iFlag)
             {
-                case 4:
+                case VoteBarCommand.vbcVoteStart:
                     tsbVoteStart_Click(null, null);
                     break;
                 case 6:
                     tsbVoteClear_Click(null, null);
                     break;
-                case 7:
+                case VoteBarCommand.vbcCorrectAnswer:
                     tsbShowResult_Click(null, null);
                     break;
-                case 9:
+                case VoteBarCommand.vbcVoteDetail:
                     tsbVoteDetail_Click(null, null);
                     break;
             }

@@ -332,7 +332,7 @@ namespace  SolveNor
                             if (int.TryParse(keypadNo, out keypadNo2))
                             {
                                 //控制键盘编号为0-9999之间，其他提示错误
-                                if (keypadNo2 < 0 || keypadNo2 > 9999)
+                                if (keypadNo2 < 0 || keypadNo2 > HardwareManageARS.maxKeyID)
                                 {
                                     ImportOK = false;
                                     System.Windows.Forms.MessageBox.Show(keypadFormatmsg);
