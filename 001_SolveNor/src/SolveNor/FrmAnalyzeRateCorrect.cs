@@ -276,13 +276,13 @@ namespace SolveNor
                 Chart.YValues.Add(ChartData);
 
                 RadioButton rbt = ControlOper.GetChecked(rbtChartType1);
-                Chart.ChartType = (ChartTypes)EnumName<ChartTypes>.GetEnum(rbt.Tag.ToString());
+                Chart.ChartType = EnumName<ChartTypes>.GetEnum(rbt.Tag.ToString());
                 // The paired 2D and 3D buttons share a Tag, so 3D is told apart only by "3D" in
                 // the control name; renaming the buttons changes this.
                 Chart.Is3D = rbt.Name.IndexOf("3D") > 0;
 
                 RadioButton rbt1 = ControlOper.GetChecked(rbtChartDataLabel1);
-                Chart.LabelType = (LabelTypes)EnumName<LabelTypes>.GetEnum(rbt1.Tag.ToString());
+                Chart.LabelType = EnumName<LabelTypes>.GetEnum(rbt1.Tag.ToString());
 
                 // Only the pie chart gets a legend, docked at the bottom; the other styles show
                 // the labels on the axis instead.

@@ -142,7 +142,7 @@ namespace SolveNor
                             case ResponseType.Vote:
                             case ResponseType.Grade:
                                 this.lvwSlide.Items.Add(num3.ToString());
-                                this.lvwSlide.Items[num4].SubItems.Add(PPTOper.GetSlideTitle(slide).ToString());
+                                this.lvwSlide.Items[num4].SubItems.Add(PPTOper.GetSlideTitle(slide));
                                 this.lvwSlide.Items[num4].SubItems.Add(slide.SlideID.ToString());
                                 // The list was cleared first, so num4 is both the number of rows
                                 // and the index of the row just added.

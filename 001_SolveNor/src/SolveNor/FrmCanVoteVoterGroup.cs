@@ -199,7 +199,7 @@ namespace SolveNor
 
                     for (int i = 0; i < textList.Count; i++)
                     {
-                        lvwGroup.Items.Add(textList[i].ToString(), 0);
+                        lvwGroup.Items.Add(textList[i], 0);
                     }
                 }
                 else 
@@ -331,7 +331,7 @@ namespace SolveNor
             int index = -1;
             for (int i = 0; i < lvwSlide.Items.Count; i++)
             {
-                if (lvwSlide.Items[i].SubItems[2].Text.ToString() == groupID) 
+                if (lvwSlide.Items[i].SubItems[2].Text == groupID) 
                 {
                     index = i;
                     break;

@@ -88,7 +88,7 @@ namespace SolveNor
             {
                 GeneralLib.INIControl mycontrol =GeneralLib.INIControl.GetInstances(GlobalInfo.SYSTEM_CONFIG_PATH);
                 // Falls back to 100 when the config file has no PersonNum entry.
-                return Convert.ToInt32(mycontrol.ReadInt("Device", "PersonNum", 100));
+                return mycontrol.ReadInt("Device", "PersonNum", 100);
             }
         }
 

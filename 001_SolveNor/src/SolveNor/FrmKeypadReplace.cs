@@ -100,22 +100,22 @@ namespace SolveNor
             GlobalInfo.response.IsAnOtherOper = true;  //设置忽略反馈中的投票反馈数据事件
             // The cached entry moves to the new key and its KeyID is rewritten to match. If the
             // new key were already present, the old entry would be dropped, not merged.
-            if (GlobalInfo.response.ResponseDataList.Contains(oldKeyID.ToString()))
+            if (GlobalInfo.response.ResponseDataList.Contains(oldKeyID))
             {
-                ResponsePar tempRP = GlobalInfo.response.ResponseDataList[oldKeyID.ToString()];
-                GlobalInfo.response.ResponseDataList.Remove(oldKeyID.ToString());
-                if (!GlobalInfo.response.ResponseDataList.Contains(newKeyID.ToString()))
+                ResponsePar tempRP = GlobalInfo.response.ResponseDataList[oldKeyID];
+                GlobalInfo.response.ResponseDataList.Remove(oldKeyID);
+                if (!GlobalInfo.response.ResponseDataList.Contains(newKeyID))
                 {
-                    GlobalInfo.response.ResponseDataList.Add(newKeyID.ToString(), tempRP);
-                    GlobalInfo.response.ResponseDataList[newKeyID.ToString()].KeyID = newKeyID;
+                    GlobalInfo.response.ResponseDataList.Add(newKeyID, tempRP);
+                    GlobalInfo.response.ResponseDataList[newKeyID].KeyID = newKeyID;
                 }
             }
             // In this list each keypad ID maps to itself.
-            if (GlobalInfo.response.AuthorKeypadList.ContainsKey(oldKeyID.ToString()))
+            if (GlobalInfo.response.AuthorKeypadList.ContainsKey(oldKeyID))
             {
-                GlobalInfo.response.AuthorKeypadList.Remove(oldKeyID.ToString());
-                if (!GlobalInfo.response.AuthorKeypadList.ContainsKey(newKeyID.ToString()))
-                    GlobalInfo.response.AuthorKeypadList.Add(newKeyID.ToString(), newKeyID);
+                GlobalInfo.response.AuthorKeypadList.Remove(oldKeyID);
+                if (!GlobalInfo.response.AuthorKeypadList.ContainsKey(newKeyID))
+                    GlobalInfo.response.AuthorKeypadList.Add(newKeyID, newKeyID);
             }
           
             // The detail map is rebuilt only during a slide show with the vote bar's detail window

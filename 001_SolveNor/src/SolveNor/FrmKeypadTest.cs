@@ -317,7 +317,7 @@ namespace SolveNor
             }
             if (EnableList)
             {
-                if (!Map.Contains(KeyID.ToString())) return;//如果不在名单列表里
+                if (!Map.Contains(KeyID)) return;//如果不在名单列表里
             }
             else
             {
@@ -333,7 +333,7 @@ namespace SolveNor
                 KeyTestList.Add(KeyID, sData);
 
 
-            string ID = KeyID.ToString();
+            string ID = KeyID;
             Unit u = null;
             if (!Map.Contains(ID))
             {
@@ -420,7 +420,7 @@ namespace SolveNor
             else
                 brush = BrushOnline;
 
-            ChangeMap(BaseID.ToString(), KeyID.ToString(), BatteryVoltage.ToString(), brush,false);
+            ChangeMap(BaseID.ToString(), KeyID, BatteryVoltage.ToString(), brush,false);
         }
         private void hardwareManage_KeyTestStatusEvent(string BaseTag, string KeyID, string KeyValue)
         {

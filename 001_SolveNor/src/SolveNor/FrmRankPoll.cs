@@ -122,8 +122,8 @@ namespace SolveNor
                 TDictionary<string, string> answerDic = new TDictionary<string, string>();
                 for (int i = 0; i < count; i++)
                 {
-                    string id = tagSet.LoadValue(TagKey.Poll_CandidatesID_, i, "").Value.ToString();
-                    string content = tagSet.LoadValue(TagKey.Poll_CandidatesName_, i, "").Value.ToString();
+                    string id = tagSet.LoadValue(TagKey.Poll_CandidatesID_, i, "").Value;
+                    string content = tagSet.LoadValue(TagKey.Poll_CandidatesName_, i, "").Value;
                     // If candidate IDs repeat, the first name wins.
                     if (!answerDic.Contains(id))
                         answerDic.Add(id, content);
@@ -144,7 +144,7 @@ namespace SolveNor
                         string content = "";
                         // A response whose ID is not a candidate is listed with an empty name.
                         if (answerDic.Contains(responseID))
-                            content = answerDic[responseID].ToString();
+                            content = answerDic[responseID];
 
                         // Ranks with shared places for ties: counts 10, 8, 8, 5 give ranks 1, 2,
                         // 2, 4. This holds only if the entries arrive sorted by count, highest

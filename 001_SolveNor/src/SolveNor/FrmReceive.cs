@@ -61,7 +61,7 @@ namespace SolveNor
                         // The hotkey is handled on the next tick, after this message has returned
                         // and the vote bar has been activated. A second message arriving before
                         // the tick replaces Tag, so only the latest key is handled.
-                        tmrRun.Tag = (object)par; tmrRun.Interval = 1; tmrRun.Enabled = true;
+                        tmrRun.Tag = par; tmrRun.Interval = 1; tmrRun.Enabled = true;
 
                     }
 

@@ -183,7 +183,7 @@ namespace SolveNor
                         // row i. This holds only because the grid was cleared above and users
                         // cannot add rows.
                         dgvVoteDetail.Rows.Add();
-                        ResponseType type = (ResponseType)GeneralLib.EnumName<ResponseType>.GetEnum(ttid);
+                        ResponseType type = GeneralLib.EnumName<ResponseType>.GetEnum(ttid);
 
                         //添加多选标识
                         int optionLimit = 0;
@@ -291,7 +291,7 @@ namespace SolveNor
                                 else if (dgvVoteDetail.Columns[j].Name == "TT_ID")
                                 {
                                     string title = dr[dgvVoteDetail.Columns[j].Name].ToString();
-                                    title = PPTOper.GetTitle((ResponseType)GeneralLib.EnumName<ResponseType>.GetEnum(title));
+                                    title = PPTOper.GetTitle(GeneralLib.EnumName<ResponseType>.GetEnum(title));
 
                                     dgvVoteDetail.Rows[i].Cells[j].Value = title;
 
@@ -442,7 +442,7 @@ namespace SolveNor
 
                             if (columnName == "TT_ID")
                             {
-                                ResponseType type = (ResponseType)GeneralLib.EnumName<ResponseType>.GetEnum(dr["TT_ID"].ToString());
+                                ResponseType type = GeneralLib.EnumName<ResponseType>.GetEnum(dr["TT_ID"].ToString());
 
                                 //添加多选标识
                                 int optionLimit = 0;
@@ -458,7 +458,7 @@ namespace SolveNor
                                     if (optionLimit > 1) value = GlobalInfo.SysLanguage.LPT.ReadString("PPTOper", "MultiChoice", "多选");
                                     else value = GlobalInfo.SysLanguage.LPT.ReadString("PPTOper", "SingleChoice", "单选");
                                 }
-                                else value = PPTOper.GetTitle((ResponseType)GeneralLib.EnumName<ResponseType>.GetEnum(dr[columnName].ToString()));
+                                else value = PPTOper.GetTitle(GeneralLib.EnumName<ResponseType>.GetEnum(dr[columnName].ToString()));
                             }
 
                             dgvVoteResult.Rows[i].Cells[m].Value = value;

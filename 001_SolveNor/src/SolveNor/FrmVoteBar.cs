@@ -303,11 +303,11 @@ namespace SolveNor
             LstHotKeyHandle.Add(this.Handle.ToInt32());
             LstHotKeyHandle.Add(frmVoteDetail.Handle.ToInt32());
             LstHotKeyHandle.Add(FrmVoteDemo.Handle.ToInt32());
-            LstHotKeyHandle.Add(((IntPtr)Globals.TorteNixARSAddIn.GetPPTFormHandle()).ToInt32());
-            LstHotKeyHandle.Add(((IntPtr)Globals.TorteNixARSAddIn.GetPPTSlideShowHandle()).ToInt32());
+            LstHotKeyHandle.Add(Globals.TorteNixARSAddIn.GetPPTFormHandle().ToInt32());
+            LstHotKeyHandle.Add(Globals.TorteNixARSAddIn.GetPPTSlideShowHandle().ToInt32());
             if ((Globals.TorteNixARSAddIn.PPTShow.FrmChart != null) && (!Globals.TorteNixARSAddIn.PPTShow.FrmChart.IsDisposed)) LstHotKeyHandle.Add(Globals.TorteNixARSAddIn.PPTShow.FrmChart.Handle.ToInt32());
             System.Collections.Generic.List<IntPtr> lstHandle = Globals.TorteNixARSAddIn.GetPPTSlideShowHandles();
-            foreach (IntPtr h in lstHandle) LstHotKeyHandle.Add(((IntPtr)h).ToInt32());
+            foreach (IntPtr h in lstHandle) LstHotKeyHandle.Add(h.ToInt32());
             LstHotKeyHandle.Add(FVoteBarSmall.Handle.ToInt32());
             Globals.TorteNixARSAddIn.HotKey.KeyDownEvent += new GeneralLib.HotKey.KeyDown(HotKey_KeyDownEvent);
             // The key hook is enabled only when GetPPTVersion returns below 15. For 15 and above,
@@ -370,7 +370,7 @@ namespace SolveNor
             {
                 try
                 {
-                    Microsoft.Office.Interop.PowerPoint.Slide sld = (Microsoft.Office.Interop.PowerPoint.Slide)Globals.TorteNixARSAddIn.PPTEdit.SlideEdit;
+                    Microsoft.Office.Interop.PowerPoint.Slide sld = Globals.TorteNixARSAddIn.PPTEdit.SlideEdit;
                     sld.Select();
                 }
                 catch { }
@@ -893,7 +893,7 @@ namespace SolveNor
             tagSetSlide.Tags = Globals.TorteNixARSAddIn.PPTShow.TagSetSlide.Tags;
             if (Globals.TorteNixARSAddIn.PPTShow.ResponseType != ResponseType.None)
             {
-                string ChartViewType = tagSetSlide.GetValue(TagKey.ChartPara_ShowTime).Value.ToString();
+                string ChartViewType = tagSetSlide.GetValue(TagKey.ChartPara_ShowTime).Value;
                 if (Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.SignIn )
                 {
                     if (frmVoteDetail.RosterEnabled)
@@ -1215,7 +1215,7 @@ namespace SolveNor
                 tsbShowResult.Checked = GlobalInfo.response.ShowPicture;
                 TagSet tagSaveSlide = new TagSet();
                 tagSaveSlide.Tags = Globals.TorteNixARSAddIn.PPTShow.SlideShow.Tags;
-                String ChartViewType = tagSaveSlide.GetValue(TagKey.ChartPara_ShowTime).Value.ToString();
+                String ChartViewType = tagSaveSlide.GetValue(TagKey.ChartPara_ShowTime).Value;
                 //0-ltStart		立即显示图表
                 //1-ltStop			投票中隐藏图表
                 //2-ltHandle		手动显示或隐藏图表
@@ -1480,7 +1480,7 @@ namespace SolveNor
 
             // TmrShowModeTFormCmd holds only the latest command. If two shortcut keys arrive
             // before one tick, only the second runs.
-            switch (TmrShowModeTFormCmd.ToString())
+            switch (TmrShowModeTFormCmd)
             {
                 case "tsbVoteStart_Click":
                     this.tsbVoteStart_Click(null, null);

@@ -672,7 +672,7 @@ namespace SolveNor
             else
             {
                 GeneralLib.Unit ObjA = null;
-                string KeyID = ObjResponsePar.KeyID.ToString();
+                string KeyID = ObjResponsePar.KeyID;
                 if (Map.Contains(KeyID))
                 {
 
@@ -1042,7 +1042,7 @@ namespace SolveNor
                                     string SignInCode = GlobalInfo.response.ResponseDataList[ii].KeyValue;
                                     if (Map.Contains(SignInCode))
                                     {
-                                        string KeyID = GlobalInfo.response.ResponseDataList[ii].KeyID.ToString();
+                                        string KeyID = GlobalInfo.response.ResponseDataList[ii].KeyID;
                                         if (("," + Map[SignInCode].Data + ",").IndexOf("," + KeyID + ",") < 0)
                                         {
                                             if (Map[SignInCode].Data.Length > 0)
