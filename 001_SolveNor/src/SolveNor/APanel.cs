@@ -500,7 +500,6 @@ namespace SolveNor
                         break;
                 }
 
-                bool enabled = (TagSet.GetValue(TagKey.Responsed).ToInt == 0) ? true : false;
                 // The "no slide selected" note shows only while nothing is selected.
                 lblInfo.Visible = cboVoteType.SelectedIndex < 0;
                 ResetPanelPos(panelShow);

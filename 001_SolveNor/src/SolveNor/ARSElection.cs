@@ -70,13 +70,12 @@ namespace SolveNor
             // sends 1. Both SDK paths use this inverted value.
             if (TagSet.GetValue(TagKey.KeypadPara_ModifyMode).ToInt != 0)
                 iModifyMode = 0; else iModifyMode = 1;
-            int IfNumberKeyReturn = iModifyMode;
 
             // Only SDK types 0 and 1 are handled; any other value makes Start do nothing.
             if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Elec.BaseConnection = this.BaseConnection;
-                Elec.ModifyMode = IfNumberKeyReturn;
+                Elec.ModifyMode = iModifyMode;
                 Elec.SecrecyMode = TagSet.GetValue(TagKey.KeypadPara_SecrecyMode).ToInt;
                 Elec.UIMode = 4;
                 if (ResponseType == ResponseType.Poll)

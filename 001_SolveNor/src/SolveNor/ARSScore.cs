@@ -66,12 +66,11 @@ namespace SolveNor
             // Inverted as in ARSElection: a non-zero tag sends 0 and a zero tag sends 1.
             if (TagSet.GetValue(TagKey.KeypadPara_ModifyMode).ToInt != 0)
                 iModifyMode = 0; else iModifyMode = 1;
-            int IfNumberKeyReturn = iModifyMode; 
 
             if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 Number.BaseConnection = this.BaseConnection;
-                Number.ModifyMode = IfNumberKeyReturn;
+                Number.ModifyMode = iModifyMode;
                 Number.SecrecyMode = TagSet.GetValue(TagKey.KeypadPara_SecrecyMode).ToInt; 
                 // Default and Mode are fixed at 0 for every round type.
                 Number.Default = 0;

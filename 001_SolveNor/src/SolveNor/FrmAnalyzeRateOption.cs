@@ -182,7 +182,6 @@ namespace SolveNor
                 if(lvwSlide.SelectedItems.Count>0) pItemSlide = lvwSlide.SelectedItems[0];
                 int pCheckedCount=lvwOptionRate.CheckedItems.Count;
                 if (pItemSlide == null || pCheckedCount < 1) return;
-                double pTotal = 0.0;
                 string[] pLegentText = new string[pCheckedCount];//图表标签内容
                 double[] pChartValue = new double[pCheckedCount];//图表对应的值
                 int pIndex = 0;
@@ -193,7 +192,6 @@ namespace SolveNor
                     if (pItem.Checked == false) continue;
                     pLegentText[pIndex] = pItem.Text;
                     pChartValue[pIndex] = ConvertOper.Convert(pItem.Tag.ToString()).ToInt;
-                    pTotal += pChartValue[pIndex];
                     pIndex++;
                 }
                 Chart.LegentText = pLegentText;

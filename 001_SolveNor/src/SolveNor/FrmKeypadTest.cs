@@ -129,7 +129,6 @@ namespace SolveNor
             BrushOnline = new SolidBrush(pnlOnline.BackColor);
             BrushOffline = new SolidBrush(pnlOffline.BackColor);
             BrushELV = new SolidBrush(pnlELV.BackColor);
-            List<int> temp = new List<int>();
             Map = new Units(picMap.ClientSize.Width, picMap.ClientSize.Height);
             // Without a roster list the map has one unit per person; with one, it has one unit per
             // roster ID.

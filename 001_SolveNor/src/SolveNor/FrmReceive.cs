@@ -35,7 +35,6 @@ namespace SolveNor
                     textBox1.Text += cdsBuffer.lpData;
                     String[] arrTarget = cdsBuffer.lpData.Split(",".ToCharArray());
                     
-                    bool catched = false;
                     // Expects "keycode,char,shift". Shorter messages are dropped but still marked
                     // handled.
                     if (arrTarget.Length >= 3)
@@ -44,7 +43,6 @@ namespace SolveNor
                         par.KeyCode = GeneralLib.ConvertOper.Convert(arrTarget[0]).ToInt;
                         par.KeyChr = arrTarget[1];
                         par.Shift = GeneralLib.ConvertOper.Convert(arrTarget[2]).ToInt;
-                        par.Catch = catched;
 
                         // The vote bar is brought to the front only when its detail window exists
                         // and the bar is visible.

@@ -1151,7 +1151,6 @@ namespace SolveNor
             // auto-hide is switched afterwards. IsRunMsg lets any shortcut key close the prompt.
             if (!tsbAutoHide.Checked)
             {
-                String caption = GlobalInfo.SysLanguage.LPT.ReadString("rbTorteNixARS", "prompt", "提示");
                 IsRunMsg = true;
                 frmMsg = new FrmMsg();
                 frmMsg.ShowMsg(lblAutoHideMsg.Text);

@@ -1205,8 +1205,7 @@ namespace SolveNor
         /// <remarks></remarks>
         public bool IsCodeSignIn()
         {
-            bool IsCode = Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.SignIn && SignInMode == 1 && RosterEnabled;
-            return IsCode;
+            return Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.SignIn && SignInMode == 1 && RosterEnabled;
         }
 
         /// <summary>
@@ -1253,10 +1252,9 @@ namespace SolveNor
                                     string CellValue = "";
                                     foreach (int CIndex in ColIndexS)
                                     {
-                                        int cIndex = CIndex;
                                         if (CellValue.Length > 0)
                                             CellValue += TSpl;
-                                        CellValue += Roster.Rows[r].Cells[cIndex];
+                                        CellValue += Roster.Rows[r].Cells[CIndex];
                                         Map[MapKeyId].Name = CellValue;
                                     }
                                 }
@@ -1297,10 +1295,9 @@ namespace SolveNor
                                     string CellValue = "";
                                     foreach (int CIndex in ColIndexS)
                                     {
-                                        int cIndex = CIndex;
                                         if (CellValue.Length > 0)
                                             CellValue += TSpl;
-                                        CellValue += Roster.Rows[r].Cells[cIndex];
+                                        CellValue += Roster.Rows[r].Cells[CIndex];
                                         Map[MapKeyId].Name = CellValue;
                                     }
                                 }
@@ -1699,8 +1696,7 @@ namespace SolveNor
         /// <remarks></remarks>
         private void FrmVoteDetail_KeyDown(object sender, KeyEventArgs e)
         {
-            var KeyCode = e.KeyCode;
-            if (KeyCode != Keys.Escape)
+            if (e.KeyCode != Keys.Escape)
                 return;
             Close();
         }
