@@ -451,9 +451,9 @@ namespace SolveNor
                         return;
                     }
                 }
-                APanel cpaRoster = new APanel();
+                APanel editPanel = new APanel();
                 string sTitle = GlobalInfo.GetAppTitle();
-                Microsoft.Office.Tools.CustomTaskPane objCustomTaskPane = Globals.TorteNixARSAddIn.CustomTaskPanes.Add(cpaRoster, sTitle);
+                Microsoft.Office.Tools.CustomTaskPane objCustomTaskPane = Globals.TorteNixARSAddIn.CustomTaskPanes.Add(editPanel, sTitle);
                 // With a null Pres, the pane is created but not registered, and Panel is not
                 // updated.
                 if (Pres != null)
@@ -467,7 +467,7 @@ namespace SolveNor
                 // updates the ribbon toggle.
                 objCustomTaskPane.VisibleChanged += new EventHandler(ParamPanel_VisibleChanged);
                 objCustomTaskPane.Visible = Globals.Ribbons.rbTorteNixARS.ShowPanelChecked;
-                objCustomTaskPane.Width = cpaRoster.EditPanelWidth;
+                objCustomTaskPane.Width = editPanel.EditPanelWidth;
                 // The pane's dock position cannot be changed by the user.
                 objCustomTaskPane.DockPositionRestrict = Microsoft.Office.Core.MsoCTPDockPositionRestrict.msoCTPDockPositionRestrictNoChange;
             }
@@ -1429,31 +1429,31 @@ namespace SolveNor
                     break;
             }
 
-            PowerPoint.Shape hpsCharing = null;
+            PowerPoint.Shape shape = null;
             // Every old "pic" shape is removed before the new one is added, so a slide keeps at
             // most one chart picture from this method.
             PPTOper.DeleteChartShow(slide);
             // With "csHide" the chart is removed and nothing is inserted.
             if (sDataShowType == "csHide") return;
             if (!BuildFromResponse)
-                hpsCharing = slide.Shapes.AddPicture(sFilePath, MsoTriState.msoTrue, MsoTriState.msoTrue, cp.Left, cp.Top, cp.Width, cp.Height);
+                shape = slide.Shapes.AddPicture(sFilePath, MsoTriState.msoTrue, MsoTriState.msoTrue, cp.Left, cp.Top, cp.Width, cp.Height);
             #region 区域表
-            if (hpsCharing != null)
+            if (shape != null)
             {
                 // Position and size are set again after AddPicture. The shape is then named "pic",
                 // which is how the chart is found everywhere else.
-                hpsCharing.Left = cp.Left;
-                hpsCharing.Top = cp.Top;
-                hpsCharing.Width = cp.Width;
-                hpsCharing.Height = cp.Height;
-                hpsCharing.Visible = visible;
-                hpsCharing.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoBringToFront);
-                hpsCharing.Name = "pic";
+                shape.Left = cp.Left;
+                shape.Top = cp.Top;
+                shape.Width = cp.Width;
+                shape.Height = cp.Height;
+                shape.Visible = visible;
+                shape.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoBringToFront);
+                shape.Name = "pic";
                 // The option text shape is raised above the chart, so the option labels stay on
                 // top of the picture.
-                hpsCharing = PPTOper.GetOptionTextLinkShape(SlideEdit);
-                if(hpsCharing != null)
-                    hpsCharing.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoBringToFront);
+                shape = PPTOper.GetOptionTextLinkShape(SlideEdit);
+                if(shape != null)
+                    shape.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoBringToFront);
             }
             #endregion
 
@@ -1931,7 +1931,7 @@ namespace SolveNor
                     // (1-based) and then reused by position. With 2 typed options and iCount 4,
                     // the two typed texts are kept and options 3 and 4 take their old saved text
                     // or the default.
-                    string[] arrOldRyData = PPTOper.GetOptionText(ResponseTypeSlideEdit, iCount);
+                    string[] arrOldOptionText = PPTOper.GetOptionText(ResponseTypeSlideEdit, iCount);
                     answer = TagSet.LoadValue(TagKey.Slide_OptionText, answer).Value;
                     answer = answer.Replace("\r\n", "\r");
                     answer = answer.Replace("\n", "\r");
@@ -1946,11 +1946,11 @@ namespace SolveNor
                         }
                     }
 
-                    for (int i = 0; i < arrOldRyData.Length; i++)
+                    for (int i = 0; i < arrOldOptionText.Length; i++)
                     {
-                        arrOldRyData[i] = this.TagSet.LoadValue(TagKey.Slide_OptionTextOld, (i + 1),arrOldRyData[i]).Value;
+                        arrOldOptionText[i] = this.TagSet.LoadValue(TagKey.Slide_OptionTextOld, (i + 1),arrOldOptionText[i]).Value;
                     }
-                    answer = String.Join("\r\n", arrOldRyData);
+                    answer = String.Join("\r\n", arrOldOptionText);
 
                     // KeypadPara_OptionMode 1 builds the option shape in number mode.
                     bool numOption = this.TagSet.GetValue(TagKey.KeypadPara_OptionMode).ToInt == 1;
@@ -2328,11 +2328,11 @@ namespace SolveNor
             int Count = 0;
             string sSQLCode = "SELECT Count(ST_Response.R_ID) AS RecordCount FROM ST_Response;";
 
-            DataSet lstDsTempHistory = GlobalInfo.DBOperation.GetDataSet(sSQLCode);
-            if (lstDsTempHistory.Tables.Count > 0)
-                Count = ConvertOper.Convert(lstDsTempHistory.Tables[0].Rows[0][0].ToString()).ToInt;
+            DataSet dsCount = GlobalInfo.DBOperation.GetDataSet(sSQLCode);
+            if (dsCount.Tables.Count > 0)
+                Count = ConvertOper.Convert(dsCount.Tables[0].Rows[0][0].ToString()).ToInt;
 
-            lstDsTempHistory.Dispose();
+            dsCount.Dispose();
             if (Count < 1) return;
             if (MessageBox.Show(GlobalInfo.SysLanguage.LPT.ReadString("FrmSystemSet", "SendMsgAsk", "是否发送报表邮件？"),
                 GlobalInfo.SysLanguage.LPT.ReadString("FrmSystemSet", "SendMsgAskTitle", "报表邮件"), MessageBoxButtons.YesNo) != DialogResult.Yes)

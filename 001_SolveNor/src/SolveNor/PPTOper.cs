@@ -255,8 +255,8 @@ namespace SolveNor
                     int num = ConvertOper.Convert(ary[i]).ToInt;
                     if (num >= 1 && num <= 10)
                     {
-                        string know = num.ToString();
-                        if (!aryBuff.Contains(know)) aryBuff.Add(know);
+                        string numText = num.ToString();
+                        if (!aryBuff.Contains(numText)) aryBuff.Add(numText);
                     }
                 }
 
@@ -267,8 +267,8 @@ namespace SolveNor
                     int num = Convert.ToInt32(abcList[i]) - 64;
                     if (num >= 1 && num <= 10)
                     {
-                        string know = num.ToString();
-                        if (!aryBuff.Contains(know)) aryBuff.Add(know);
+                        string numText = num.ToString();
+                        if (!aryBuff.Contains(numText)) aryBuff.Add(numText);
                     }
                 }
 

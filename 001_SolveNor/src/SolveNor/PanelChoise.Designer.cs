@@ -445,7 +445,7 @@ namespace SolveNor
             this.Controls.Add(this.gbxChoise);
             this.Name = "PanelChoise";
             this.Size = new System.Drawing.Size(210, 722);
-            this.Load += new System.EventHandler(this.PanelChoiseMulti_Load);
+            this.Load += new System.EventHandler(this.PanelChoise_Load);
             this.gbxChoise.ResumeLayout(false);
             this.gbxChoise.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudOptionLimit)).EndInit();

@@ -90,7 +90,7 @@ namespace SolveNor
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);
         }
 
-        private void PanelChoiseMulti_Load(object sender, EventArgs e)
+        private void PanelChoise_Load(object sender, EventArgs e)
         {
             InitItemScore();
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);

@@ -123,7 +123,7 @@ namespace SolveNor
             }
         }
 
-        private void PanelGrade_Load(object sender, EventArgs e)
+        private void PanelCurve_Load(object sender, EventArgs e)
         {
             GlobalInfo.SysLanguage.SetLanguage(this.Name, this);
         }
@@ -286,7 +286,7 @@ namespace SolveNor
             this.Controls.Add(this.ucKeypadPara);
             this.Name = "PanelCurve";
             this.Size = new System.Drawing.Size(210, 346);
-            this.Load += new System.EventHandler(this.PanelGrade_Load);
+            this.Load += new System.EventHandler(this.PanelCurve_Load);
             this.gbxChoise.ResumeLayout(false);
             this.gbxChoise.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudMaxTime)).EndInit();

@@ -64,8 +64,8 @@ namespace SolveNor
         {
             // Keeps the count box at the horizontal middle, e.g. a client width of 210 puts it at
             // 105.
-            int stvx = this.gbxChoise.ClientSize.Width / 2;
-            this.nudOptionCount.Left = stvx;
+            int leftPos = this.gbxChoise.ClientSize.Width / 2;
+            this.nudOptionCount.Left = leftPos;
         }
 
         /// <summary>

@@ -175,7 +175,7 @@ namespace SolveNor
         public void ChangeData(TagKey tagKey, object value)
         {
         }
-        private void PanelRankChart_Load(object sender, EventArgs e)
+        private void PanelRankMVP_Load(object sender, EventArgs e)
         {
         }
 
@@ -357,7 +357,7 @@ namespace SolveNor
             this.Controls.Add(this.gbxRankSet);
             this.Name = "PanelRankMVP";
             this.Size = new System.Drawing.Size(210, 141);
-            this.Load += new System.EventHandler(this.PanelRankChart_Load);
+            this.Load += new System.EventHandler(this.PanelRankMVP_Load);
             this.gbxRankSet.ResumeLayout(false);
             this.gbxRankSet.PerformLayout();
             this.ResumeLayout(false);

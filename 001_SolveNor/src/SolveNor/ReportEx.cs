@@ -2060,17 +2060,17 @@ namespace SolveNor {
                 string files = GlobalInfo.APP_DIR + "\\Sessions\\";
                 if (!Directory.Exists(files))
                     Directory.CreateDirectory(files);
-                string sshare = "";
+                string presNamePrefix = "";
                 try {
-                    sshare = Globals.TorteNixARSAddIn.Application.ActivePresentation.FullName;
+                    presNamePrefix = Globals.TorteNixARSAddIn.Application.ActivePresentation.FullName;
                     // If the presentation name cannot be read, the file name is just the
                     // timestamp.
-                    sshare = Path.GetFileNameWithoutExtension(sshare) + "-";
+                    presNamePrefix = Path.GetFileNameWithoutExtension(presNamePrefix) + "-";
                 } catch { }
                 // The "yyyy-MM-dd HHmmss" format has no colons, which Windows file names cannot
                 // contain. File.Copy without overwrite throws if the name already exists, for
                 // example for two exports within the same second. The outer catch logs that.
-                string fileReadPath = files + sshare + DateTime.Now.ToString("yyyy-MM-dd HHmmss") + ".xlsx";
+                string fileReadPath = files + presNamePrefix + DateTime.Now.ToString("yyyy-MM-dd HHmmss") + ".xlsx";
                 File.Copy(fileor, fileReadPath);
                 ExcelOper excel = new ExcelOper();
                 if (!excel.OpenExcel(fileReadPath)) return;

@@ -2167,7 +2167,7 @@ namespace SolveNor
             {
                 if (CurrentSlide == null) return;
                 int  dueno = 0;
-                double submitrevo = 0;
+                double submitCount = 0;
 
                 
                 // With a weight column, the submitted count is the sum of the responders' weights
@@ -2176,11 +2176,11 @@ namespace SolveNor
                 bool isr = itmp.Length > 0;
                 if (isr)
                 {
-                    submitrevo = GlobalInfo.response.GetResponseNum();
+                    submitCount = GlobalInfo.response.GetResponseNum();
                 }
                 else
                 {
-                    submitrevo = ResponseDataList.Count;
+                    submitCount = ResponseDataList.Count;
 
                 }
 
@@ -2191,13 +2191,13 @@ namespace SolveNor
                     dueno = ResponseDB.LoadPersonList().Count;
                     if (Globals.TorteNixARSAddIn.frmVoteBar != null)
                     {
-                        FrmVoteDetail tmpforsix = Globals.TorteNixARSAddIn.frmVoteBar.frmVoteDetail;
-                        if(tmpforsix!=null)
+                        FrmVoteDetail voteDetail = Globals.TorteNixARSAddIn.frmVoteBar.frmVoteDetail;
+                        if(voteDetail!=null)
                         {
-                            if (tmpforsix.IsCodeSignIn())
+                            if (voteDetail.IsCodeSignIn())
                             {
-                                dueno = tmpforsix.VoterCount;
-                                submitrevo = tmpforsix.SignInOkCount;
+                                dueno = voteDetail.VoterCount;
+                                submitCount = voteDetail.SignInOkCount;
                             }
                         }
                     }
@@ -2216,7 +2216,7 @@ namespace SolveNor
                     ParticipateNum = GetParticipateNum();
                 
                 Globals.TorteNixARSAddIn.PPTShow.TagSetSlide.SetValue(TagKey.Slide_ParticipantNum, ParticipateNum);
-                Globals.TorteNixARSAddIn.PPTShow.TagSetSlide.SetValue(TagKey.Slide_SubmitNum, submitrevo);
+                Globals.TorteNixARSAddIn.PPTShow.TagSetSlide.SetValue(TagKey.Slide_SubmitNum, submitCount);
                 string percent = "";
                 int correct = GetCorrectCount();
                 Globals.TorteNixARSAddIn.PPTShow.TagSetSlide.SetValue(TagKey.Slide_CorrectNum, correct);
@@ -2234,9 +2234,9 @@ namespace SolveNor
             
                 // Whenever ResponseDataList has entries, the line below replaces this value by
                 // dividing by the number of keypads, so 9 over three answers gives 3.
-                if (submitrevo > 0)
+                if (submitCount > 0)
                 {
-                    strAvgScore = ConvertOper.Round45(sumNum / submitrevo, 2).ToString();
+                    strAvgScore = ConvertOper.Round45(sumNum / submitCount, 2).ToString();
                 }
                     
                 //使用人数算，还是分数不为空的人数算，目前是前者
@@ -2270,10 +2270,10 @@ namespace SolveNor
 
                 // Missing is eligible minus submitted: 40 eligible and 32 answered give 8, shown
                 // as 8 of 40 for the percentage.
-                double dNoParticipateNum = ParticipateNum - submitrevo;
+                double dNoParticipateNum = ParticipateNum - submitCount;
 
                 //抢答窗口的当前已投票人数
-                if (Globals.TorteNixARSAddIn.PPTShow.FrmVoteBar != null) Globals.TorteNixARSAddIn.PPTShow.FrmVoteBar.ShowVotedCount(submitrevo);
+                if (Globals.TorteNixARSAddIn.PPTShow.FrmVoteBar != null) Globals.TorteNixARSAddIn.PPTShow.FrmVoteBar.ShowVotedCount(submitCount);
                 foreach (Microsoft.Office.Interop.PowerPoint.Shape shpTmp in CurrentSlide.Shapes)
                 {
                     switch (shpTmp.Name)
@@ -2282,15 +2282,15 @@ namespace SolveNor
                             PPTOper.ShowLabelData(shpTmp, dueno.ToString());
                             break;
                         case "VOTENO":
-                            PPTOper.ShowLabelData(shpTmp, submitrevo.ToString());
+                            PPTOper.ShowLabelData(shpTmp, submitCount.ToString());
                             break;
                         case "VOTENOP":
-                            percent = ConvertOper.GetPercent(submitrevo, ParticipateNum, PPTEdit.DefPercentDecCount);
+                            percent = ConvertOper.GetPercent(submitCount, ParticipateNum, PPTEdit.DefPercentDecCount);
                             PPTOper.ShowLabelData(shpTmp, percent);
                             break;
                         case "VOTENOPV":
-                            percent = ConvertOper.GetPercent(submitrevo, ParticipateNum, PPTEdit.DefPercentDecCount);
-                            PPTOper.ShowLabelData(shpTmp, submitrevo.ToString() + " (" + percent + ")");
+                            percent = ConvertOper.GetPercent(submitCount, ParticipateNum, PPTEdit.DefPercentDecCount);
+                            PPTOper.ShowLabelData(shpTmp, submitCount.ToString() + " (" + percent + ")");
                             break;
                         case "VOTEMiss":
                             PPTOper.ShowLabelData(shpTmp, dNoParticipateNum.ToString());

@@ -652,7 +652,7 @@ namespace SolveNor
                 return resultName;
             try
             {
-                string ididnex = "";
+                string keyColumnName = "";
                 DataSet dsRoster = new DataSet();
                 // The name of the first roster column (RC_Index 1) is used as the lookup field in
                 // V_VoterList2.
@@ -662,14 +662,14 @@ namespace SolveNor
                 {
                     DataTable dt = dsRoster.Tables[0];
                     if (dt.Rows.Count > 0)
-                        ididnex = dt.Rows[0][0].ToString();
+                        keyColumnName = dt.Rows[0][0].ToString();
                 }
-                if (0 < ididnex.Length)
+                if (0 < keyColumnName.Length)
                 {
                     // Single quotes in the key are doubled so the key stays one SQL string
                     // literal.
                     string safeKeyID = (keyID ?? "").Replace("'", "''");
-                    strSQL2 = "SELECT V_VoterList2." + columnName + " FROM V_VoterList2 WHERE (((V_VoterList2." + ididnex + ")='" + safeKeyID + "'))";
+                    strSQL2 = "SELECT V_VoterList2." + columnName + " FROM V_VoterList2 WHERE (((V_VoterList2." + keyColumnName + ")='" + safeKeyID + "'))";
                     dsRoster = GlobalInfo.DBOperation.GetDataSet(strSQL2);
                     if (null != dsRoster && dsRoster.Tables.Count > 0)
                     {

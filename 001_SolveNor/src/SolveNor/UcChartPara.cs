@@ -45,14 +45,14 @@ namespace SolveNor
         //************;
         //属性;
         //**************;
-        private TagSet bo = null;
+        private TagSet tagSet = null;
         /// <summary>
         /// 业务对象。
         /// </summary>
         public TagSet TagSet
         {
-            get { return bo; }
-            set { bo = value; }
+            get { return tagSet; }
+            set { tagSet = value; }
         }
 
         /// <summary>

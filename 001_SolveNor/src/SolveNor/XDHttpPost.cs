@@ -95,13 +95,13 @@ namespace SolveNor
         {
             // Default is the machine's ANSI code page, so non-ASCII input can hash differently on
             // machines with other code pages.
-            byte[] KL1 = System.Text.Encoding.Default.GetBytes(input);
+            byte[] inputBytes = System.Text.Encoding.Default.GetBytes(input);
             try
             {
                 MD5CryptoServiceProvider md5Hasher =
                    new MD5CryptoServiceProvider();
 
-                byte[] data = md5Hasher.ComputeHash(KL1);
+                byte[] data = md5Hasher.ComputeHash(inputBytes);
 
                 string sh = "";
                 foreach (byte b in data)
