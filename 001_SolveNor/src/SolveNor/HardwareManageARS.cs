@@ -120,7 +120,7 @@ namespace SolveNor
                     hardwareTestEnable = value;
                     // SDK type 0 drives hardwareTest and type 1 drives the PVS vote. Under type 1
                     // with no PVS instance, the flag changes but nothing starts or stops.
-                    if (GlobalInfo.GetSdkType() == 0)
+                    if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
                     {
                         if (hardwareTestEnable)
                         {
@@ -131,7 +131,7 @@ namespace SolveNor
                             hardwareTest.Stop();
                         }
                     }
-                    else if (GlobalInfo.GetSdkType() == 1)
+                    else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
                     {
                         PVSServer.MyPVS myPVS = FrmPvsServer.GetMyPvs();
                         if (myPVS != null)
@@ -282,11 +282,11 @@ namespace SolveNor
                             ReadBaseInfo = true;
                             BasePos=i + 1;
                             operationType = OperationType.otWrite;
-                            if (GlobalInfo.GetSdkType() == 0)
+                            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
                             {
                                 baseManage.SetBasicFeature(BaseConnect[i].BaseID, 0, BaseConnect.KeyOffTime, BaseConnect.BackLightMode, model, 1);
                             }
-                            if (GlobalInfo.GetSdkType() == 1)
+                            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
                             {
                                 int Buzzer;
                                 // The PVS command takes the buzzer flag inverted: model 1
@@ -677,7 +677,7 @@ namespace SolveNor
         private void keypadManage_KeyModelInfoEx(int KeyID, int HModel, string HVer, string SVer, string HSerial)
         {
             // Only SDK type 0 is handled here.
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             if (!this.ReadKeyModelInfoFlag)
             {
                 return;
@@ -700,7 +700,7 @@ namespace SolveNor
         /// <param name="HSerial">遥控器序列号</param>
         private void keypadManage_KeyModelInfo(int KeyID, int HModel, int HVer, int SVer, string HSerial)
         {
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             if (!this.ReadKeyModelInfoFlag)
             {
                 return;
@@ -727,7 +727,7 @@ namespace SolveNor
             }
             else
             {
-                if (GlobalInfo.GetSdkType() == 1)
+                if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
                 {
                     ReadBaseInfo = false;
                     BaseConnect.NeedReadBaseInfo = false;
@@ -748,7 +748,7 @@ namespace SolveNor
             // This must be set before the requests go out; the replies check it to pick their read
             // branch.
             operationType = OperationType.otRead;
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 // This starts a reply chain for SDK type 0. The config reply calls
                 // GetBasicFeature, the basic-feature reply calls GetModelInfo, and the model reply
@@ -758,7 +758,7 @@ namespace SolveNor
                 baseManage.GetConfig(BaseID);
                 baseManage.GetAddConfig(BaseID);
             }
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 PVSServer.MyPVS myPVS = FrmPvsServer.GetMyPvs();
                 if (myPVS != null)
@@ -797,7 +797,7 @@ namespace SolveNor
         private void hardwareMonitor_KeyStatusSN(string BaseTag, string KeySN, int InputStatus, int ChargeStatus, double BatteryVoltage, int RfIntensity, double KeyTime)
         {
             // Only SDK type 0 updates KeyStatus and the per-base counters.
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             // The first report for an unknown key adds it to KeyStatus. It counts as online unless
             // it arrives with -1. BaseConnect[BaseTag] must already exist for that tag.
             if (!KeyStatus.Contains(KeySN))
@@ -908,7 +908,7 @@ namespace SolveNor
         /// <param name="BaseID"></param>
         private void baseManage_baseConfig(int BaseID, int BaseChannel, int KeyIDMin, int KeyIDMax, int RFPower)
         {
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             switch (operationType)
             {
                 case OperationType.otRead:
@@ -946,7 +946,7 @@ namespace SolveNor
         /// <param name="CommitMode"></param>
         private void baseManage_basicFeature(int BaseID, int KeyReportMode,int KeyOffTime, int BackLightMode, int BuzzerMode, int CommitMode)
         {
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             switch (operationType)
             {
                 case OperationType.otRead:
@@ -995,7 +995,7 @@ namespace SolveNor
         /// <param name="MatchMode"></param>
         private void baseManage_BaseAddConfig(int BaseID, int MatchMode, string BaseName)
         {
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             string BaseIDstr = BaseID.ToString();
             BaseConnect[BaseIDstr].BaseMatchMode = MatchMode;
             BaseConnect[BaseIDstr].BaseName = BaseName;
@@ -1012,7 +1012,7 @@ namespace SolveNor
         /// <param name="HSerial">基站序列号</param>
         private void baseManage_BaseModelInfoEx(int BaseID, int HModel, string HVer,string SVer, string HSerial)
         {
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             switch (operationType)
             {
                 case OperationType.otRead:
@@ -1021,7 +1021,7 @@ namespace SolveNor
                     BaseConnect[BaseID.ToString()].BaseSerialNumber = HSerial;
                     if (BaseModelInfoEvent != null)
                         BaseModelInfoEvent(BaseID);
-                    if (BaseConnect.ConnectType == 2)
+                    if (BaseConnect.ConnectType == (int)BasePara.ConnectType.tcp)
                     {
                         //读取基站IP地址
                         baseManage.GetIPAddress(BaseID);
@@ -1131,7 +1131,7 @@ namespace SolveNor
         /// <param name="Address"></param>
         private void baseManage_BaseIPAddress(int BaseID, string Address)
         {
-            if (GlobalInfo.GetSdkType() == 1) return;
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand) return;
             switch (operationType)
             {
                 case OperationType.otRead:
@@ -1234,12 +1234,12 @@ namespace SolveNor
         {
             // Does nothing unless ReadKeyModelInfoFlag is set.
             if (!ReadKeyModelInfoFlag) return;
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 //读取遥控器类型
                 keypadManage.GetModelInfo();
             }
-            else if (GlobalInfo.GetSdkType() == 1)
+            else if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 PVSServer.MyPVS myPVS = FrmPvsServer.GetMyPvs();
                 if (myPVS != null)
@@ -1256,11 +1256,11 @@ namespace SolveNor
         /// </summary>
         public void RemoteOff()
         {
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 keypadManage.RemoteOff(0);
             }
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 PVSServer.MyPVS myPVS = FrmPvsServer.GetMyPvs();
                 if (myPVS != null)
@@ -1292,11 +1292,11 @@ namespace SolveNor
                 return;
             }
             operationType = OperationType.otWrite;
-            if (GlobalInfo.GetSdkType() == 0)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSdkClassIC)
             {
                 baseManage.SetConfig(iBaseID, iBaseID, newChannel, BaseConnect.KeyIDMin, BaseConnect.KeyIDMax, BaseConnect.RFPower);
             }
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 int Buzzer;
                 // Same inverted buzzer flag as the BuzzerModel setter. For example, BuzzerMode 1

@@ -736,14 +736,14 @@ namespace SolveNor
                 if (Sel.ShapeRange.Count > 0)
                 {
                     ShapeEdit = Sel.ShapeRange[1];
-                    // HasTitle and HasTextFrame are MsoTriState values, where -1 is msoTrue.
-                    if ((int)SlideEdit.Shapes.HasTitle == -1)
+                    // HasTitle and HasTextFrame are MsoTriState values, compared with msoTrue.
+                    if (SlideEdit.Shapes.HasTitle == MsoTriState.msoTrue)
                     {
                         if (SlideEdit.Shapes.Title.Id == ShapeEdit.Id)
                         {
                             if (Sel.Type == PowerPoint.PpSelectionType.ppSelectionText)
                             {
-                                if ((int)ShapeEdit.HasTextFrame == -1)
+                                if (ShapeEdit.HasTextFrame == MsoTriState.msoTrue)
                                 {
                                     // Once the typed title text differs from the auto-filled text
                                     // stored in the tag, SlideTitle_AutoSet is set to 0.
@@ -1110,7 +1110,7 @@ namespace SolveNor
             // needHeight is the height of the shape's text, or the shape height when it has no
             // text frame.
             float needHeight = shape.Height;
-            if((int)shape.HasTextFrame == -1)
+            if(shape.HasTextFrame == MsoTriState.msoTrue)
                 needHeight = shape.TextFrame.TextRange.Paragraphs(-1,-1).BoundHeight;
             if (SlideChart.ChartType == GeneralLib.ChartTypes.ctBar || SlideChart.ChartType == GeneralLib.ChartTypes.ctBarBox)
             {
@@ -1801,27 +1801,27 @@ namespace SolveNor
             switch (InsertSlideInfo.ResponseType)
             {
                 case GeneralLib.ResponseType.SignIn:
-                    PPTOper.MenuInsertDataTab(1, slide);
-                    PPTOper.MenuInsertDataTab(2, slide);
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.DUENO, slide);
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.VOTENO, slide);
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.TorteNix)
                         TagSet.SetValue(TagKey.ChartPara_Type, "ctText");
                     break;
                 case GeneralLib.ResponseType.Group:
                     TagSet.SetValue(TagKey.Group_OptionCount, InsertSlideInfo.OptionCount);
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex) 
-                        PPTOper.MenuInsertDataTab(0, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
                     PPTOper.SetFontSize(InsertSlideInfo.OptionCount, TagSet);
                     break;
                 case GeneralLib.ResponseType.Choice:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex) 
-                        PPTOper.MenuInsertDataTab(0, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
                     TagSet.SetValue(TagKey.Choice_OptionCount, InsertSlideInfo.OptionCount);
                     TagSet.SetValue(TagKey.Choice_OptionLimit, InsertSlideInfo.OptionLimit);
                     PPTOper.SetFontSize(InsertSlideInfo.OptionCount, TagSet);
                     break;
                 case GeneralLib.ResponseType.Order:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex) 
-                        PPTOper.MenuInsertDataTab(0, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
                     TagSet.SetValue(TagKey.Order_OptionCount, InsertSlideInfo.OptionCount);
                     TagSet.SetValue(TagKey.Order_OptionLimit, InsertSlideInfo.OptionLimit);
                     string sCorrectAnswer = "";
@@ -1837,7 +1837,7 @@ namespace SolveNor
                 case GeneralLib.ResponseType.Number:
                 case GeneralLib.ResponseType.Text:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex)
-                        PPTOper.MenuInsertDataTab(0, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
                     PPTOper.InsertTableNumberRank(slide);
                     break;
                 case GeneralLib.ResponseType.Poll:
@@ -1845,9 +1845,9 @@ namespace SolveNor
                     break;
                 case GeneralLib.ResponseType.Score:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex)
-                        PPTOper.MenuInsertDataTab(0, slide);
-                    PPTOper.MenuInsertDataTab(5, slide);
-                    PPTOper.MenuInsertDataTab(6, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.SUMSCORE, slide);
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.AVGSCORE, slide);
                     TagSet.SetValue(TagKey.Score_ShowTotal, 1);
                     TagSet.SetValue(TagKey.Score_ShowAvg, 1);
                     TagSet.SetValue(TagKey.Score_ShowAvgGroup, 0);
@@ -1855,17 +1855,17 @@ namespace SolveNor
                     break;
                 case GeneralLib.ResponseType.Judge:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex)
-                        PPTOper.MenuInsertDataTab(0, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
                     break;
                 case GeneralLib.ResponseType.Vote:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex) 
-                        PPTOper.MenuInsertDataTab(0, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
                     TagSet.SetValue(TagKey.Vote_OptionCount, InsertSlideInfo.OptionCount);
                     break;
                 case GeneralLib.ResponseType.Grade:
                     if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex)
-                        PPTOper.MenuInsertDataTab(0, slide);
-                    PPTOper.MenuInsertDataTab(12, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, slide);
+                    PPTOper.MenuInsertDataTab((int)DataLabelType.VOTEMEAN, slide);
                     TagSet.SetValue(TagKey.Grade_OptionCount, InsertSlideInfo.OptionCount);
                     PPTOper.SetFontSize(InsertSlideInfo.OptionCount,TagSet);
                     break;
@@ -1897,11 +1897,11 @@ namespace SolveNor
                 case ResponseType.Score:
                 case ResponseType.Poll:
                     if (GlobalInfo.sysConfig.InsertVoterCount)
-                        PPTOper.MenuInsertDataTab(11, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.PARTICIPATE, slide);
                     if (GlobalInfo.sysConfig.InsertVotedCount)
-                        PPTOper.MenuInsertDataTab(2, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.VOTENO, slide);
                     if (GlobalInfo.sysConfig.InsertNoVoteCount)
-                        PPTOper.MenuInsertDataTab(13, slide);
+                        PPTOper.MenuInsertDataTab((int)DataLabelType.VOTEMiss, slide);
                     break;
             }
             string sOptTxt = PPTOper.FormatShapeOptionText(InsertSlideInfo.OptionText);
@@ -1964,7 +1964,7 @@ namespace SolveNor
             PowerPoint.Shape sh = PPTOper.GetOptionTextLinkShape(SlideEdit);
             if (sh != null)
             {
-                if ((int)sh.HasTextFrame == -1)
+                if (sh.HasTextFrame == MsoTriState.msoTrue)
                 {
                     // The shape text is written only when it differs.
                     if (sh.TextFrame.TextRange.Text != answer)

@@ -330,7 +330,7 @@ namespace SolveNor
             {
                 // From version 15 on, hot keys are started through SendMsgKey messages; older
                 // versions enable the add-in's own key hook.
-                if (Globals.TorteNixARSAddIn.GetPPTVersion() >= 15)
+                if (Globals.TorteNixARSAddIn.GetPPTVersion() >= (int)PPTVersions.PowerPoint2013)
                 {
                     GeneralLib.SendMsg.SendMsgKey("StartHotKey");
                     GeneralLib.SendMsg.SendMsgKey("CheckPPT");

@@ -233,7 +233,7 @@ namespace SolveNor
         }
         private void cboMax_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 // With SDK type 1 the value is capped at 255; cboMin uses the same cap.
                 if (ConvertOper.Convert(cboMax.Text).ToInt > 255)
@@ -246,7 +246,7 @@ namespace SolveNor
 
         private void cboMin_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 if (ConvertOper.Convert(cboMin.Text).ToInt > 255)
                 {
@@ -339,7 +339,7 @@ namespace SolveNor
 
         private void cboMax_TextChanged(object sender, EventArgs e)
         {
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 // Setting Text re-enters this handler with "255", which is then stored. Returning
                 // here keeps the over-limit value out of TagSet.
@@ -360,7 +360,7 @@ namespace SolveNor
 
         private void cboMin_TextChanged(object sender, EventArgs e)
         {
-            if (GlobalInfo.GetSdkType() == 1)
+            if (GlobalInfo.GetSdkType() == (int)GlobalInfo.ESdkType.eSignHand)
             {
                 if (ConvertOper.Convert(cboMin.Text).ToInt > 255)
                 {

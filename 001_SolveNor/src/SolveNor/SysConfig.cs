@@ -186,7 +186,7 @@ namespace SolveNor
             {
                 // The count is fixed at 32 no matter what BaseCount says. Receiver 5 is keyed "5"
                 // and its IP comes from [Base5]. Every receiver starts disabled.
-                for (int i = 0; i < 32; i++)
+                for (int i = 0; i < BaseConnect.cMaxBaseCount; i++)
                 {
                     int BaseID = i + 1;
                     GlobalInfo.baseConnect.BaseList.Add(BaseID.ToString(), new BasePara());

@@ -1527,7 +1527,7 @@ namespace SolveNor
         {
             // Type 0 inserts a timer label. The returned shape is selected only when one was
             // created.
-            Microsoft.Office.Interop.PowerPoint.Shape shape = PPTOper.MenuInsertDataTab(0, Globals.TorteNixARSAddIn.PPTEdit.SlideEdit);
+            Microsoft.Office.Interop.PowerPoint.Shape shape = PPTOper.MenuInsertDataTab((int)DataLabelType.TIMER, Globals.TorteNixARSAddIn.PPTEdit.SlideEdit);
             if (shape != null)
                 shape.Select(Microsoft.Office.Core.MsoTriState.msoTrue);
         }
