@@ -1472,7 +1472,7 @@ namespace SolveNor
             PowerPoint.Shape shp;
             foreach (PowerPoint.Shape shp1 in sld.Shapes)
             {
-                shp = (PowerPoint.Shape)shp1;
+                shp = shp1;
                 if (shp.Name == "pic")
                 {
                     lstShape.Add(shp);
@@ -1484,7 +1484,7 @@ namespace SolveNor
 
             foreach (PowerPoint.Shape shp1 in sld.Shapes)
             {
-                shp = (PowerPoint.Shape)shp1;
+                shp = shp1;
                  if (shp.Name == "CorrectShape")
                 {
                     lstShape.Add(shp);
@@ -1494,7 +1494,7 @@ namespace SolveNor
             bool havePic = false;
             foreach (PowerPoint.Shape shp1 in lstShape)
             {
-                shp = (PowerPoint.Shape)shp1;
+                shp = shp1;
                 if (addShape.ZOrderPosition > shp.ZOrderPosition)
                     havePic = true;
             }
@@ -1502,7 +1502,7 @@ namespace SolveNor
                 return;
             foreach (PowerPoint.Shape shp1 in lstShape)
             {
-                shp = (PowerPoint.Shape)shp1;
+                shp = shp1;
                 shp.ZOrder(Microsoft.Office.Core.MsoZOrderCmd.msoBringToFront);
             }
         }

@@ -323,7 +323,7 @@ namespace SolveNor
 				for (int i = 0; i < clstAnswer.Items.Count; i++)
 				{
 					bool blnChec = aryAnswer.Contains((i + 1).ToString());
-					blnChec = blnChec && (decimal)i < nudOptionCount.Value;
+					blnChec = blnChec && i < nudOptionCount.Value;
 					blnChec = blnChec && correctCount < 1;
 					// Each SetItemChecked that changes a state raises ItemCheck, which writes
 					// Judge_CorrectAnswer back. Only the first listed option below nudOptionCount
@@ -405,7 +405,7 @@ namespace SolveNor
 			if (e.ColumnIndex % 2 == 0) return;
 
 			//大于当前列的选项个数的禁用
-			if ((decimal)(e.RowIndex + 1 + (e.ColumnIndex - 1) / 2 * dgvScore.Rows.Count) > nudOptionCount.Value) return;
+			if ((e.RowIndex + 1 + (e.ColumnIndex - 1) / 2 * dgvScore.Rows.Count) > nudOptionCount.Value) return;
 
 			// EditMode is EditProgrammatically, so a score cell can only be edited when it is
 			// opened here.

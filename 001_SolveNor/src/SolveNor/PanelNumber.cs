@@ -144,8 +144,8 @@ namespace SolveNor
 
             // If the tag is missing, the control's current value is used as the default. The
             // designer limits the wrong-answer score to -100..0.
-            nudScoreRight.TrySetNumericUpDownValue((decimal)this.TagSet.LoadValue(TagKey.Number_ScoreRight, nudScoreRight.Value).ToInt);
-            nudScoreWrong.TrySetNumericUpDownValue((decimal)this.TagSet.LoadValue(TagKey.Number_ScoreWrong, nudScoreWrong.Value).ToInt);
+            nudScoreRight.TrySetNumericUpDownValue(this.TagSet.LoadValue(TagKey.Number_ScoreRight, nudScoreRight.Value).ToInt);
+            nudScoreWrong.TrySetNumericUpDownValue(this.TagSet.LoadValue(TagKey.Number_ScoreWrong, nudScoreWrong.Value).ToInt);
 
             //加入正确答案。
 

@@ -20,7 +20,7 @@ namespace SolveNor
         /// </summary>
         public void SaveResponseResult()
         {
-            SaveResponseResult((Slide)Globals.TorteNixARSAddIn.PPTShow.SlideShow);
+            SaveResponseResult(Globals.TorteNixARSAddIn.PPTShow.SlideShow);
         }
 
         /// <summary>

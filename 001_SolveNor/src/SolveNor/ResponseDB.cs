@@ -544,7 +544,7 @@ namespace SolveNor
             {
                 // The topic ID is the SlideID of the running slide as text, and the same key is
                 // used by the readers.
-                string topicID = ((Slide)Globals.TorteNixARSAddIn.PPTShow.SlideShow).SlideID.ToString();
+                string topicID = Globals.TorteNixARSAddIn.PPTShow.SlideShow.SlideID.ToString();
 
                 GlobalInfo.DBOperation.BeginTrans();
 
@@ -751,7 +751,7 @@ namespace SolveNor
             try
             {
                 GlobalInfo.response.ResponseDataList.Clear();
-                string topicID = ((Slide)Globals.TorteNixARSAddIn.PPTShow.SlideShow).SlideID.ToString();
+                string topicID = Globals.TorteNixARSAddIn.PPTShow.SlideShow.SlideID.ToString();
                 GlobalInfo.response.ResponseDataList = GetResponseData(topicID, Globals.TorteNixARSAddIn.PPTShow.ResponseType, GlobalInfo.response.LstResponseData);
                 result = true;
             }

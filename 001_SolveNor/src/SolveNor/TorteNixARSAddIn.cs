@@ -71,7 +71,7 @@ namespace SolveNor
                 List<Presentation> lpres = new List<Presentation>();
                 foreach (Presentation pres in Globals.TorteNixARSAddIn.Application.Presentations)
                 {
-                    lpres.Add(pres as Presentation);
+                    lpres.Add(pres);
                 }
                 foreach (KeyValuePair<Presentation, string> kpres in Globals.TorteNixARSAddIn.PPTEdit.DicNPres)
                 {
@@ -211,7 +211,7 @@ namespace SolveNor
 
         public Boolean IsFocusPowerPoint()
         {
-            return ((IntPtr)GetForegroundWindow() == GetPPTFormHandle());
+            return (GetForegroundWindow() == GetPPTFormHandle());
         }
 
         #region Window相关操作
@@ -343,7 +343,7 @@ namespace SolveNor
             if (IsShow)
             {
                 if ((Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.None) ||//非常规响应幻灯片
-                    ((int)Globals.TorteNixARSAddIn.PPTShow.ResponseType == (int)ResponseType.None) ||
+                    (Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.None) ||
                     Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.ScoreRankChart ||
                     Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.ScoreRankGroupChart ||
                     Globals.TorteNixARSAddIn.PPTShow.ResponseType == ResponseType.OperatorSlide) 
