@@ -243,7 +243,6 @@ namespace SolveNor
         {
             TagSet tagPPT = new TagSet();
             tagPPT.Tags = Pres.Tags;
-            bool LastMsg = false;
             //判断数据库不存在则复制
             if ((!File.Exists(GlobalInfo.DB_PATH + GlobalInfo.DBName)))//不存在赋默认数据库
             {
@@ -318,13 +317,6 @@ namespace SolveNor
 
             try
             {
-                int PersonNum = 30;
-                string RangeOfKey = "";
-                if (GlobalInfo.OEMLogo == GeneralLib.OEMLogos.oemsytaNex)
-                {
-                    PersonNum = 100;
-                    RangeOfKey = "1-100";
-                }
                 TagSet tagPPT = new TagSet();
 
                 tagPPT.Tags = Pres.Tags;

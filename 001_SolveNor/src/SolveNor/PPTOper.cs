@@ -112,7 +112,6 @@ namespace SolveNor
                 int[] positions = new int[tagSet.Tags.Count];
                 string[] sValue = new string[tagSet.Tags.Count];
                 int num = 0;
-                string text = "";
                 for (int i = 1; i <= tagSet.Tags.Count; i++)
                 {
                     if (tagSet.Tags.Name(i).IndexOf(key.ToUpper()) > 0)
@@ -1195,7 +1194,6 @@ namespace SolveNor
 
                 if (dt.Style == "AVGScoreTableGroupDetail")  //评分组统计
                 {
-                    string sugType = "";
                     PPT.Shape shape = null;
                     shape = SlideEdit.Shapes.AddTable(11, 3, dt.Left, dt.Top, dt.Width, dt.Height);
                     int i = 1;
@@ -1916,7 +1914,6 @@ namespace SolveNor
                 String newzhen = filepath + "\\" + getName + ".mdb";
 
                 // 20150806 ARS-25408 ppt和mdb分別一對一 (一組一個mdb)
-                bool isImport = false;
                 if (pres.Tags[PPT_DataBaseID].Length > 0 && pres.Tags[PPT_DataBaseID] != null)
                 {
                     String getIni = filepath + "\\" + getName + ".ini";
@@ -2526,8 +2523,7 @@ namespace SolveNor
         public static ResponseType GetSlideType(PPT.Slide sld)
         {
             TagSet tagSet = new TagSet(sld.Tags);
-            ResponseType rt = GeneralLib.EnumName<ResponseType>.GetEnum(tagSet.GetValue(TagKey.ResponseType).Value);
-            return rt;
+            return GeneralLib.EnumName<ResponseType>.GetEnum(tagSet.GetValue(TagKey.ResponseType).Value);
         }
 
         /// <summary>

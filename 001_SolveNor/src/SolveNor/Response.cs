@@ -2247,7 +2247,6 @@ namespace SolveNor
 
                 //投票中位数，合法范围（投票百分比，参选百分比）
                 string strChartDataRange = Globals.TorteNixARSAddIn.PPTShow.TagSetSlide.GetValue(TagKey.ChartPara_DataPercentBase).Value;
-                double iTemp1 = 0; 
                 double dParticipateNum = ParticipateNum;
 
                 switch (strChartDataRange)
@@ -2581,11 +2580,8 @@ namespace SolveNor
             try
             {
                 int partipateNum = 0;
-                string itemcol = "";
-                System.Data.DataSet rosterRow = null;
                 string quizid = CurrentSlide.SlideID.ToString();
                 string itmp = TagSet.GetValue(TagKey.ResponsePara_CanVote).Value;
-                string scol = "0";
                 // cvTopic always counts the authorized list. Other settings count that list only
                 // with the roster on, else PersonNum. Errors give 0.
                 switch (itmp)
@@ -2739,13 +2735,11 @@ namespace SolveNor
                             // Fixed scoring uses whole-number right and wrong scores.
                             if (rt)
                             {
-                                int ivt = TagSet.GetValue(TagKey.Choice_ScoreRight).ToInt;
-                                dScore = ivt;
+                                dScore = TagSet.GetValue(TagKey.Choice_ScoreRight).ToInt;
                             }
                             else
                             {
-                                int ivt = TagSet.GetValue(TagKey.Choice_ScoreWrong).ToInt;
-                                dScore = ivt;
+                                dScore = TagSet.GetValue(TagKey.Choice_ScoreWrong).ToInt;
                             }
                         }
                     }
@@ -2807,13 +2801,11 @@ namespace SolveNor
                         {
                             if (rt)
                             {
-                                int ivt = TagSet.GetValue(TagKey.Judge_ScoreRight).ToInt;
-                                dScore = ivt;
+                                dScore = TagSet.GetValue(TagKey.Judge_ScoreRight).ToInt;
                             }
                             else
                             {
-                                int ivt = TagSet.GetValue(TagKey.Judge_ScoreWrong).ToInt;
-                                dScore = ivt;
+                                dScore = TagSet.GetValue(TagKey.Judge_ScoreWrong).ToInt;
                             }
                         }
                     }
@@ -2834,13 +2826,11 @@ namespace SolveNor
 
                             if (rt)
                             {
-                                int ivt = TagSet.GetValue(TagKey.Order_ScoreRight).ToInt;
-                                dScore = ivt;
+                                dScore = TagSet.GetValue(TagKey.Order_ScoreRight).ToInt;
                             }
                             else
                             {
-                                int ivt = TagSet.GetValue(TagKey.Order_ScoreWrong).ToInt;
-                                dScore = ivt;
+                                dScore = TagSet.GetValue(TagKey.Order_ScoreWrong).ToInt;
                             }
                         }
                         break;
@@ -2896,13 +2886,11 @@ namespace SolveNor
 
                         if (rt)
                         {
-                            int ivt = TagSet.GetValue(TagKey.Number_ScoreRight).ToInt;
-                            dScore = ivt;
+                            dScore = TagSet.GetValue(TagKey.Number_ScoreRight).ToInt;
                         }
                         else
                         {
-                            int ivt = TagSet.GetValue(TagKey.Number_ScoreWrong).ToInt;
-                            dScore = ivt;
+                            dScore = TagSet.GetValue(TagKey.Number_ScoreWrong).ToInt;
                         }
                     }
                     break;
@@ -2919,13 +2907,11 @@ namespace SolveNor
 
                         if (rt)
                         {
-                            int ivt = TagSet.GetValue(TagKey.Number_ScoreRight).ToInt;
-                            dScore = ivt;
+                            dScore = TagSet.GetValue(TagKey.Number_ScoreRight).ToInt;
                         }
                         else
                         {
-                            int ivt = TagSet.GetValue(TagKey.Number_ScoreWrong).ToInt;
-                            dScore = ivt;
+                            dScore = TagSet.GetValue(TagKey.Number_ScoreWrong).ToInt;
                         }
                     }
                     break;

@@ -29,7 +29,6 @@ namespace SolveNor
 
         public bool SaveResponseInfo()
         {
-            bool result = false;
             return true;
         }
         /// <summary>

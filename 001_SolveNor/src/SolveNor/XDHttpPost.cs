@@ -61,13 +61,11 @@ namespace SolveNor
                     }
                 }
 
-                string err = string.Empty;
                 return content;
             }
             catch (Exception ex)
             {
-                string err = ex.Message;
-                return err;
+                return ex.Message;
             }
             finally
             {
@@ -126,8 +124,7 @@ namespace SolveNor
             // Ticks count 100 ns, so dividing by 10,000,000 gives whole seconds since 1970-01-01,
             // truncated; both operands are raw ticks, so the result follows UTC.
             Int64 dec = (DateTime.UtcNow.Ticks - start.Ticks) / 10000000;
-            String time = dec.ToString();
-            return time;
+            return dec.ToString();
         }
 
         //获取后台的postData数据，相当于填值后构造url

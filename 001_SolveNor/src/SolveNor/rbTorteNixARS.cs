@@ -1783,16 +1783,13 @@ namespace SolveNor
                                 int slidetype = GeneralLib.ConvertOper.Convert(strData[i, 2]).ToInt;
                                 string strOption = strData[i, 1];
 
-                                string strOption2 = strOption;
                                 // Options share one cell, one per line, and empty lines are
                                 // dropped. "A.Red\nB.Blue\n" gives two options. An empty cell
                                 // gives an empty array, and the length test above then skips the
                                 // prefix handling.
-                                string[] optionArr = strOption2.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
-                                string[] optionArr2 = optionArr;
+                                string[] optionArr = strOption.Split(new string[] { "\n" }, StringSplitOptions.RemoveEmptyEntries);
                                 string tagCorrect = string.Empty;
                                 int sm = 0;
-                                int sv = 0;
                                 string tagScoreList = strData[i, 5];
                                 int sr = 0;
                                 string[] comArr = null;
@@ -2271,7 +2268,7 @@ namespace SolveNor
                                 else
                                     optionArr = new string[0];
                                 string shapeStr = "";
-                                int sm = 0, sv = 0;
+                                int sm = 0;
                                 string tagScoreList = strData[i, 5];
                                 int sr = 0;
                                 string[] comArr = null;
