@@ -418,7 +418,7 @@ namespace SolveNor
 
                     if (bSetTitle)
                     {
-                        // ARS-40628 Mantis(12167) 要求「標題位於正中間一行」
+                        // 要求「標題位於正中間一行」
                         if (shape.TextFrame.TextRange.Text != title)
                         {
                             shape.TextFrame.TextRange.Text = title;
@@ -1913,7 +1913,7 @@ namespace SolveNor
 
                 String newzhen = filepath + "\\" + getName + ".mdb";
 
-                // 20150806 ARS-25408 ppt和mdb分別一對一 (一組一個mdb)
+                // ppt和mdb分別一對一 (一組一個mdb)
                 if (pres.Tags[PPT_DataBaseID].Length > 0 && pres.Tags[PPT_DataBaseID] != null)
                 {
                     String getIni = filepath + "\\" + getName + ".ini";
