@@ -217,6 +217,33 @@ public class AddInTests
     }
 
     [Fact]
+    public void KeypadCountWithBadRangeKeepsTheRoster()
+    {
+        host.Ui(() =>
+        {
+            GlobalInfo.response.EnableList = true;
+            FrmKeypadCountSet f = new FrmKeypadCountSet();
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += delegate
+            {
+                // Yes to turning the roster off, then the bad range's message.
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.GetType().Name == "MessageBoxForm");
+                if (box != null) box.DialogResult = DialogResult.Yes; else { closer.Stop(); f.Close(); }
+            };
+            f.Shown += delegate
+            {
+                closer.Start();
+                f.Controls.Find("txtKeypadZone", true)[0].Text = "1--2";
+                ((Button)f.Controls.Find("btnOK", true)[0]).PerformClick();
+            };
+            f.ShowDialog();
+        });
+        bool kept = host.Ui(() => GlobalInfo.response.EnableList);
+        host.Ui(() => GlobalInfo.response.EnableList = false);
+        Assert.True(kept);
+    }
+
+    [Fact]
     public void BusyReceiverPromptsOnceAndRetryConnects()
     {
         Simulator.Execute("busy OtherApp");

@@ -40,7 +40,6 @@ namespace SolveNor
                     MessageBoxIcon.Question) == DialogResult.No) return;
             }
            
-            GlobalInfo.response.EnableList = false;
             int peopleCount = Convert.ToInt32(nudMemberNumber.Value);
             int rangeKeyCount;
             //判断键盘数量
@@ -67,8 +66,9 @@ namespace SolveNor
                     return;
                 }
             }
-            // Nothing is written until every check passes. The values then go to memory, the
-            // presentation tags and the config file, in that order.
+            // Nothing is written until every check passes. The roster is then turned off, and the
+            // values go to memory, the presentation tags and the config file, in that order.
+            GlobalInfo.response.EnableList = false;
             GlobalInfo.hardwareManage.PersonNum = peopleCount;
             GlobalInfo.hardwareManage.RangeOfKey = txtKeypadZone.Text;
             TagSet ts = new TagSet();
