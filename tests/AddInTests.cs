@@ -244,6 +244,25 @@ public class AddInTests
     }
 
     [Fact]
+    public void SlideSelectionWithNoEditPanelIsHandled()
+    {
+        PowerPoint.Slide slide = NewSlide(host, "btnChoiceS4");
+        // A window without its task pane yet leaves PPTEdit.Panel null.
+        host.Ui(() =>
+        {
+            PPTEdit edit = GlobalInfo.TorteNixARSAddIn.PPTEdit;
+            APanel panel = edit.Panel;
+            edit.Panel = null;
+            // The handler's own try reports the panel's calls in the error window.
+            System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 100 };
+            closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o.GetType().Name == "FrmErrorMsg").ToList()) f.Close(); };
+            closer.Start();
+            try { slide.Select(); }
+            finally { closer.Stop(); edit.Panel = panel; }
+        });
+    }
+
+    [Fact]
     public void BusyReceiverPromptsOnceAndRetryConnects()
     {
         Simulator.Execute("busy OtherApp");

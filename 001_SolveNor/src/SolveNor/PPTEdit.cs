@@ -621,7 +621,7 @@ namespace SolveNor
                 SystemLog.WriterLog(ex, "");
             }
             // The panel layout and EditSelOK run even when the block above threw.
-            Panel.SetPannelControlLocation();
+            if (Panel != null) Panel.SetPannelControlLocation();
             EditSelOK = true;
         }
 
