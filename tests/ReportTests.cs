@@ -1,8 +1,10 @@
 // 001 data jobs after a vote: the Excel report, the .arsz backup, the roster import and the slide's chart.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using GeneralLib;
 using NPOI.SS.UserModel;
 using NPOI.XSSF.UserModel;
@@ -37,7 +39,14 @@ public class ReportTests
         // Without Excel's window the workbook handed to the user is saved in the documents folder.
         string docs = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
         string[] before = Directory.Exists(docs) ? Directory.GetFiles(docs, "*.xlsx") : new string[0];
-        host.Ui(() => host.Click("btnReportVoter"));
+        // Excel's en-US is the report's alone: the user's own culture is back once it is written.
+        // (Each Ui call starts from the test's culture again.)
+        Assert.Equal("zh-CN", host.Ui(() =>
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("zh-CN");
+            host.Click("btnReportVoter");
+            return Thread.CurrentThread.CurrentCulture.Name;
+        }));
         string file = Directory.GetFiles(docs, "*.xlsx").Except(before).Single();
 
         ISheet sheet;

@@ -6,6 +6,7 @@ namespace GeneralLib
     /// <summary>
     /// Wraps one Excel instance and one workbook. Instance members need NewExcel or OpenExcel
     /// first. After SaveExcel, CloseExcel or ShowExcel(true), app, wbs and wb are null.
+    /// The creating thread's culture is en-US until ShowExcel, SaveExcel or CloseExcel restores it.
     /// </summary>
     public class ExcelOper
     {
@@ -234,6 +235,7 @@ namespace GeneralLib
         {
             // With isFreeObj, the references are dropped without Quit. Excel stays open for the
             // user, and this object cannot be used afterwards.
+            RestoreCurrentCulture();
             app.Visible = true;
             if (isFreeObj)
             { // 仅以显示excel为目的的情况下就free excel对象
@@ -298,6 +300,7 @@ namespace GeneralLib
             wb = null;
             wbs = null;
             app = null;
+            RestoreCurrentCulture();
         }
         //wait excel file closed, until msOutTime exceed
         public void WaitExcelClose(Int32 msOutTime)
@@ -340,6 +343,7 @@ namespace GeneralLib
             {
                 SystemLog.WriterLog(e, "");
             }
+            RestoreCurrentCulture();
         }
         public Boolean SaveAs()
         {
