@@ -121,5 +121,16 @@ namespace Tests
             Assert.NotNull(map["007"]);
             Assert.Equal(2, map.Count);
         }
+
+        [Fact]
+        public void RemovedUnitIsErasedFromTheMap()
+        {
+            Units map = new Units(100, 100);
+            Unit unit = new Unit { ID = "7", W = 100, H = 100, Brush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue) };
+            map.Add(unit);
+            unit.Draw(false);
+            unit.Draw(true);
+            Assert.Equal(map.BackColor.ToArgb(), map.Bitmap.GetPixel(50, 50).ToArgb());
+        }
     }
 }

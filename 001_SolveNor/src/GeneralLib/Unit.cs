@@ -147,10 +147,15 @@ namespace GeneralLib
             Pen pen = new Pen(this.Units.BackColor, 1.0f);
             Graphics.DrawRectangle(pen, rect);
             pen.Dispose();
-            // On removal only the frame outline is repainted in BackColor, and the method returns
-            // before the fill and the text.
+            // On removal the unit's whole box is filled with BackColor, and the method returns
+            // before the frame and the text.
             if (isRemoved)
+            {
+                brush = new SolidBrush(this.Units.BackColor);
+                Graphics.FillRectangle(brush, this.X, this.Y, this.W, this.H);
+                brush.Dispose();
                 return;
+            }
             #endregion
 
             #region 显示框
